@@ -1,0 +1,12 @@
+using llcommandline;
+
+namespace SOFT_UTILS
+{
+    namespace Processor
+    {
+        /// <summary>
+        /// Delegate d'événement utilisé par le processeur d'appels de fonction
+        /// </summary>
+        public delegate void CmdProcessorEventHandler(object sender, CmdProcessorEventArgs e);
+    }
+}
