@@ -59,12 +59,8 @@ namespace SOFT_UTILS
         {
             System.DayOfWeek day = cal.GetDayOfWeek(time);
 
-            // Same shift, so the year matches the ISO week. For example, 31 Dec 2018 gives 2019.
-            if ((day >= System.DayOfWeek.Monday) && (day <= System.DayOfWeek.Wednesday))
-            {
-                time = time.AddDays(3);
-            }
-            return cal.GetYear(time);
+            // The ISO year is the year of the week's Thursday: 31 Dec 2018 gives 2019, 3 Jan 2021 gives 2020.
+            return cal.GetYear(time.AddDays(3 - ((int)day + 6) % 7));
         }
 
         public static string GetWeekOfDay1(DateTime dt)

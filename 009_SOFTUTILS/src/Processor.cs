@@ -1,4 +1,3 @@
-using llcommandline;
 
 namespace SOFT_UTILS
 {

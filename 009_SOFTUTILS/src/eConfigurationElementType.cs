@@ -1,5 +1,3 @@
-using llcommandline;
-using SOFT_TOOLS.Message;
 
 namespace SOFT_UTILS
 {
