@@ -159,7 +159,7 @@ namespace ElvaLia
                 midDate = CalculTimeIntervalle(debutX, finX);
                 Font d2Font = new Font("Arial", 8, FontStyle.Regular);
                 //gérer intervalle du temps pour affichage (parfois caractères superposés)
-                if ((graphWidth / 10 <= 30) && (pChartXAxis.TimeIntervalle != 1))
+                if (pChartXAxis.IntervalleAuto && (graphWidth / 10 <= 30) && (pChartXAxis.TimeIntervalle != 1))
                 {
                     pChartXAxis.TimeIntervalle = pChartXAxis.TimeIntervalle * 2;
                 }

@@ -5,22 +5,8 @@ using System.Drawing.Drawing2D;
 
 namespace ElvaLia
 {
-    public class Chart
+    public partial class Chart
     {
-        public PictureBox pictureBox_Chart;
-
-        private XAxis pChartXAxis;
-
-        private DateTime debutPeriode;
-        private double periodeSec;
-
-        public Region timeLocRegion;
-
-        private DateTime firstVisibleDate;
-        private DateTime lastVisibleDate;
-
-        private bool premierTraceEffectue;
-
         // Calcule l'intervalle de graduation et une date de départ arrondie à partir de debutPeriode, pour avoir des graduations sur des dates plus simples à lire (ex. "12/07/2018" au lieu de "12/07/2018 11:14:57")
         private DateTime CalculTimeIntervalle(DateTime firstVisibleDate, DateTime lastVisibleDate)
         {
@@ -95,9 +81,10 @@ namespace ElvaLia
                     }
                 }
             }
-            // When IntervalleAuto is off, this uses the index already set on the axis. An index
-            // outside 0 to 24 matches no case, which leaves TimeIntervalle and the date as they
-            // were.
+            // When IntervalleAuto is off, the date is rounded with the index already set on the
+            // axis and the interval the caller set is kept. An index outside 0 to 24 matches no
+            // case, which leaves TimeIntervalle and the date as they were.
+            long intervalleFixe = pChartXAxis.TimeIntervalle;
             switch (pChartXAxis.TimeIntervalleIndex)
             {
                 // 12/07/2018 11:14:57 --> 1 Jul 2018
@@ -313,6 +300,7 @@ namespace ElvaLia
                         while (tmpDat.Second % 30 != 0) tmpDat = tmpDat.AddSeconds(-1);
                     break;
             }
+            if (!pChartXAxis.IntervalleAuto) pChartXAxis.TimeIntervalle = intervalleFixe;
             return tmpDat;
         }
 

@@ -77,13 +77,14 @@ namespace ElvaLia {
                     }
 
                     try { 
-                        float R = (float)83.14472;
+                        float R = (float)83144.72;
                         float dH = (float)8.314472;
                         float tC = 0;
                         float sigma = 0;
 
-                        if (pChartSeries[i].CalculPossibleMKT == true) {
+                        if (pChartSeries[i].CalculPossibleMKT == true && n > 0) {
                             for (int k = 0; k <= pChartSeries[i].pointsEnregistres.Count - 1; k++) {
+                                if (pChartSeries[i].GetValueAt(k) == 98765.43f) continue;
                                 if (pChartSeries[i].Unite == GraphicModule.UniteTemperatureF) {
                                     // Fahrenheit to kelvin: (F + 459.67) / 1.8, so 32 °F gives
                                     // 273.15 K. Any other unit that is not Celsius is used as is
@@ -96,18 +97,17 @@ namespace ElvaLia {
                                         tC = pChartSeries[i].GetValueAt(k);
                                     }
                                 }
-                                // Each term is exp(-R/(dH*T)) with T in kelvin; R/dH is 10, so a
-                                // point at 300 K adds exp(-1/30) ≈ 0.967. If T is zero the
-                                // division gives infinity rather than throwing, so the catch below
-                                // only covers exceptions thrown elsewhere in the block.
+                                // Each term is exp(-R/(dH*T)) with T in kelvin; R/dH is ΔH/R =
+                                // 83144.72 J/mol / 8.314472 J/mol/K = 10000 K, so a point at 300 K
+                                // adds exp(-33.3). If T is zero the division gives infinity rather
+                                // than throwing, so the catch below only covers exceptions thrown
+                                // elsewhere in the block.
                                 sigma = (float)(sigma + System.Math.Exp(-R / (dH * tC)));
                             }
-                            // The MKT divisor is the full point count, not the count of valid
-                            // points, and the loop above includes sentinel values; the windowed
-                            // version filters both. With R/dH = 10, temperatures of 300 K and 310
-                            // K give an average exponential near exp(-1/30.5), so the result lands
-                            // between the two values and leans toward the higher one.
-                            pChartSeries[i].pValMKT = (float)(R / dH / (-1 * System.Math.Log(sigma / pChartSeries[i].pointsEnregistres.Count)));
+                            // The MKT divisor is n, the count of valid points the loop above sums.
+                            // Temperatures of 300 K and 310 K give a result between the two values
+                            // that leans toward the higher one.
+                            pChartSeries[i].pValMKT = (float)(R / dH / (-1 * System.Math.Log(sigma / n)));
                             if (pChartSeries[i].Unite == GraphicModule.UniteTemperatureF) {
                                 // Converts the kelvin result back to the series' own unit so that
                                 // MKT can be compared with the mean and extremes.
@@ -215,12 +215,13 @@ namespace ElvaLia {
                                 // skip the same sentinel values the MKT loop skips.
                                 n = 0;
                                 try {
-                                    float R = (float)83.14472;
+                                    float R = (float)83144.72;
                                     float dH = (float)8.314472;
                                     float tC = 0;
                                     float sigma = 0;
 
-                                    if (pChartSeries[i].CalculPossibleMKT == true) {
+                                    // A mean still at the sentinel means no valid point to sum.
+                                    if (pChartSeries[i].CalculPossibleMKT == true && pChartSeries[i].pValMoy_t != 98765.43f) {
                                         for (int k = pChartSeries[i].indiceMin; k <= pChartSeries[i].indiceMax; k++) {
                                             if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
                                                 if (pChartSeries[i].Unite == GraphicModule.UniteTemperatureF) {
@@ -237,9 +238,7 @@ namespace ElvaLia {
                                             }
                                         }
                                         // n was reset to zero before this loop and now counts only
-                                        // the non-sentinel points that were summed. If all of them
-                                        // are sentinels, n is 0 and sigma/n is NaN, so the stored
-                                        // MKT becomes NaN rather than the sentinel.
+                                        // the non-sentinel points that were summed.
                                         pChartSeries[i].pValMKT_t = (float)(R / dH / (-1 * System.Math.Log(sigma / n)));
                                         if (pChartSeries[i].Unite == GraphicModule.UniteTemperatureF) {
                                             pChartSeries[i].pValMKT_t = (float)(pChartSeries[i].pValMKT_t * 1.8 - 459.67);
@@ -340,9 +339,9 @@ namespace ElvaLia {
                             OnDoubleClickArrierePlan(new ChartEventArgs(-2));
                         } else {
                             //Click dans l'un des axes ordonnees                       
-                            for (int i = 0; i <= pChartYAxis.Count - 1; i++) {
+                            for (int i = 0; i <= selectedEchelles.Count - 1; i++) {
                                 if (echRegions[i].IsVisible((float)clicX, (float)clicY)) {
-                                    OnDoubleClickEchelle(new ChartEventArgs(i));
+                                    OnDoubleClickEchelle(new ChartEventArgs(selectedEchelles[i]));
                                     break;
                                 }
                             }
@@ -485,9 +484,8 @@ namespace ElvaLia {
             } else {
                 bool found = false;
                 for (i = 0; i <= selectedEchelles.Count - 1; i++) {
-                    // echRegions is indexed by the position in selectedEchelles here, but by the
-                    // axis index in the double-click handler, so both handlers rely on those two
-                    // numberings being the same.
+                    // echRegions is indexed by the position in selectedEchelles, as in the
+                    // double-click handler.
                     if (echRegions[i].IsVisible(e.X, e.Y) == true) {
                         if (e.Button == MouseButtons.Left) {
                             // expAction values above zero mean scale i+1, where i is the position

@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using VELDETO_Communication.Pages;
-using VELDETO_Communication.Pages.Etalonnages;
-
-using VELDETO_Communication.Division_de_messages;
 
 namespace ElvaLia
 {
@@ -740,22 +736,23 @@ namespace ElvaLia
                         ps = new PointF[myS.pointsEnregistres.Count];
                     }
 
-                    // Points are read from index 0 even when only the visible count is used.
+                    // With onlyAffichage the visible points are read, from indiceMin on.
+                    Int32 k0 = onlyAffichage ? myS.indiceMin : 0;
                     for (j = 0; j <= ps.Length - 1; j++)
                     {
-                        D1 = myS.pointsEnregistres[j].d;
+                        D1 = myS.pointsEnregistres[k0 + j].d;
 
                         xPos = (Single)((D1.Subtract(D1_gf).TotalSeconds) * widthSerie);
 
                         // Points holding the missing-value sentinel are plotted at an estimated
                         // value, which keeps the line continuous.
-                        if (!(myS.GetValueAt(j) == 98765.43F))
+                        if (!(myS.GetValueAt(k0 + j) == 98765.43F))
                         {
-                            yPos = (Single)((graphRegion.GetBounds(g).Height) + myE.Min * heigthSerie - myS.GetValueAt(j) * heigthSerie);
+                            yPos = (Single)((graphRegion.GetBounds(g).Height) + myE.Min * heigthSerie - myS.GetValueAt(k0 + j) * heigthSerie);
                         }
                         else
                         {
-                            yPos = (Single)((graphRegion.GetBounds(g).Height) + myE.Min * heigthSerie - myS.GetEstimatedValueAt(j) * heigthSerie);
+                            yPos = (Single)((graphRegion.GetBounds(g).Height) + myE.Min * heigthSerie - myS.GetEstimatedValueAt(k0 + j) * heigthSerie);
                         }
 
                         ps[j] = new Point((Int32)xPos, (Int32)yPos);
@@ -856,8 +853,6 @@ namespace ElvaLia
 
         #region Events
         #region gestion Events
-
-        public delegate void ChartHandler(System.Object sender, ChartEventArgs e);
 
         public event ChartHandler DoubleClickArrierePlan;
 

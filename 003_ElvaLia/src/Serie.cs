@@ -312,7 +312,7 @@ namespace ElvaLia
             // si la valeur est 98765.43 et que l'index est supérieur à 0, on lit celle du dessous
             do
             {
-                f = pointsEnregistres[nbC].p;
+                f = GetValueAt(nbC);
                 nbC--;
             } while ((f == 98765.43f) && (nbC >= 0));
             if ((f == 98765.43f) && (nbC < 0))

@@ -59,10 +59,14 @@ namespace SOFT_DAL
 		#region enum
 
 
-		public enum eConnectionType { SqlServer, SqlCompact, PostGrSql };
+		public enum eConnectionType { SqlServer, SqlCompact, PostGrSql, Sql_Server = SqlServer, Sqlce = SqlCompact, Npgsql = PostGrSql };
 		eConnectionType connectionType = eConnectionType.SqlServer;
 		private bool transInProgress = false;
-		public enum eTypeExecute { Read, Write, ReadAsync, ReadWrite, ResultsetCe, InsensitiveCe, CallPostgresFunction,ReadNoTrans };
+		public enum eTypeExecute { Read, Write, ReadAsync, ReadWrite, ResultsetCe, InsensitiveCe, CallPostgresFunction,ReadNoTrans,
+			ExecuteReader = Read, eExecuteReader = Read, TYP_RETURN = Read, TYP_RQT = Read, ECommandReader = Read, READER = Read, Reader = Read, reader = Read, Others = Read,
+			ExecuteNonQuery = Write, NonQuery = Write, NON_SCALAIRE = Write, eExecuteNonQuery = Write, ECommandNonQuery = Write, TYP_CMD = Write,
+			ExecuteResultSet = ResultsetCe, eExecuteResultSet = ResultsetCe,
+			eExecuteScallar = CallPostgresFunction, EExecuteScalar = CallPostgresFunction, SCALAIRE = CallPostgresFunction, TYP_STORED_PROCEDURE = CallPostgresFunction };
 		/// <summary>
 		/// This lock is static, so calls on every DataAccess instance in the process share it and
 		/// run one at a time.
@@ -195,9 +199,8 @@ namespace SOFT_DAL
 							if (pConnection.State != ConnectionState.Closed)
 								pConnection.Close();
 						}
-						// The suffix is appended on every call while Async is true, so
-						// ConnectString grows with each reconnect.
-						ConnectString += ";Async=true;";
+						if (ConnectString.IndexOf(";Async=true;") < 0)
+							ConnectString += ";Async=true;";
 					}
 						if (pConnection == null)
 						{
@@ -236,7 +239,8 @@ namespace SOFT_DAL
 							if (pNpgConnection.State != ConnectionState.Closed)
 								pNpgConnection.Close();
 						}
-						ConnectString += ";Async=true;";
+						if (ConnectString.IndexOf(";Async=true;") < 0)
+							ConnectString += ";Async=true;";
 					}
 					if (pNpgConnection == null)
 					{
@@ -244,14 +248,14 @@ namespace SOFT_DAL
 						pNpgConnection.Open();
 						// ClearPool discards idle pooled connections for this connection string
 						// once the new connection is open.
-						pNpgConnection.ClearPool();
+						NpgsqlConnection.ClearPool(pNpgConnection);
 
 					}
 					else if ((pNpgConnection.State == ConnectionState.Closed) || (pNpgConnection.State == ConnectionState.Broken))
 					{
 						pNpgConnection = new NpgsqlConnection(ConnectString);
 						pNpgConnection.Open();
-						pNpgConnection.ClearPool();
+						NpgsqlConnection.ClearPool(pNpgConnection);
 
 					}
 
@@ -354,9 +358,10 @@ namespace SOFT_DAL
 							}
 							break;
 
+						case eConnectionType.SqlCompact:
+							// SqlCompact has its own transactions (BeginCeTrans); none begins here.
+							return false;
 					}
-					// These flags are set for every connection type, SqlCompact included, even
-					// though nothing is begun for it.
 					transInProgress = true;
 					transOpen = true;
 					Debug.Print("Begin trans");
@@ -606,6 +611,12 @@ namespace SOFT_DAL
 
 			}
 			return null;
+		}
+
+		public Object SqlExecutePs(String NomPs, NpgsqlParameter[] Parameters, eTypeExecute TypeExec, out int ReturnValue, out string MsgInfo, out string MsgErreur)
+		{
+			ReturnValue = 0; MsgInfo = ""; MsgErreur = "";
+			return SqlExecutePs(NomPs, (Object[])Parameters, TypeExec, ref ReturnValue, ref MsgInfo, ref MsgErreur);
 		}
 
 
@@ -940,8 +951,9 @@ namespace SOFT_DAL
 
 		~DataAccess()
 		{
-			// The finalizer calls Dispose, which takes the static lock.
-			Dispose();
+			// The finalizer calls Dispose, which takes the static lock; an exception must not leave
+			// the finalizer thread.
+			try { Dispose(); } catch (Exception) { }
 		}
 		/// <summary>
 		/// Dispose closes the SQL Server and PostgreSQL connections but leaves pCeConnection open.

@@ -440,6 +440,11 @@ namespace SOFT_DAL
 		}
 
 
+		public object SqlCommandNpg(eTypeExecute TypeExecute, string Commande, Npgsql.NpgsqlParameter[] Parameters)
+		{
+			return SqlCommandNpg(TypeExecute, Commande, Parameters, null);
+		}
+
 		public object SqlCommandNpg(eTypeExecute TypeExecute, string Commande, Npgsql.NpgsqlParameter[] Parameters, Npgsql.NpgsqlTransaction Trans)
 		{
 			NpgsqlCommand MySqlCmd = null;

@@ -37,7 +37,7 @@ namespace Tests.SOFTUTILS
             Assembly assemblage = typeof(UtilitairesTests).Assembly;
             File.WriteAllText(assemblage.Location + ".config",
                 "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"Langue\" value=\"fr\" /><add key=\"Port\" value=\"1\" /></appSettings></configuration>");
-            using (Configuration configuration = new Configuration(assemblage))
+            using (SOFT_UTILS.Configuration configuration = new SOFT_UTILS.Configuration(assemblage))
             {
                 configuration.WriteSettings("Port", "7", false);
                 Assert.Equal("7", configuration.ReadSettings("Port"));
