@@ -7,7 +7,7 @@ using LibUsbDotNet;
 using LibUsbDotNet.Main;
 
 using SOFT_DIALOG.USB;
-using SOFT_DIALOG.MBUS.MBusDialog;
+using static SOFT_DIALOG.MBUS.MBusDialog;
 using SOFT_DIALOG.TcpIp;
 
 using SOFT_UTILS;
@@ -21,9 +21,11 @@ namespace SOFT_DIALOG
 	{
 		// Data Struct
 		private eDialogType dialogType = eDialogType.ModBus;
-		public enum eDialogMode {MBus_Read_HoldingRegisters,MBus_Read_HoldingRegistersTrame,MBus_Read_HoldingRegistersBytes,MBus_Read_CoilStatus,MBus_Write_Register,MBus_Write_Registers,MBus_Read,MBus_Write,MBus_ForceSingleCoil,MBus_ForceMultipleCoils,Usb_Read_Simple,Usb_Read_Buffer,Usb_Write,TcpIp_Write,TcpIp_Read};
+		public enum eDialogMode {MBus_Read_HoldingRegisters,MBus_Read_HoldingRegistersTrame,MBus_Read_HoldingRegistersBytes,MBus_Read_CoilStatus,MBus_Write_Register,MBus_Write_Registers,MBus_Read,MBus_Write,MBus_ForceSingleCoil,MBus_ForceMultipleCoils,Usb_Read_Simple,Usb_Read_Buffer,Usb_Write,TcpIp_Write,TcpIp_Read,
+			READ = Usb_Read_Simple, READNUM = Usb_Read_Buffer, WRITE = Usb_Write, READ_TCPIP = TcpIp_Read, WRITE_TCPIP = TcpIp_Write};
 		public enum eDialogState { Defined, Initialized, Openned, Reading, Writing, Closed}
-		public enum eDialogType { ModBus, Usb, TcpIp}
+		public enum eDialogType { ModBus, Usb, TcpIp,
+			modbus = ModBus, eDIALOG_SERIE = ModBus, radiofrequence = Usb, USBDIALOG = Usb, tcpmodbus = TcpIp, eDIALOG_ETHERNET = TcpIp}
 
 		// Ext Object
 		/// <summary>
@@ -189,12 +191,10 @@ namespace SOFT_DIALOG
 			this.dialogType = DialogType;
 			this.state = eDialogState.Initialized;			
 		}
-		public Dialog(short numPort,short comSpeed)
+		public Dialog(int numPort,int comSpeed)
 		{
 			this.dialogType = eDialogType.ModBus;
 			this.modbus_numPort = numPort;
-			// The values are narrowed to short here and in Open(short, short), so speeds above
-			// 32767 cannot be passed this way.
 			this.modbus_comSpeed = comSpeed;
 		}
 		public Dialog(List<byte[]> Adresses, int Port)
@@ -206,7 +206,7 @@ namespace SOFT_DIALOG
         #endregion
 
         #region Openprocedures
-        public bool Open(short numPort, short comSpeed)
+        public bool Open(int numPort, int comSpeed)
         {
             this.modbus_numPort = numPort;
             this.modbus_comSpeed = comSpeed;
@@ -412,6 +412,8 @@ namespace SOFT_DIALOG
 								// calls.
 								this.readtimeout = dialReadInStruct.timeout;
      				            strRead = MBusDialog.LireSurBus();
+								dialogOutStruct.trame = strRead;
+								dialogOutStruct.retObject = !string.IsNullOrEmpty(strRead);
 								break;
 							default:
 								dialogOutStruct.retObject = false;
@@ -499,8 +501,7 @@ namespace SOFT_DIALOG
 		// Write Procedure
 		public DialogOutStruct Write(DialogWriteInStruct dialogWriteInStruct)
 		{
-			// bytes stays null for writes, and retObject stays null when the USB mode is not
-			// Usb_Write.
+			// bytes stays null for writes.
 			DialogOutStruct dialogOutStruct = new DialogOutStruct();
             dialogOutStruct.state = state;
 			try
@@ -567,6 +568,9 @@ namespace SOFT_DIALOG
 									ErrorCode retour = usbDotnetDialog.Write(dialogWriteInStruct.bytes);
 									dialogOutStruct.retObject = retour;
 								}
+								break;
+							default:
+								dialogOutStruct.retObject = (ErrorCode)(-16375);
 								break;
 						}
 						break;

@@ -4,6 +4,8 @@ namespace SOFT_DIALOG
 {
     public class DialogException:Exception
     {
+        public enum eDialogErreurCode { DIALOGERREUR_IO_READ = 1000 }
+
         #region Variables
         private string message;
         private int returnCode;

@@ -522,8 +522,8 @@ namespace SOFT_DIALOG.MBUS
                 if (this.type_Comm == type_Communication.Serie)
                 {
                     //je calcul la longueur attendu en reponse
-                    //avec num esclave, fonction, valeur registre actuel
-                    trameRecue = Read(7 + (int)Math.Ceiling((decimal)(nbCoils / 8)));
+                    //avec num esclave, fonction, adresse, nombre de bobines + CRC16
+                    trameRecue = Read(8);
                 }
                 else
                 {
