@@ -454,7 +454,11 @@ namespace EVBEBEX.Panel
         {
             Left,
             Center,
-            Right
+            Right,
+            Gauche = Left,
+            LEFT = Left,
+            left = Left,
+            eLeft = Left
         }
 
     }
