@@ -282,8 +282,8 @@ namespace Protocoles.Modbus
                     {
                         resultConv[0] = (Byte)rztI_1[1];
                         resultConv[1] = (Byte)rztI_1[0];
-                        resultConv[2] = (Byte)rztInt_2;
-                        resultConv[3] = 0;
+                        resultConv[2] = (Byte)(rztInt_2 / 256);
+                        resultConv[3] = (Byte)(rztInt_2 % 256);
                         // The last number is split into three bytes: low in [4], high in [6],
                         // middle in [7]. This matches the 24-bit read in BytesToNewNumSerie.
                         resultConv[4] = (Byte)(rztInt_4 % 65536 % 256);

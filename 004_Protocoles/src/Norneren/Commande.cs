@@ -747,7 +747,7 @@ namespace Protocoles.Norneren
 				trame[8 + (i * 11)] = (Byte)mesures[i].type;
 				trame[9 + (i * 11)] = (Byte)mesures[i].unite;
 				Convertion.InsertSingleInTrame(mesures[i].plageMin, ref trame, 10 + (i * 11));
-				Convertion.InsertSingleInTrame(mesures[i].plageMin, ref trame, 14 + (i * 11));
+				Convertion.InsertSingleInTrame(mesures[i].plageMax, ref trame, 14 + (i * 11));
 			}
 
 			Module.CalculCKSUM(ref trame);
@@ -863,17 +863,17 @@ namespace Protocoles.Norneren
 						break;
 
 					case Module.Formats.Heure:
-						taille = 4 * valeurs.Length;
+						taille = 5 * valeurs.Length;
 						break;
 
 					case Module.Formats.Date_Heure:
-						// A combined date and time takes 8 bytes per value; a date alone or a time
-						// alone takes 4.
-						taille = 8 * valeurs.Length;
+						// A combined date and time takes 9 bytes per value, a date alone 4 and a
+						// time alone 5, as Convertion.DateTimeToBytes gives them.
+						taille = 9 * valeurs.Length;
 						break;
 
 					case Module.Formats.Num_Serie:
-						taille = 4 * valeurs.Length;
+						taille = 8 * valeurs.Length;
 						break;
 				}
 
@@ -962,23 +962,23 @@ namespace Protocoles.Norneren
 						case Module.Formats.Heure:
 							DateTime valEcrire8;
 							valEcrire8 = Convert.ToDateTime(valeur2);
-							// Time only (date false, time true); it advances 4 bytes.
+							// Time only (date false, time true); it advances 5 bytes.
 							Convertion.InsertDateTimeInTrame(valEcrire8, false, true, ref trame, positionCurseur);
-							positionCurseur += 4;
+							positionCurseur += 5;
 							break;
 
 						case Module.Formats.Date_Heure:
 							DateTime valEcrire9;
 							valEcrire9 = Convert.ToDateTime(valeur2);
 							Convertion.InsertDateTimeInTrame(valEcrire9, true, true, ref trame, positionCurseur);
-							positionCurseur += 8;
+							positionCurseur += 9;
 							break;
 
 						case Module.Formats.Num_Serie:
 							String valEcrire10;
 							valEcrire10 = valeur2.ToString();
 							Convertion.InsertNewNumSerieInTrame(valEcrire10, ref trame, positionCurseur);
-							positionCurseur += 1;
+							positionCurseur += 8;
 							break;
 					}
 				}

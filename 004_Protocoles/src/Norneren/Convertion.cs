@@ -228,10 +228,9 @@ namespace Protocoles.Norneren
         }
 
         /// <summary>
-        /// Writes the 8-byte new-product serial number into trame. Byte order here: first field
-        /// high byte then low byte, and the third field high byte first. Example: "0A 12.05.654367"
-        /// writes {'0', 'A', 0, 12, 5, 9, 252, 31}. Returns false on a bad format or when the bytes
-        /// do not fit.
+        /// Writes the 8-byte new-product serial number into trame, in the byte order of
+        /// NewNumSerieToBytes. Example: "0A 12.05.654367" writes {'0', 'A', 12, 0, 5, 31, 252, 9}.
+        /// Returns false on a bad format or when the bytes do not fit.
         /// </summary>
         public static bool InsertNewNumSerieInTrame(string numSerie, ref byte[] trame, int index)
         {
@@ -248,12 +247,12 @@ namespace Protocoles.Norneren
                 {
                     tableau[0] = (byte)c1;
                     tableau[1] = (byte)c2;
-                    tableau[2] = (byte)(Convert.ToInt32(numSerieArray[0]) / 256);
-                    tableau[3] = (byte)(Convert.ToInt32(numSerieArray[0]) % 256);
+                    tableau[2] = (byte)(Convert.ToInt32(numSerieArray[0]) % 256);
+                    tableau[3] = (byte)(Convert.ToInt32(numSerieArray[0]) / 256);
                     tableau[4] = (byte)Convert.ToInt32(numSerieArray[1]);
-                    tableau[5] = (byte)(Convert.ToInt32(numSerieArray[2]) / 0x10000);
+                    tableau[5] = (byte)(Convert.ToInt32(numSerieArray[2]) % 0x10000 % 256);
                     tableau[6] = (byte)(Convert.ToInt32(numSerieArray[2]) % 0x10000 / 256);
-                    tableau[7] = (byte)(Convert.ToInt32(numSerieArray[2]) % 0x10000 % 256);
+                    tableau[7] = (byte)(Convert.ToInt32(numSerieArray[2]) / 0x10000);
                 }
                 catch (Exception)
                 {

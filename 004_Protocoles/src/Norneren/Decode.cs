@@ -500,9 +500,9 @@ namespace Protocoles.Norneren
             tempo = 0;
             parametres = new Module.InfosParam[0];
 
-            // Byte 12 counts the two-byte parameter entries. Their end plus the two-byte tempo and
-            // the checksum must fit, as in 14 + 2n <= length.
-            if (retour == Module.ResultatsComm.Ok && (trame.Length < 13 || (trame[12] > 0 && 14 + trame[12] * 2 > trame.Length)))
+            // Byte 12 counts the five-byte parameter entries (Int32 value, unit). Their end plus the
+            // two-byte tempo and the checksum must fit, as in 17 + 5n <= length.
+            if (retour == Module.ResultatsComm.Ok && (trame.Length < 13 || (trame[12] > 0 && 17 + trame[12] * 5 > trame.Length)))
                 retour = Module.ResultatsComm.Erreur_Longueur;
 
             if (retour == Module.ResultatsComm.Ok)
@@ -514,11 +514,11 @@ namespace Protocoles.Norneren
                 tempo = Convertion.CalculInt16InTrame(trame,trame.Length-4); 
                 parametres = new Module.InfosParam[trame[12]];
                 int j = 0;
-                // Parameters are read from byte 12 in steps of two, and the loop runs exactly
+                // Parameters are read from byte 13 in steps of five, and the loop runs exactly
                 // trame[12] times.
-                for (int i = 12; i < trame[12] * 2 + 12; i += 2)
+                for (int i = 13; i < trame[12] * 5 + 13; i += 5)
                 {
-                    parametres[j] = new Module.InfosParam(Convertion.CalculInt32InTrame(trame, i), (Module.Unites)trame[i + 1]);
+                    parametres[j] = new Module.InfosParam(Convertion.CalculInt32InTrame(trame, i), (Module.Unites)trame[i + 4]);
                     j++;
                 }
             }

@@ -41,6 +41,18 @@ namespace Protocoles.Norneren
             Modification,
             Suppression
         }
+        /* actions des trames d'écriture de sequence : celles de la sequence puis celles des paliers */
+        public enum ActionsEcritureSequence : byte
+        {
+            Nom = (byte)ActionsSequence.Nom,
+            Vitesse = (byte)ActionsSequence.Delai,
+            Unite = (byte)ActionsSequence.Unite,
+            SupprimerTout = (byte)ActionsSequence.SupprimerPaliers,
+            Ajouter = (byte)ActionsPalier.Ajout,
+            Inserer = (byte)ActionsPalier.Insertion,
+            Modifier = (byte)ActionsPalier.Modification,
+            Supprimer = (byte)ActionsPalier.Suppression
+        }
 
         /// <summary>
         /// Writes a big-endian 16-bit sum of every byte except the last two into those last two
@@ -322,6 +334,76 @@ namespace Protocoles.Norneren
         /// Codes 0x01 to 0x07 are frame-level errors. 0x7F is the generic fallback, and 0x96 and
         /// above are operation-specific errors.
         /// </summary>
+        /// <summary>
+        /// Codes fonction des trames de lecture : ceux des Commandes que les décodeurs attendent
+        /// en réponse (Chronos et PQA : commandes spécifiques).
+        /// </summary>
+        public enum FonctionsLecture : byte
+        {
+            Identification = (byte)Commandes.Lecture_Identification,
+            VersionProtocole = (byte)Commandes.Lecture_Version_protocole,
+            NombreCertificats = (byte)Commandes.Lecture_Nombre_Certif,
+            Certificat = (byte)Commandes.Lecture_Certif,
+            DateHeure = (byte)Commandes.Lecture_Date_Heure,
+            ListePeriph = (byte)Commandes.Lecture_Liste_Periph,
+            Registre = (byte)Commandes.Lecture_Registre,
+            ListeMesures = (byte)Commandes.Lecture_Liste_Mesure,
+            Mesures = (byte)Commandes.Lecture_Mesure,
+            Memoire = (byte)Commandes.Lecture_Memoire,
+            ListeComposants = (byte)Commandes.Lecture_Liste_Composant,
+            Composant = (byte)Commandes.Lecture_Composant,
+            ListeLangues = (byte)Commandes.Lecture_Liste_Langues,
+            Traduction = (byte)Commandes.Lecture_Traduction,
+            NombrePointAjustage = (byte)Commandes.Lecture_Nombre_Point_Ajustage,
+            PointAjustage = (byte)Commandes.Lecture_Point_Ajustage,
+            EtatPointAjustage = (byte)Commandes.Lecture_Etat_Point_Ajustage,
+            ValeurSpecAjustage = (byte)Commandes.Lecture_Valeur_Spec_Ajustage,
+            ListePointAjustageSortie = (byte)Commandes.Lecture_Liste_Point_Ajustage_Sortie,
+            PointAjustageSortie = (byte)Commandes.Lecture_Point_Ajustage_Sortie,
+            NombreSequences = (byte)Commandes.Commande_Specifique_1,
+            Sequence = (byte)Commandes.Commande_Specifique_2,
+            TableEtalonnage = (byte)Commandes.Commande_Specifique_6,
+            PointEtalonnage = (byte)Commandes.Commande_Specifique_7,
+            ListeCampagne = (byte)Commandes.Commande_Specifique_1,
+            Campagne = (byte)Commandes.Commande_Specifique_2,
+            PointCampagne = (byte)Commandes.Commande_Specifique_3,
+            ListePointsCampagne = (byte)Commandes.Commande_Specifique_4
+        }
+
+        /// <summary>
+        /// Codes fonction des trames d'écriture, de même source que FonctionsLecture.
+        /// </summary>
+        public enum FonctionsEcriture : byte
+        {
+            Identification = (byte)Commandes.Ecriture_Identification,
+            Certificat = (byte)Commandes.Ecriture_Certif,
+            DateHeure = (byte)Commandes.Ecriture_Date_heure,
+            Registre = (byte)Commandes.Ecriture_Registre,
+            ListeMesures = (byte)Commandes.Ecriture_Liste_Mesure,
+            Mesures = (byte)Commandes.Ecriture_Mesure,
+            Memoire = (byte)Commandes.Ecriture_Memoire,
+            Composant = (byte)Commandes.Ecriture_Composant,
+            Langue = (byte)Commandes.Ecriture_Langue,
+            Traduction = (byte)Commandes.Ecriture_Traduction,
+            ModeAjustageDemmarrerArreter = (byte)Commandes.Demmarage_Arret_Mode_Ajustage,
+            ExecutionPointAjustage = (byte)Commandes.Execution_Point_Ajustage,
+            EtatPointAjustage = (byte)Commandes.Ecriture_Etat_Point_Ajustage,
+            ValeurSpecAjustage = (byte)Commandes.Ecriture_Valeur_Spec_Ajustage,
+            PointAjustageSortie = (byte)Commandes.Ecriture_Point_Ajustage_Sortie,
+            BootloaderInitialisation = (byte)Commandes.Bootloader_Init,
+            BootloaderSynchronisation = (byte)Commandes.Bootloader_Check_Synchro,
+            BootloaderErase = (byte)Commandes.Bootloader_Erase,
+            BootloaderRead = (byte)Commandes.Bootloader_Read,
+            BootloaderWrite = (byte)Commandes.Bootloader_Write,
+            BootloaderReadVersion = (byte)Commandes.Bootloader_Read_Info,
+            Sequence = (byte)Commandes.Commande_Specifique_3,
+            Paliers = (byte)Commandes.Commande_Specifique_4,
+            SuppressionCampagne = (byte)Commandes.Commande_Specifique_5,
+            TableEtalonnage = (byte)Commandes.Commande_Specifique_8,
+            PointEtalonnage = (byte)Commandes.Commande_Specifique_9,
+            ModesEtalonnage = (byte)Commandes.Commande_Specifique_10
+        }
+
         public enum ResultatsComm : byte
         {
             Ok                    = 0x00,

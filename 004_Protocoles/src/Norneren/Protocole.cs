@@ -637,7 +637,7 @@ namespace Protocoles.Norneren
 		}
 
 		/// <summary>
-		/// Converts the value to the register's wire bytes before sending. Convert.ToByte, ToInt16
+		/// Converts the value to the register's wire bytes before sending. Convert.ToByte, ToUInt16
 		/// and similar throw on out-of-range or unconvertible values, and the casts throw if valeur
 		/// is not an IPAddress or PhysicalAddress. These exceptions are raised before anything is
 		/// sent.
@@ -657,9 +657,9 @@ namespace Protocoles.Norneren
 					trameDonnee = temp;
 					break;
 				case Module.Formats.Entier_16_bits:
-					// Convert.ToInt16 rejects values above 32767, so an unsigned 16-bit register
-					// value cannot pass through here; use EcritureRegistreEntier2Octets for those.
-					trameDonnee = Convertion.Int16ToBytes(Convert.ToInt16(valeur));
+					// The register holds an unsigned 16-bit value, 0 to 65535.
+					trameDonnee = new byte[2];
+					Convertion.InsertInt16InTrame(Convert.ToUInt16(valeur), ref trameDonnee, 0);
 					break;
 				case Module.Formats.Entier_32_bits:
 					trameDonnee = Convertion.Int32ToBytes(Convert.ToInt32(valeur));
@@ -720,7 +720,8 @@ namespace Protocoles.Norneren
 					trameDonnee = temp;
 					break;
 				case Module.Formats.Entier_16_bits:
-                    trameDonnee = Convertion.Int16ToBytes(Convert.ToInt16(valeur));
+                    trameDonnee = new byte[2];
+                    Convertion.InsertInt16InTrame(Convert.ToUInt16(valeur), ref trameDonnee, 0);
 					break;
 				case Module.Formats.Entier_32_bits:
                     trameDonnee = Convertion.Int32ToBytes(Convert.ToInt32(valeur));
@@ -738,9 +739,7 @@ namespace Protocoles.Norneren
 					trameDonnee = Convertion.DateTimeToBytes(Convert.ToDateTime(valeur), true, true);
 					break;
 				case Module.Formats.Num_Serie:
-                    // The serial number is encoded with StringToBytes here, while the overload
-                    // without a timeout uses NewNumSerieToBytes.
-                    trameDonnee = Convertion.StringToBytes(valeur.ToString(), true);
+                    trameDonnee = Convertion.NewNumSerieToBytes(valeur.ToString());
                     break;
 				case Module.Formats.Adresse_IP:
 					trameDonnee = ((IPAddress)valeur).GetAddressBytes();
@@ -789,7 +788,7 @@ namespace Protocoles.Norneren
 
         /// <summary>
         /// The unsigned value is placed into a 2-byte buffer at offset 0. The full 0 to 65535 range
-        /// is accepted, unlike the generic path.
+        /// is accepted, as on the generic path.
         /// </summary>
         public Module.ResultatsComm EcritureRegistreEntier2Octets(byte adresseAppareil, Module.Destinations destinataire, int registre, ushort valeur)
         {

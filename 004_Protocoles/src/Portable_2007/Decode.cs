@@ -94,9 +94,9 @@ namespace Protocoles.Portable_2007
             listeMesures = new Module.TypeMesure[0];
             try
             {
-                // Byte 1 is used as the probe count here, with measure types following from byte
-                // 2. Each TypeMesure takes one byte.
-                int nbSondes = trame[1];
+                // Byte 3 is the probe count, with measure types following from byte 4. Each
+                // TypeMesure takes one byte.
+                int nbSondes = trame[3];
 
                 if (nbSondes != 0)
                 {
@@ -104,7 +104,7 @@ namespace Protocoles.Portable_2007
                 
                     for (int i = 0; i <= nbSondes - 1; i++)
                     {
-                        listeMesures[i] = (Module.TypeMesure)(trame[2 + i]);
+                        listeMesures[i] = (Module.TypeMesure)(trame[4 + i]);
                     }
                 }
             }
@@ -204,19 +204,19 @@ namespace Protocoles.Portable_2007
 
         public static Module.ResultatsComm DecodeEcritureEnteteCampagnePonctuelle(byte[] trame)
         {
-            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Lecture_adresse);
+            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Ecriture_entete_campagne_ponctuelle);
             return (res);
         }
 
         public static Module.ResultatsComm DecodeEcritureLieuCampagnePonctuelle(byte[] trame)
         {
-            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Lecture_adresse);
+            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Ecriture_lieux_campagne_ponctuelle);
             return (res);
         }
 
         public static Module.ResultatsComm DecodeLectureEnteteCampagnePonctuelle(byte[] trame, out Module.EnteteCampagne enteteCampagne)
         {
-            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Lecture_adresse);
+            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Lecture_entete_campagne_ponctuelle);
             byte[] tab = new byte[0];
             enteteCampagne = new Module.EnteteCampagne();
             try
@@ -237,7 +237,7 @@ namespace Protocoles.Portable_2007
 
         public static Module.ResultatsComm DecodeLectureLieuCampagnePonctuelle(byte[] trame, out Module.InfosLieu lieu)
         {
-            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Lecture_adresse);
+            Module.ResultatsComm res = VerifTrame(trame, Module.Commandes.Lecture_lieu_campagne_ponctuelle);
             byte[] tab = new byte[0];
             lieu = new Module.InfosLieu();
             try

@@ -333,7 +333,7 @@ namespace Protocoles.Portable_2007
         {
             public Commandes Commande
             {
-                get { Commandes cmd = Commandes.Inconnue; if (_trame.Length > 3) cmd = (Commandes)_trame[3]; return (cmd); }
+                get { Commandes cmd = Commandes.Inconnue; if (_trame.Length > 2) cmd = (Commandes)_trame[2]; return (cmd); }
             }
 
             public int Adresse
@@ -343,7 +343,7 @@ namespace Protocoles.Portable_2007
 
             public Destinations Destinataire
             {
-                get { Destinations dest = Destinations.Appareil; if (_trame.Length > 2) dest = (Destinations)_trame[2]; return (dest); }
+                get { Destinations dest = Destinations.Appareil; if (_trame.Length > 3) dest = (Destinations)_trame[3]; return (dest); }
             }
 
             public CommandeEnvoyerEventArgs(byte[] trame)
@@ -356,13 +356,13 @@ namespace Protocoles.Portable_2007
 
         /// <summary>
         /// ResultatComm re-verifies the frame every time it is read, checking it against the
-        /// command found at index 3.
+        /// command found at index 2.
         /// </summary>
         public class ReponseRecuEventArgs : Communication.TrameRecuEventArgs
         {
             public Commandes Commande
             {
-                get { Commandes cmd = Commandes.Inconnue; if (_trame.Length > 3) cmd = (Commandes)_trame[3]; return (cmd); }
+                get { Commandes cmd = Commandes.Inconnue; if (_trame.Length > 2) cmd = (Commandes)_trame[2]; return (cmd); }
             }
 
             public int Adresse
@@ -375,8 +375,6 @@ namespace Protocoles.Portable_2007
                 get
                 {
                     ResultatsComm res = ResultatsComm.Erreur_Inconnue;
-                    // Commande takes byte 3 while VerifTrame compares byte 2, so this check can
-                    // report Erreur_Commande_Inconnue on a frame that is otherwise well formed.
                     res = Decode.VerifTrame(_trame, this.Commande);
                     return (res);
                 }
