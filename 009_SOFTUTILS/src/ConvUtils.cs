@@ -46,7 +46,7 @@ namespace SOFT_UTILS
         /// </summary>
         /// <param name="sngBytes"> 4 bytes to be converted </param>
         /// <returns> float corresponding </returns>
-        public static float CalculSingleFromBytes(byte[] sngBytes)
+        public static float CalculSingleFromBytes(this byte[] sngBytes)
         {
             byte[] bytConvert = new byte[4];
             //'Ecriture dans l'ordre des poids forts et faibles
@@ -101,7 +101,7 @@ namespace SOFT_UTILS
         /// </summary>
         /// <param name="intBytes"> 4 bytes to be converted </param>
         /// <returns> integer corresponding </returns>
-        public static int CalculIntegerFromBytes(byte[] intBytes)
+        public static int CalculIntegerFromBytes(this byte[] intBytes)
         {
             byte[] bytConvert = new byte[4];
             //Ecriture dans l'ordre des poids forts et faibles
@@ -166,7 +166,7 @@ namespace SOFT_UTILS
 
         //'Fonction de conversion de trame en entier
         //'FONCTIONS PUBLIQUES
-        public static int CalculEntierDeTrame(byte[] trame, int indiceEntier)
+        public static int CalculEntierDeTrame(this byte[] trame, int indiceEntier)
         {
             int Entier;
             try
@@ -182,7 +182,7 @@ namespace SOFT_UTILS
             return Entier;
         }
 
-        public static int CalculShortDeTrame(byte[] trame, int indiceEntier)
+        public static int CalculShortDeTrame(this byte[] trame, int indiceEntier)
         {
             int Entier;
             try
@@ -244,7 +244,7 @@ namespace SOFT_UTILS
         }
 
         //'Calcul Integer
-        public static int CalculBytesToInt(byte[] trame, int indice, int nbBytes)
+        public static int CalculBytesToInt(this byte[] trame, int indice, int nbBytes)
         {
             // Bytes are right-aligned without sign extension, e.g. two bytes FF FF give 65535. An
             // nbBytes outside 0..4 leaves an empty array, ToInt32 throws, and the result is 0.

@@ -111,5 +111,21 @@ namespace SOFT_UTILS
             Regex regex = new Regex(@"^[-+]?[0-9]*\.?[0-9]+$");
             return regex.IsMatch(text);
         }
+
+        /// <summary>
+        /// vrai si la chaîne ne contient que des caractères permis dans un document XML
+        /// </summary>
+        public static bool VerifNonValidXMLCharacters(String text)
+        {
+            try
+            {
+                System.Xml.XmlConvert.VerifyXmlChars(text);
+                return true;
+            }
+            catch (System.Xml.XmlException)
+            {
+                return false;
+            }
+        }
     }
 }
