@@ -7,7 +7,7 @@ using Communications;
 using Protocoles;
 using System.Data;
 using System.Reflection;
-using Configurations.Global;
+using static Configurations.Global;
 using SOFT_BUSINESS.Classes;
 using SOFT_BUSINESS.Classes.Devices;
 namespace Appareils
@@ -461,7 +461,8 @@ namespace Appareils
                     }
                     else
                     {
-                        retour_option.valeur = ligne.ItemArray[5];
+                        // A value saved as null (a list with nothing selected) reads back as DBNull.
+                        retour_option.valeur = ligne.ItemArray[5] is DBNull ? null : ligne.ItemArray[5];
                     }
 
                     // Files without the Min and Max columns load with null bounds. Once there are
@@ -948,7 +949,7 @@ namespace Appareils
         /// Recupère la designation de l'appareil
         /// </summary>
         /// <returns>Designation de l'appareil au sens du fonctionnement du logiciel</returns>
-        public string ToString()
+        public override string ToString()
         {
             // With the field defaults this gives "Inconnue__00.00.0000". The empty designation
             // leaves two underscores in a row.

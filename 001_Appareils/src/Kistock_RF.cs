@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Diagnostics;
 using Protocoles;
-using Communication;
+using Communications;
 using System.Windows.Forms;
 using Configurations;
 using System.Reflection;
@@ -251,6 +251,8 @@ namespace Appareils
             Thermometre = 8,
             Thermohygrometre = 9,
             Detection_Impulsions = 10,
+            // Noms de l'écran Kistock : les modes sans campagne en cours (voir la lecture de "Loggage")
+            Inactif = Differe, Stop = Fin, GestionReseau = Thermometre, GestionReseauVerrouille = Thermohygrometre,
         }
 
         public enum Type_Mesure:int
@@ -315,6 +317,7 @@ namespace Appareils
             Pression_1000Pa = 27,
             Pression_10000Pa = 28,
             Sonde_Lumiere = 30,
+            CompteurRotation = Compteur_Impulsions,
         }
 
         public enum Unites : byte
@@ -364,6 +367,7 @@ namespace Appareils
             dB = 46,
             ohms = 47,
             wbgt = 48,
+            UNITE_HYGROMETRIE = RH, UNITE_HYGROMETRIE_DEW_POINT = C_td, UNITE_HYGROMETRIE_MOISTURE = g_kg,
             
         }
 
@@ -371,7 +375,8 @@ namespace Appareils
         {
             Afficheur_OFF = 0,
             Afficheur_ON = 1,
-            Afficheur_Protege = 2
+            Afficheur_Protege = 2,
+            eteint = Afficheur_OFF, permanent = Afficheur_ON, progressif = Afficheur_Protege
         }
 
         public enum Types_Depart : byte
@@ -2116,7 +2121,7 @@ namespace Appareils
 
             DeviceAttribute[] filtres = new DeviceAttribute[]
             {
-                new DeviceAttribute("gamme",  slave.ClasseNumber,eDeviceAttributeOrigin.Filter),
+                new DeviceAttribute("gamme",  slave.GammeNumber,eDeviceAttributeOrigin.Filter),
                 new DeviceAttribute("domaine",  slave.DomainNumber,eDeviceAttributeOrigin.Filter),
                 new DeviceAttribute("codeappareil",  slave.Code,eDeviceAttributeOrigin.Filter),
             };
@@ -2147,7 +2152,7 @@ namespace Appareils
             var listeUnite = new List<Unites>();
             DeviceAttribute[] filtres = new DeviceAttribute[]
             {
-                new DeviceAttribute("gamme",  slave.ClasseNumber,eDeviceAttributeOrigin.Filter),
+                new DeviceAttribute("gamme",  slave.GammeNumber,eDeviceAttributeOrigin.Filter),
                 new DeviceAttribute("domaine",  slave.DomainNumber,eDeviceAttributeOrigin.Filter),
                 new DeviceAttribute("codeappareil",  slave.Code,eDeviceAttributeOrigin.Filter),
             };
@@ -2177,7 +2182,7 @@ namespace Appareils
 
             DeviceAttribute[] filtres = new DeviceAttribute[]
             {
-                new DeviceAttribute("gamme",  slave.ClasseNumber,eDeviceAttributeOrigin.Filter),
+                new DeviceAttribute("gamme",  slave.GammeNumber,eDeviceAttributeOrigin.Filter),
                 new DeviceAttribute("domaine",  slave.DomainNumber,eDeviceAttributeOrigin.Filter),
                 new DeviceAttribute("codeappareil",  slave.Code,eDeviceAttributeOrigin.Filter),
             };
@@ -2940,8 +2945,8 @@ namespace Appareils
             trameEnvoi[trameEnvoi.Length - 2] = (byte)(wCheck / 256);
             trameEnvoi[trameEnvoi.Length - 1] = (byte)(wCheck % 256);
 
-            Communication.PurgeBuffers();
             Communication.Ouvrir();
+            Communication.PurgeBuffers();
             Communication.EnvoyerTrame(trameEnvoi);
             trameRecue = Communication.LireReponse();
             if (trameRecue.Length > 0)
@@ -3108,6 +3113,7 @@ namespace Appareils
                 {
                     resultat = false;
                 }
+                Communication.Fermer();
             }
 
             return resultat;
@@ -3963,6 +3969,7 @@ namespace Appareils
             trameEnvoi[(trameEnvoi.Length - 2)] = (byte)((checkSum / 256));
             trameEnvoi[(trameEnvoi.Length - 1)] = (byte)((checkSum % 256));
 
+            Communication.Ouvrir();
             Communication.PurgeBuffers();
 
             Communication.EnvoyerTrame(trameEnvoi);
@@ -3970,6 +3977,7 @@ namespace Appareils
             System.Threading.Thread.Sleep(100);
 
             trameRecue = Communication.LireReponse();
+            Communication.Fermer();
 
             if (trameRecue.Length > 6)
             {
@@ -3983,7 +3991,7 @@ namespace Appareils
                     reponse = 0;
             }
 
-            return true;
+            return reponse > 0;
         }
 
         public bool GetHorloge(ref System.DateTime dateEtHeure)
@@ -4005,11 +4013,13 @@ namespace Appareils
             trameEnvoi[(trameEnvoi.Length - 1)] = (byte)((checkSum % 256));
 
 
+            Communication.Ouvrir();
             Communication.PurgeBuffers();
 
             resultat = Communication.EnvoyerTrame(trameEnvoi);
 
             trameRecue = Communication.LireReponse();
+            Communication.Fermer();
 
             if (trameRecue.Length > 0)
             {
@@ -4118,10 +4128,10 @@ namespace Appareils
                         _designation = System.Enum.GetName(typeof(Type_Appareil), _type).Replace("_", " ");
                         _capacite = RecupCapaciteKistock();
 
-                        _classe = (Classe_Appareil)(Convert.ToInt32(bits[2]) +
+                        _classe = (Classe_Appareil)((Convert.ToInt32(bits[2]) +
                                                    (Convert.ToInt32(bits[3]) * 2) +
                                                    (Convert.ToInt32(bits[4]) * 4) +
-                                                   (Convert.ToInt32(bits[5]) * 8)) * 0x04;
+                                                   (Convert.ToInt32(bits[5]) * 8)) * 0x04);
                         _afficheur = bits[12] | bits[13];
                     }
                     else

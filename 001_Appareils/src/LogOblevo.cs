@@ -4,8 +4,6 @@ using System.Text;
 using SOFT_UTILS;
 using SOFT_UTILS.CONFIGURATION;
 using SOFT_BUSINESS.Classes;
-using SOFT_DAL.DATA.SQLSERVERCE;
-using SOFT_DAL.DATA;
 using SOFT_UTILS.RESSOURCES;
 using System.Reflection;
 using System.Data;
@@ -52,7 +50,7 @@ namespace Appareils
                                                     new List<ConfigurationElement>(),
                                                     true);
 
-                Ressources _Resources = new Ressources(configurationManager.Cultureinfo,
+                SOFT_UTILS.RESSOURCES.Ressources _Resources = new SOFT_UTILS.RESSOURCES.Ressources(configurationManager.Cultureinfo,
                                   configurationManager.ApplicationName,
                                   "Resource1",
                                   Assembly.GetEntryAssembly());
@@ -60,7 +58,7 @@ namespace Appareils
 
                 // This first instance only asks for the current week; it is then replaced by one
                 // bound to that week's database, so events go into the weekly log.
-                SOFT_BUSINESS.Classes.Database _db2 = new SOFT_BUSINESS.Classes.Database(configurationManager, _Resources);
+                SOFT_BUSINESS.Classes.Database _db2 = new SOFT_BUSINESS.Classes.Database(configurationManager);
                 string strCurrentWeek = _db2.GetCurrentWeek();
                 _db2 = new SOFT_BUSINESS.Classes.Database(configurationManager, strCurrentWeek);
 

@@ -1,4 +1,4 @@
-using Configurations.Global;
+using static Configurations.Global;
 using SOFT_BUSINESS.Classes.Devices;
 using SOFT_DAL;
 using System;
@@ -210,7 +210,7 @@ namespace Appareils
                                             optProcessFrame2.typeDotNet = optProcessFrame.typeDotNet;
                                             optProcessFrame2.indice = i;
 
-                                            optProcessFrame2.valeur = tmp[i * 2] * 256 + tmp[i * 2];
+                                            optProcessFrame2.valeur = tmp[i * 2] * 256 + tmp[i * 2 + 1];
                                             if(optProcessFrame2.valeur != null) optProcessFrame2 = TraitementFormatSpecial(optProcessFrame2, tmp, i); //le format special c'est pour les bits array
                                             _configuration.Add(optProcessFrame2);
                                         }
@@ -802,7 +802,7 @@ namespace Appareils
         /// <returns></returns>
         public override Image RecupImage()
         {
-            return Ressources.Images_Module_ADAM.MD100;
+            return (Image)Ressources.Images_Module_ADAM.ResourceManager.GetObject(_designation) ?? Ressources.Images_Module_ADAM.MD100;
         }
 
         #endregion
@@ -1555,6 +1555,7 @@ namespace Appareils
             ADAM_4051 = 16465,
             ADAM_4068 = 16488,
             ADAM_4150 = 16720,
+            ADAM_6016 = 0x6016,
         }
 
         /// <summary>
@@ -1590,6 +1591,10 @@ namespace Appareils
             PT1000_m40_160_C = 42,
             Thermistor_3K = 48,
             Thermistor_10K = 49,
+            /// <summary>
+            /// Entrée que l'écran température impose à l'ADAM 6016 ; aucun module de la base ne la liste
+            /// </summary>
+            TTC = 0xFF,
         }
 
         public enum Unites : byte

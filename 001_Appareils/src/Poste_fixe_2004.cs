@@ -34,7 +34,11 @@ namespace Appareils
             Classe_CPA_THA = 9,
             Classe_Etalon = 15,
             Classe_HTP = 10,			//Cp30 Hautes Pression  
-            Classe_INCONNUE = 0xFF
+            Classe_INCONNUE = 0xFF,
+            // Noms des écrans du configurateur (ATT300 : thermocouple, ATE300 : micromanovacuomètre) ;
+            // Electrique est hors du champ classe : aucun code ne le donne
+            THERMOCOUPLE = Classe_ATT300, MICROMANOVACUOMETRE = Classe_ATE300, RCT2_2RI = Classe_ATT300, RCT2_Rs232 = Classe_ATE300,
+            Audiométrique = Classe_ATT300, UB = Classe_ATE300, Electrique = 16
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 using Communications;
 using Protocoles.Norneren;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 using Protocoles.Modbus;
 
 using SOFT_BUSINESS.Classes;
@@ -23,6 +23,7 @@ using Appareils.Ressources;
 
 using TypeUnite = Protocoles.Norneren.Module.Unites;
 using ResultatsModbus = Protocoles.Modbus.Module.ResultatsComm;
+using Convertion = Protocoles.Modbus.Convertion;
 
 namespace Appareils
 {
@@ -45,6 +46,10 @@ namespace Appareils
             Sonde = 6,
             Encastrable_100 = 10,
             Convertisseur = 123,
+            // Noms des écrans du configurateur. APV et Debitmetre (fenêtre des options) prennent des places
+            // libres du champ ; les autres sont hors du champ classe : aucun code produit ne les donne.
+            sq100 = Classe_100, sq200 = Classe_200, sf001 = Classe_300, APV = 7, Debitmetre = 8,
+            sc200 = 16, source110_230 = 17, NT = 18, Transpalette = 19, LC = 20, PH = 21, PH_Pt100 = 22, A2 = 23, Raccord_a_brides = 24,
         }
 
         /// <summary>
@@ -63,6 +68,10 @@ namespace Appareils
             Gaz_Temp = 9,
             Multi = 14,
             Autre = 15,
+            // Noms des écrans du configurateur ; hors de Humidite, hors du champ domaine : aucun code produit ne les donne
+            Humidite = Hygrometrie,
+            Tension = 16, Courant = 17, Résistivité = 18, Temperature_et_Courant = 19, taux = 20, taux_et_Temperature = 21,
+            taux_et_Tension = 22, Lumiere = 23, BA = 24, WH = 25, BV = 26, BG = 27, BX = 28, BXD = 29, BP = 30, CD = 31, CDC = 32, VP = 33,
         }
 
         /// <summary>
@@ -73,6 +82,7 @@ namespace Appareils
             Sans_afficheur = 0,
             Avec_afficheur = 1,
             Inconnue = 3,
+            Led = Avec_afficheur,
         }
 
         /// <summary>
@@ -83,7 +93,8 @@ namespace Appareils
             Non_applicable = 0,
             Actif = 1,
             Passif = 2,
-            Autre = 3
+            Autre = 3,
+            mode_1 = Actif, mode_2 = Passif
         }
 
         /// <summary>
@@ -121,6 +132,7 @@ namespace Appareils
             Zero = 1,
             Cinquante = 2,
             Cent = 3,
+            RESET = Desactiver, ZERO = Zero, CINQUANTE = Cinquante, CENT = Cent,
         }
 
         #endregion
@@ -182,7 +194,6 @@ namespace Appareils
 
 
             _protocol = new Protocoles.Norneren.Protocole(ref _communication);
-            _procedure = new Procedures(_protocol);
             _protocolModbus = new Protocoles.Modbus.Protocole(ref _communication);
 
             try
@@ -285,8 +296,8 @@ namespace Appareils
             {
                 if (this.Communication.Ouvrir())
                 {
-                    _protocol.LectureIdentification(0, Destinations.Bluetooth, 800, out info);
-                    if (_protocol.DernierResultat == ResultatsComm.CommOK)
+                    _protocol.LectureIdentification(0, Destinations.Appareil_classe_x, 800, out info);
+                    if (_protocol.DernierResultat == ResultatsComm.Ok)
                     {
 
                         // decodeCodeAppareil must run before codeBase and the option lookup, which
@@ -353,7 +364,7 @@ namespace Appareils
                                 progression(_deviceOptions.Count, progressState.maximum);
 
                                 //Recup Liste des mesures
-                                _protocol.LectureListeMesure(0, Destinations.Bluetooth, (TypesValeur)64, out _listeMesure);
+                                _protocol.LectureListeMesure(0, Destinations.Appareil_classe_x, (TypesValeur)64, out _listeMesure);
 
                                 // Also adds the listed relays and switches to _nbRelais and
                                 // _nbSwitch, which are incremented and never reset.
@@ -364,7 +375,7 @@ namespace Appareils
                                     Option opt = new Option();
 
                                     object valueTmp = null;
-                                    Formats format = Formats.boolean;
+                                    Formats format = Formats.Boolean;
 
                                     // Options that need a newer build are skipped entirely but
                                     // still advance the progress bar.
@@ -378,16 +389,16 @@ namespace Appareils
                                             opt = new Option(o.Name, Convert.ToInt32(o.AdresseValue));
 
                                             //retour
-                                            ResultatsComm result = _protocol.LectureRegistre(0, Destinations.Bluetooth, opt.adresseMemoire, out valueTmp, out format);
-                                            if (result != ResultatsComm.CommOK)
+                                            ResultatsComm result = _protocol.LectureRegistre(0, Destinations.Appareil_classe_x, opt.adresseMemoire, out valueTmp, out format);
+                                            if (result != ResultatsComm.Ok)
                                             {
-                                                if (result == ResultatsComm.EcritureSeule)
+                                                if (result == ResultatsComm.Erreur_Config_switch)
                                                 {
                                                     // For a write-only register, the option is kept
                                                     // without a value and ConfigPC turns false.
                                                     _configPC = false;
                                                 }
-                                                else if (result == ResultatsComm.AdresseInconnue)
+                                                else if (result == ResultatsComm.Erreur_Registre_Inexistant)
                                                 {
                                                     // For an unknown address, erreur keeps the option
                                                     // out of _configuration, but the special cases below
@@ -400,10 +411,10 @@ namespace Appareils
                                                     // failure other than write-only stops the option
                                                     // loop and identification returns false, although
                                                     // units are still loaded below.
-                                                    result = _protocol.LectureRegistre(0, Destinations.Bluetooth, opt.adresseMemoire, out valueTmp, out format);
-                                                    if (result != ResultatsComm.CommOK)
+                                                    result = _protocol.LectureRegistre(0, Destinations.Appareil_classe_x, opt.adresseMemoire, out valueTmp, out format);
+                                                    if (result != ResultatsComm.Ok)
                                                     {
-                                                        if (result == ResultatsComm.EcritureSeule)
+                                                        if (result == ResultatsComm.Erreur_Config_switch)
                                                         {
                                                             _configPC = false;
                                                         }
@@ -488,13 +499,6 @@ namespace Appareils
                                             }
 
                                             opt.valeur = mac;
-                                        }
-
-                                        // The save routines switch on the new control name, so
-                                        // options that still name the old one are renamed here.
-                                        if (opt.typeDotNet == "EVBEBEX.ControlIPAdress.CTRL_IPAddress")
-                                        {
-                                            opt.typeDotNet = "EVBEBEX.ControlIPAdressWin.IPAddressControl";
                                         }
 
                                         #endregion
@@ -683,7 +687,8 @@ namespace Appareils
             }
             catch (SqlCeException eBase)
             {
-                // Database errors reach the caller and skip the port close below.
+                // Database errors reach the caller, once the port is closed.
+                this.Communication.Fermer();
                 throw eBase;
             }
             catch (Exception)
@@ -909,7 +914,7 @@ namespace Appareils
                     {
                         // Two registers at ADRESSE_IDENTIFICATION hold the 32-bit product code.
                         // With nbEssai at 1, the read is tried twice, 100 ms apart.
-                        if (_protocolModbus.LectureRegistres((byte)_numEsclave, ADRESSE_IDENTIFICATION, 2, false, out message) == ResultatsModbus.CommOK)
+                        if (_protocolModbus.LectureRegistres((byte)_numEsclave, ADRESSE_IDENTIFICATION, 2, false, out message) == ResultatsModbus.Ok)
                         {
                             _codeApp = Convertion.CalculInt32InTrame(message, 0);
 
@@ -943,10 +948,10 @@ namespace Appareils
                                                 //retour
                                                 ResultatsModbus result = _protocolModbus.LectureRegistres((byte)_numEsclave, opt.adresseMemoire, 5, false, out dataTmp);
 
-                                                if (result != ResultatsModbus.CommOK)
+                                                if (result != ResultatsModbus.Ok)
                                                 {
                                                     result = _protocolModbus.LectureRegistres((byte)_numEsclave, opt.adresseMemoire, 5, false, out dataTmp);
-                                                    if (result != ResultatsModbus.CommOK)
+                                                    if (result != ResultatsModbus.Ok)
                                                     {
                                                         identificationOK = false;
                                                         progression(-1, progressState.erreur_chargement);
@@ -1149,7 +1154,7 @@ namespace Appareils
                 {
                     while (true)
                     {
-                        if (_protocolModbus.LectureRegistres((byte)_numEsclave, ADRESSE_IDENTIFICATION, 2, false, out message) == ResultatsModbus.CommOK)
+                        if (_protocolModbus.LectureRegistres((byte)_numEsclave, ADRESSE_IDENTIFICATION, 2, false, out message) == ResultatsModbus.Ok)
                         {
                             _codeApp = Convertion.CalculInt32InTrame(message, 0);
 
@@ -1180,10 +1185,10 @@ namespace Appareils
                                                     //retour
                                                     ResultatsModbus result = _protocolModbus.LectureRegistres((byte)_numEsclave, opt.adresseMemoire, 5, false, out dataTmp);
 
-                                                    if (result != ResultatsModbus.CommOK)
+                                                    if (result != ResultatsModbus.Ok)
                                                     {
                                                         result = _protocolModbus.LectureRegistres((byte)_numEsclave, opt.adresseMemoire, 5, false, out dataTmp);
-                                                        if (result != ResultatsModbus.CommOK)
+                                                        if (result != ResultatsModbus.Ok)
                                                         {
                                                             identificationOK = false;
                                                             break;
@@ -1291,7 +1296,7 @@ namespace Appareils
                 {
                     while (true)
                     {
-                        if (_protocol.LectureIdentification(0, Destinations.Bluetooth, out info) == ResultatsComm.CommOK)
+                        if (_protocol.LectureIdentification(0, Destinations.Appareil_classe_x, out info) == ResultatsComm.Ok)
                         {
                             _codeApp = info.codeProduit;
                             _vsoft = info.versionSoft;
@@ -1310,7 +1315,7 @@ namespace Appareils
                                         {
                                             Option opt = new Option();
 
-                                            Formats format = Formats.byte_;
+                                            Formats format = Formats.Entier_8_bits;
                                             object valueTmp = null;
 
                                             if (_build >= getMinBuild(o))
@@ -1323,12 +1328,12 @@ namespace Appareils
                                                     opt = new Option(o.Name, Convert.ToInt32(o.AdresseValue));
 
                                                     //retour
-                                                    ResultatsComm result = _protocol.LectureRegistre(0, Destinations.Bluetooth, opt.adresseMemoire, out valueTmp, out format);
+                                                    ResultatsComm result = _protocol.LectureRegistre(0, Destinations.Appareil_classe_x, opt.adresseMemoire, out valueTmp, out format);
 
-                                                    if (result != ResultatsComm.CommOK)
+                                                    if (result != ResultatsComm.Ok)
                                                     {
-                                                        result = _protocol.LectureRegistre(0, Destinations.Bluetooth, opt.adresseMemoire, out valueTmp, out format);
-                                                        if (result != ResultatsComm.CommOK)
+                                                        result = _protocol.LectureRegistre(0, Destinations.Appareil_classe_x, opt.adresseMemoire, out valueTmp, out format);
+                                                        if (result != ResultatsComm.Ok)
                                                         {
                                                             identificationOK = false;
                                                             break;
@@ -1421,7 +1426,7 @@ namespace Appareils
                     // The whole sequence, identification included, runs at most twice. A failed
                     // identification, a code mismatch or an exception during the writes each use
                     // up the single retry.
-                    if (_protocol.LectureIdentification(0, Destinations.Bluetooth, out info) == ResultatsComm.CommOK)
+                    if (_protocol.LectureIdentification(0, Destinations.Appareil_classe_x, out info) == ResultatsComm.Ok)
                     {
                         // Nothing is written to a unit reporting a different product code.
                         if (info.codeProduit == _codeApp)
@@ -1448,21 +1453,21 @@ namespace Appareils
                                                     {
                                                         // Inverse of the +1 applied when alarm channels are
                                                         // read.
-                                                        if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                        Convert.ToByte(((NumericUpDown)o.control).Value - 1)) != ResultatsComm.CommOK)
+                                                        if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                        Convert.ToByte(((NumericUpDown)o.control).Value - 1)) != ResultatsComm.Ok)
                                                         {
                                                             Thread.Sleep(100);
-                                                            _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                            _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                             Convert.ToByte(((NumericUpDown)o.control).Value - 1));
                                                         }
                                                     }
                                                     else
                                                     {
-                                                        if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                        Convert.ToByte(((NumericUpDown)o.control).Value)) != ResultatsComm.CommOK)
+                                                        if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                        Convert.ToByte(((NumericUpDown)o.control).Value)) != ResultatsComm.Ok)
                                                         {
                                                             Thread.Sleep(100);
-                                                            _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                            _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                             Convert.ToByte(((NumericUpDown)o.control).Value));
                                                         }
                                                     }
@@ -1470,33 +1475,33 @@ namespace Appareils
                                                 }
                                                 else if (o.valeur.GetType() == typeof(float))
                                                 {
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.float_,
-                                                                                       Convert.ToSingle(((NumericUpDown)o.control).Value)) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Reel_32_bits,
+                                                                                       Convert.ToSingle(((NumericUpDown)o.control).Value)) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.float_,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Reel_32_bits,
                                                                                        Convert.ToSingle(((NumericUpDown)o.control).Value));
                                                     }
                                                     Thread.Sleep(10);
                                                 }
                                                 else if (o.valeur.GetType() == typeof(UInt16))
                                                 {
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.word,
-                                                                                       Convert.ToUInt16(((NumericUpDown)o.control).Value)) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_16_bits,
+                                                                                       Convert.ToUInt16(((NumericUpDown)o.control).Value)) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.word,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_16_bits,
                                                                                        Convert.ToUInt16(((NumericUpDown)o.control).Value));
                                                     }
                                                     Thread.Sleep(10);
                                                 }
                                                 else if (o.valeur.GetType() == typeof(int))
                                                 {
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.integer,
-                                                                                       Convert.ToInt32(((NumericUpDown)o.control).Value)) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_32_bits,
+                                                                                       Convert.ToInt32(((NumericUpDown)o.control).Value)) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.integer,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_32_bits,
                                                                                        Convert.ToInt32(((NumericUpDown)o.control).Value));
                                                     }
                                                     Thread.Sleep(10);
@@ -1512,11 +1517,11 @@ namespace Appareils
                                                     // other case writes 0.
                                                     valueBit = Convert.ToByte(o.control.Name.Contains("ON")).ToString();
 
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                       Convert.ToByte(valueBit)) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                       Convert.ToByte(valueBit)) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                        Convert.ToByte(valueBit));
                                                     }
                                                     Thread.Sleep(10);
@@ -1525,11 +1530,11 @@ namespace Appareils
                                                 {
                                                     valueBit = Convert.ToByte(o.control.Name.Contains("OFF")).ToString();
 
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                       Convert.ToByte(valueBit)) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                       Convert.ToByte(valueBit)) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                        Convert.ToByte(valueBit));
                                                     }
                                                     Thread.Sleep(10);
@@ -1550,21 +1555,21 @@ namespace Appareils
                                                         valueOFFON = 0;
                                                     }
 
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                       valueOFFON) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                       valueOFFON) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                        valueOFFON);
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                   ((CheckBox)o.control).Checked) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                   ((CheckBox)o.control).Checked) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                        ((CheckBox)o.control).Checked);
                                                     }
                                                 }
@@ -1581,22 +1586,22 @@ namespace Appareils
                                                     if (((ComboBox)o.control).Items[0] is Configurations.Global.ListItem)
                                                     {
                                                         Configurations.Global.ListItem valeurGlobal = (Configurations.Global.ListItem)((ComboBox)o.control).SelectedItem;
-                                                        if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                               Convert.ToByte(valeurGlobal.Constant)) != ResultatsComm.CommOK)
+                                                        if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                               Convert.ToByte(valeurGlobal.Constant)) != ResultatsComm.Ok)
                                                         {
                                                             Thread.Sleep(100);
-                                                            _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                            _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                        Convert.ToByte(valeurGlobal.Constant));
                                                         }
                                                         Thread.Sleep(10);
                                                     }
                                                     else if (((ComboBox)o.control).SelectedIndex > -1)
                                                     {
-                                                        if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
-                                                                                               Convert.ToByte(((ComboBox)o.control).SelectedIndex)) != ResultatsComm.CommOK)
+                                                        if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
+                                                                                               Convert.ToByte(((ComboBox)o.control).SelectedIndex)) != ResultatsComm.Ok)
                                                         {
                                                             Thread.Sleep(100);
-                                                            _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.byte_,
+                                                            _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_8_bits,
                                                                                        Convert.ToByte(((ComboBox)o.control).SelectedIndex));
                                                         }
                                                         Thread.Sleep(10);
@@ -1604,14 +1609,14 @@ namespace Appareils
                                                 }
                                                 break;
 
-                                            case "EVBEBEX.ControlIPAdressWin.IPAddressControl":
-                                                EVBEBEX.ControlIPAdressWin.IPAddressControl adresseIPTmp = ((EVBEBEX.ControlIPAdressWin.IPAddressControl)o.control);
-                                                if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.ipaddress,
-                                                                               new IPAddress(adresseIPTmp.IPAddress.GetAddressBytes())) != ResultatsComm.CommOK)
+                                            case "EVBEBEX.ControlIPAdress.CTRL_IPAddress":
+                                                EVBEBEX.ControlIPAdress.CTRL_IPAddress adresseIPTmp = ((EVBEBEX.ControlIPAdress.CTRL_IPAddress)o.control);
+                                                if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Adresse_IP,
+                                                                               new IPAddress(adresseIPTmp.GetAddressBytes())) != ResultatsComm.Ok)
                                                 {
                                                     Thread.Sleep(100);
-                                                    _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.ipaddress,
-                                                                               new IPAddress(adresseIPTmp.IPAddress.GetAddressBytes()));
+                                                    _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Adresse_IP,
+                                                                               new IPAddress(adresseIPTmp.GetAddressBytes()));
                                                 }
                                                 Thread.Sleep(10);
                                                 break;
@@ -1624,11 +1629,11 @@ namespace Appareils
                                                 if (decoupeAdresseIP.Length == 4)
                                                 {
                                                     UInt16 value = Convert.ToUInt16(decoupeAdresseIP[o.indice - 1]);
-                                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.word,
-                                                                                   value) != ResultatsComm.CommOK)
+                                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_16_bits,
+                                                                                   value) != ResultatsComm.Ok)
                                                     {
                                                         Thread.Sleep(100);
-                                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.word,
+                                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Entier_16_bits,
                                                                                    value);
                                                     }
                                                 }
@@ -1641,12 +1646,12 @@ namespace Appareils
                                     // control shows.
                                     if (o.nom == "date")
                                     {
-                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.date, DateTime.Now);
+                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Date, DateTime.Now);
                                         Thread.Sleep(10);
                                     }
                                     else if (o.nom == "heure")
                                     {
-                                        _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.heure, DateTime.Now);
+                                        _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Heure, DateTime.Now);
                                         Thread.Sleep(10);
                                     }
                                 }
@@ -1887,7 +1892,7 @@ namespace Appareils
                                 case "System.Windows.Forms.CheckBox":
                                     if (o.nom.StartsWith("activerV"))
                                     {
-                                        messageTmp = new byte[2] { 0, 3 };
+                                        messageTmp = new byte[2] { 0, (byte)(((CheckBox)o.control).Checked ? 3 : 0) };
                                     }
                                     else
                                     {
@@ -1931,7 +1936,7 @@ namespace Appareils
                         if (messageTmp.Length > 0)
                         {
                             //retour
-                            if (_protocolModbus.EcritureRegistres((byte)_numEsclave, o.adresseMemoire, false, messageTmp) != ResultatsModbus.CommOK)
+                            if (_protocolModbus.EcritureRegistres((byte)_numEsclave, o.adresseMemoire, false, messageTmp) != ResultatsModbus.Ok)
                             {
                                 Thread.Sleep(50);
                                 _protocolModbus.EcritureRegistres((byte)_numEsclave, o.adresseMemoire, false, messageTmp);
@@ -1942,12 +1947,12 @@ namespace Appareils
                         // Date and time are written with the native protocol even in Modbus mode.
                         if (o.nom == "date")
                         {
-                            _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.date, DateTime.Now);
+                            _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Date, DateTime.Now);
                             Thread.Sleep(20);
                         }
                         else if (o.nom == "heure")
                         {
-                            _protocol.EcritureRegistre(0, Destinations.Bluetooth, o.adresseMemoire, Formats.heure, DateTime.Now);
+                            _protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, o.adresseMemoire, Formats.Heure, DateTime.Now);
                             Thread.Sleep(20);
                         }
                     }
@@ -1994,9 +1999,9 @@ namespace Appareils
                         {
                             case "NumEsclave":
                                 // The cast keeps only the low 8 bits of numEsclave.
-                                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)numEsclave }) != ResultatsModbus.CommOK)
+                                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)numEsclave }) != ResultatsModbus.Ok)
                                 {
-                                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)numEsclave}) != ResultatsModbus.CommOK)
+                                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)numEsclave}) != ResultatsModbus.Ok)
                                     {
                                         ret = false;
                                     }
@@ -2015,9 +2020,9 @@ namespace Appareils
                                 Thread.Sleep(2000);
                                 break;
                             case "vitesseCom":
-                                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)vitesse }) != ResultatsModbus.CommOK)
+                                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)vitesse }) != ResultatsModbus.Ok)
                                 {
-                                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)vitesse }) != ResultatsModbus.CommOK)
+                                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, option.adresseMemoire, false, new byte[2] { 0, (byte)vitesse }) != ResultatsModbus.Ok)
                                     {
                                         ret = false;
                                     }
@@ -2059,11 +2064,11 @@ namespace Appareils
                                 // IPAddress.Parse throws FormatException on a malformed string,
                                 // and nothing in this method catches it.
                                 IPAddress _adresseIP = new IPAddress(IPAddress.Parse(adresseIP).GetAddressBytes());
-                                if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.ipaddress,
-                                                       _adresseIP) != ResultatsComm.CommOK)
+                                if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Adresse_IP,
+                                                       _adresseIP) != ResultatsComm.Ok)
                                 {
-                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.ipaddress,
-                                                       _adresseIP) != ResultatsComm.CommOK)
+                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Adresse_IP,
+                                                       _adresseIP) != ResultatsComm.Ok)
                                     {
                                         ret = false;
                                     }
@@ -2072,11 +2077,11 @@ namespace Appareils
                                 break;
                             case "Masque":
                                 IPAddress _masque = new IPAddress(IPAddress.Parse(masque).GetAddressBytes());
-                                if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.ipaddress,
-                                                       _masque) != ResultatsComm.CommOK)
+                                if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Adresse_IP,
+                                                       _masque) != ResultatsComm.Ok)
                                 {
-                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.ipaddress,
-                                                       _masque) != ResultatsComm.CommOK)
+                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Adresse_IP,
+                                                       _masque) != ResultatsComm.Ok)
                                     {
                                         ret = false;
                                     }
@@ -2085,11 +2090,11 @@ namespace Appareils
                                 break;
                             case "Passerelle":
                                 IPAddress _passerelle = new IPAddress(IPAddress.Parse(passerelle).GetAddressBytes());
-                                if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.ipaddress,
-                                                       _passerelle) != ResultatsComm.CommOK)
+                                if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Adresse_IP,
+                                                       _passerelle) != ResultatsComm.Ok)
                                 {
-                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.ipaddress,
-                                                       _passerelle) != ResultatsComm.CommOK)
+                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Adresse_IP,
+                                                       _passerelle) != ResultatsComm.Ok)
                                     {
                                         ret = false;
                                     }
@@ -2097,11 +2102,11 @@ namespace Appareils
                                 Thread.Sleep(1000);
                                 break;
                             case "NumEsclave":
-                                if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.byte_,
-                                                                numModbus) != ResultatsComm.CommOK)
+                                if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Entier_8_bits,
+                                                                numModbus) != ResultatsComm.Ok)
                                 {
-                                    if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, option.adresseMemoire, Formats.byte_,
-                                                                    numModbus) != ResultatsComm.CommOK)
+                                    if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, option.adresseMemoire, Formats.Entier_8_bits,
+                                                                    numModbus) != ResultatsComm.Ok)
                                     {
                                         ret = false;
                                     }
@@ -2111,7 +2116,7 @@ namespace Appareils
                         }
                     }
                 }
-                _protocol.BootloaderInit(0x00, Destinations.Bluetooth);
+                _protocol.BootloaderInit(0x00, Destinations.Appareil_classe_x);
             }
             else
             {
@@ -2136,7 +2141,7 @@ namespace Appareils
                 if (_communication.Ouvrir())
                 {
                     //Recup Liste des mesures
-                    _protocol.LectureListeMesure(0, Destinations.Bluetooth, (TypesValeur)64, out _listeMesure);
+                    _protocol.LectureListeMesure(0, Destinations.Appareil_classe_x, (TypesValeur)64, out _listeMesure);
                 }
             }
             catch (Exception)
@@ -2172,7 +2177,6 @@ namespace Appareils
         /// <summary>
         /// Converts through _conversion[from, to], where X is the factor and Y the offset. An entry
         /// with X == 0 leaves the value unchanged. With X = 1.8 and Y = 32, 20 becomes 68.
-        /// _conversion must be filled first, since indexing the initial empty table throws.
         /// </summary>
         public float ConvertirValeur(byte uniteBase, byte uniteSortie, float valeur)
         {
@@ -2225,7 +2229,7 @@ namespace Appareils
             _communication.Ouvrir();
             try
             {
-                _protocol.LectureListePointAjustageSortie(0, Destinations.Bluetooth, out pointsAjustage);
+                _protocol.LectureListePointAjustageSortie(0, Destinations.Appareil_classe_x, out pointsAjustage);
             }
             catch (Exception)
             {
@@ -2245,10 +2249,10 @@ namespace Appareils
 
             try
             {
-                _protocol.LectureListeComposant(0, Destinations.Bluetooth, out infosComp);
+                _protocol.LectureListeComposant(0, Destinations.Appareil_classe_x, out infosComp);
                 foreach (InfosLectureListeComposant element in infosComp)
                 {
-                    if (element.type == Protocoles.Norneren.Module.TypeComposant.typeComposant_SORTIE) sorties.Add(element.index);
+                    if (element.type == Protocoles.Norneren.Module.TypeComposant.DAC) sorties.Add(element.index);
                 }
             }
             catch (Exception)
@@ -2269,13 +2273,13 @@ namespace Appareils
 
             try
             {
-                InfosComposant composant = new InfosComposant(TypeComposant.typeComposant_SORTIE,
+                InfosComposant composant = new InfosComposant(TypeComposant.DAC,
                                                             Convert.ToByte(indexComp),
                                                             2,
                                                             Convert.ToSingle(comptage)
                                                             );
 
-                if (_protocol.EcritureComposant(0, Destinations.Bluetooth, composant) == ResultatsComm.CommOK)
+                if (_protocol.EcritureComposant(0, Destinations.Appareil_classe_x, composant) == ResultatsComm.Ok)
                 {
                 }
                 else
@@ -2300,8 +2304,8 @@ namespace Appareils
             _communication.Ouvrir();
             try
             {
-                if (_protocol.EcriturePointAjustageSortie(0, Destinations.Bluetooth, Convert.ToByte(indexSortie), Convert.ToByte(indexPoint),
-                                                                                        (TypeSortie)typeSortie, valeur) == ResultatsComm.CommOK)
+                if (_protocol.EcriturePointAjustageSortie(0, Destinations.Appareil_classe_x, Convert.ToByte(indexSortie), Convert.ToByte(indexPoint),
+                                                                                        (TypeSortie)typeSortie, valeur) == ResultatsComm.Ok)
                 {
                 }
                 else
@@ -2327,8 +2331,8 @@ namespace Appareils
         public bool MettreAJourAppareil(string fichier, Avancement progression, byte adresse)
         {
             bool upgradeOk = false;
-            Destinations destination = Destinations.Bluetooth;
-            if (adresse > 0) destination = Destinations.Slave;
+            Destinations destination = Destinations.Appareil_classe_x;
+            if (adresse > 0) destination = Destinations.Appareil_classe_x;
             TempProgression = progression;
             
             if (_communication.Ouvrir())
@@ -2341,15 +2345,15 @@ namespace Appareils
                 
                 int valueTmp = 5000;
                
-                if (_procedure.SimplifierMiseAJourAppareil(adresse, destination, fichier, new Procedures.Avancement(avancementMaj),
-                                                                    3, 1024, Convert.ToInt32(Configuration.GetConfigSetting("TempoErase")), valueTmp, 1000) == ResultatsComm.CommOK)
+                if (_protocol.SimplifierMiseAJourAppareil(adresse, destination, fichier, new Protocoles.Norneren.Protocole.Avancement(avancementMaj),
+                                                                    3, 1024, valueTmp, Convert.ToInt32(Configuration.GetConfigSetting("TempoErase"))) == ResultatsComm.Ok)
                 {
                     upgradeOk = true;
                 }
 
                 Thread.Sleep(1000);
                 // Sent after the update whether or not it succeeded.
-                _protocol.BootloaderInit(0x00, Destinations.Bluetooth);
+                _protocol.BootloaderInit(0x00, Destinations.Appareil_classe_x);
                 
                 this.Communication.TimeoutLecture = tmpTimeOut; //Remet l'ancienne valeur.
 
@@ -2381,7 +2385,7 @@ namespace Appareils
                     // 3110.
                     address = address*10;
 
-                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, address, false, new byte[2] { 0, (byte)valeur }) == ResultatsModbus.CommOK)
+                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, address, false, new byte[2] { 0, (byte)valeur }) == ResultatsModbus.Ok)
                     {
                     }
                     else
@@ -2391,7 +2395,7 @@ namespace Appareils
                 }
                 else
                 {
-                    if (_protocol.EcritureRegistreEntier1Octet(0, Destinations.Bluetooth, address, (byte)valeur) == ResultatsComm.CommOK)
+                    if (_protocol.EcritureRegistreEntier1Octet(0, Destinations.Appareil_classe_x, address, (byte)valeur) == ResultatsComm.Ok)
                     {
                     }
                     else
@@ -2416,13 +2420,13 @@ namespace Appareils
         public int LireCode()
         {
             object data = 0;
-            Formats format = Formats.word;
+            Formats format = Formats.Entier_16_bits;
             byte[] dataTmp = new byte[2];
 
             _communication.Ouvrir();
             if (_protocoleBase == "P0")
             {
-                if (_protocolModbus.LectureRegistres((byte)_numEsclave, 1410, 1, false, out dataTmp) == ResultatsModbus.CommOK)
+                if (_protocolModbus.LectureRegistres((byte)_numEsclave, 1410, 1, false, out dataTmp) == ResultatsModbus.Ok)
                 {
                     data = Convertion.BytesToInt16(dataTmp);
                 }
@@ -2432,7 +2436,7 @@ namespace Appareils
             }
             else
             {
-                if (_protocol.LectureRegistre(0, Destinations.Bluetooth, 141, out data, out format) == ResultatsComm.CommOK)
+                if (_protocol.LectureRegistre(0, Destinations.Appareil_classe_x, 141, out data, out format) == ResultatsComm.Ok)
                 {
                 }
                 else
@@ -2451,11 +2455,11 @@ namespace Appareils
         {
             bool ret = false;
             object data = 0.0F;
-            Formats format = Formats.float_;
+            Formats format = Formats.Reel_32_bits;
 
             _communication.Ouvrir();
 
-            if (_protocol.LectureRegistre(0, Destinations.Bluetooth, 200, out data, out format) == ResultatsComm.CommOK)
+            if (_protocol.LectureRegistre(0, Destinations.Appareil_classe_x, 200, out data, out format) == ResultatsComm.Ok)
             {
                 ret = true;
             }
@@ -2484,7 +2488,7 @@ namespace Appareils
                 {
                     if (_protocoleBase == "P0")
                     {
-                        if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 1410, false, Convertion.Int16ToBytes(code)) == ResultatsModbus.CommOK)
+                        if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 1410, false, Convertion.Int16ToBytes(code)) == ResultatsModbus.Ok)
                         {
                         }
                         else
@@ -2494,7 +2498,7 @@ namespace Appareils
                     }
                     else
                     {
-                        if (_protocol.EcritureRegistreEntier2Octets(0, Destinations.Bluetooth, 141, code) == ResultatsComm.CommOK)
+                        if (_protocol.EcritureRegistreEntier2Octets(0, Destinations.Appareil_classe_x, 141, code) == ResultatsComm.Ok)
                         {
                         }
                         else
@@ -2532,13 +2536,13 @@ namespace Appareils
 
             try
             {
-                if (_protocol.LectureListeComposant(0, Destinations.Bluetooth, out infosComp) == ResultatsComm.CommOK)
+                if (_protocol.LectureListeComposant(0, Destinations.Appareil_classe_x, out infosComp) == ResultatsComm.Ok)
                 {
                     foreach (InfosLectureListeComposant element in infosComp)
                     {
                         // Only the first relay whose number, not list index, matches indexRelais
                         // is written.
-                        if (element.type == Protocoles.Norneren.Module.TypeComposant.typeComposant_RELAIS && element.numero == indexRelais)
+                        if (element.type == Protocoles.Norneren.Module.TypeComposant.Relai && element.numero == indexRelais)
                         {
                             InfosComposant composant = new InfosComposant();
 
@@ -2559,7 +2563,7 @@ namespace Appareils
                                     break;
                             }
 
-                            resultat = _protocol.EcritureComposant(0, Destinations.Bluetooth, composant) == ResultatsComm.CommOK;
+                            resultat = _protocol.EcritureComposant(0, Destinations.Appareil_classe_x, composant) == ResultatsComm.Ok;
                             break;
                         }
                     }
@@ -2587,7 +2591,7 @@ namespace Appareils
         {
             _communication.Ouvrir();
 
-            _protocol.BootloaderInit(0x00, Destinations.Bluetooth);
+            _protocol.BootloaderInit(0x00, Destinations.Appareil_classe_x);
 
             _communication.Fermer();
         }
@@ -2612,11 +2616,11 @@ namespace Appareils
                 {
                     #region Temperature
 
-                    case TypeUnite.Celsius:
-                    case TypeUnite.Farenheit:
-                    case TypeUnite.KelvinT:
-                    case TypeUnite.delta_T_C:
-                    case TypeUnite.deltaT_F:
+                    case TypeUnite.C:
+                    case TypeUnite.F:
+                    case TypeUnite.K:
+                    case TypeUnite.Delta_T_C:
+                    case TypeUnite.Delta_T_F:
                         valeur += "Temperature";
                         break;
                     #endregion
@@ -2624,12 +2628,12 @@ namespace Appareils
                     #region Hygrometrie
 
                     case TypeUnite.HR:
-                    case TypeUnite.g_per_Kg:
-                    case TypeUnite.Kj_per_Kg:
-                    case TypeUnite.Point_de_rosee_C_Td:
-                    case TypeUnite.Point_de_rosee_F_Td:
-                    case TypeUnite.Tw_C:
-                    case TypeUnite.Tw_F:
+                    case TypeUnite.g_Kg:
+                    case TypeUnite.Kj_Kg:
+                    case TypeUnite.C_Td:
+                    case TypeUnite.F_Td:
+                    case TypeUnite.C_Tw:
+                    case TypeUnite.F_Tw:
                         valeur += "Hygrometrie";
                         break;
 
@@ -2638,10 +2642,10 @@ namespace Appareils
                     #region Tachymetrique
 
                     case TypeUnite.Hz:
-                    case TypeUnite.Trmin:
-                    case TypeUnite.Rpm:
+                    case TypeUnite.tr_min:
+                    case TypeUnite.rpm:
                     case TypeUnite.m_min:
-                    case TypeUnite.in_min_:
+                    case TypeUnite.in_min:
                         valeur += "Tachymetrie";
                         break;
                     #endregion
@@ -2649,10 +2653,10 @@ namespace Appareils
                     #region Debit
 
                     case TypeUnite.m3_h:
-                    case TypeUnite.L_S:
+                    case TypeUnite.l_s:
                     case TypeUnite.cfm:
                     case TypeUnite.m3_s:
-                    case TypeUnite.Nm_h:
+                    case TypeUnite.Nm3_h:
                         valeur += "Debit";
                         break;
                     #endregion
@@ -2660,7 +2664,7 @@ namespace Appareils
                     #region Pression
 
                     case TypeUnite.bar:
-                    case TypeUnite.psi:
+                    case TypeUnite.PSI:
                     case TypeUnite.kPa:
                     case TypeUnite.inWg:
                     case TypeUnite.hPa:
@@ -2675,8 +2679,8 @@ namespace Appareils
 
                     #region Solaire
 
-                    case TypeUnite.Lux:
-                    case TypeUnite.Vitesse_ft_m:
+                    case TypeUnite.lux:
+                    case TypeUnite.fc:
                     case TypeUnite.W_m2:
                         valeur += "Solaire";
                         break;
@@ -2693,7 +2697,7 @@ namespace Appareils
 
                     case TypeUnite.m_s:
                     case TypeUnite.fpm:
-                    case TypeUnite.kmH:
+                    case TypeUnite.km_h:
                     case TypeUnite.mph:
                         valeur += "Vitesse";
                         break;
@@ -2707,8 +2711,8 @@ namespace Appareils
                     case TypeUnite.g_kWh:
                     case TypeUnite.g_GJ:
                     case TypeUnite.g_m3:
-                    case TypeUnite.Pourcentage:
-                    case TypeUnite.Pourcentage_LIE:
+                    case TypeUnite.pourcentage:
+                    case TypeUnite.pourcentage_LIE:
                         valeur += "Combustion";
                         break;
                     #endregion
@@ -2717,17 +2721,17 @@ namespace Appareils
 
                     case TypeUnite.mV:
                     case TypeUnite.V:
-                    case TypeUnite.uAmpere:
+                    case TypeUnite.uA:
                     case TypeUnite.mA:
                     case TypeUnite.A:
-                    case TypeUnite.Ohm:
+                    case TypeUnite.ohms:
                         valeur += "Electricite";
                         break;
                     #endregion
 
                     #region Qualite
 
-                    case TypeUnite.WetB:
+                    case TypeUnite.wbgt:
                     case TypeUnite.W_m2_K:
                         valeur += "Qualite";
                         break;
@@ -2763,7 +2767,7 @@ namespace Appareils
                 // These Modbus register numbers are the native ones times ten. The offset for
                 // index 1 is 5310 here and 531 on the native path, with channels 100 registers
                 // apart here and 10 apart natively.
-                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5210 + (index * 100), false, valeurByte1) == ResultatsModbus.CommOK)
+                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5210 + (index * 100), false, valeurByte1) == ResultatsModbus.Ok)
                 {
                     // _offset must already hold index + 1 entries from identification. Otherwise
                     // this assignment throws after the device has been written.
@@ -2773,7 +2777,7 @@ namespace Appareils
                 else
                 {
                     Thread.Sleep(200);
-                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5210 + (index * 100), false, valeurByte1) == ResultatsModbus.CommOK)
+                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5210 + (index * 100), false, valeurByte1) == ResultatsModbus.Ok)
                     {
                         _offset[index] = valeur;
                         ret = true;
@@ -2782,7 +2786,7 @@ namespace Appareils
             }
             else
             {
-                if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Bluetooth, 521 + (index * 10), valeur) == ResultatsComm.CommOK)
+                if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Appareil_classe_x, 521 + (index * 10), valeur) == ResultatsComm.Ok)
                 {
                     _offset[index] = valeur;
                     ret = true;
@@ -2790,7 +2794,7 @@ namespace Appareils
                 else
                 {
                     Thread.Sleep(200);
-                    if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Bluetooth, 521 + (index * 10), valeur) == ResultatsComm.CommOK)
+                    if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Appareil_classe_x, 521 + (index * 10), valeur) == ResultatsComm.Ok)
                     {
                         _offset[index] = valeur;
                         ret = true;
@@ -2817,7 +2821,7 @@ namespace Appareils
                 byte[] valueIn = new byte[4];
                 byte[] valueOut = new byte[4];
 
-                if (_protocolModbus.LectureRegistres((byte)_numEsclave, 5210 + (index * 100), 2, false, out valueIn) == ResultatsModbus.CommOK)
+                if (_protocolModbus.LectureRegistres((byte)_numEsclave, 5210 + (index * 100), 2, false, out valueIn) == ResultatsModbus.Ok)
                 {
                     // Inverse of the byte-pair swap in EcrireOffset. The two registers read carry
                     // the four bytes of the float.
@@ -2833,9 +2837,9 @@ namespace Appareils
             else
             {
                 object valeurTmp = null;
-                Formats format = Formats.float_;
+                Formats format = Formats.Reel_32_bits;
 
-                if (_protocol.LectureRegistre(0, Destinations.Bluetooth, 521 + (index * 10), out valeurTmp, out format) == ResultatsComm.CommOK)
+                if (_protocol.LectureRegistre(0, Destinations.Appareil_classe_x, 521 + (index * 10), out valeurTmp, out format) == ResultatsComm.Ok)
                 {
                     if (valeurTmp is float)
                     {
@@ -2886,7 +2890,7 @@ namespace Appareils
                 valeurByte1[2] = valeurByte[3];
                 valeurByte1[3] = valeurByte[2];
 
-                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5200 + (index * 100), false, valeurByte1) == ResultatsModbus.CommOK)
+                if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5200 + (index * 100), false, valeurByte1) == ResultatsModbus.Ok)
                 {
                     _pente[index] = valeur;
                     ret = true;
@@ -2894,7 +2898,7 @@ namespace Appareils
                 else
                 {
                     Thread.Sleep(200);
-                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5200 + (index * 100), false, valeurByte1) == ResultatsModbus.CommOK)
+                    if (_protocolModbus.EcritureRegistres((byte)_numEsclave, 5200 + (index * 100), false, valeurByte1) == ResultatsModbus.Ok)
                     {
                         _pente[index] = valeur;
                         ret = true;
@@ -2905,7 +2909,7 @@ namespace Appareils
             }
             else
             {
-                if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Bluetooth, 520 + (index * 10), valeur) == ResultatsComm.CommOK)
+                if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Appareil_classe_x, 520 + (index * 10), valeur) == ResultatsComm.Ok)
                 {
                     _pente[index] = valeur;
                     ret = true;
@@ -2913,7 +2917,7 @@ namespace Appareils
                 else
                 {
                     Thread.Sleep(200);
-                    if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Bluetooth, 520 + (index * 10), valeur) == ResultatsComm.CommOK)
+                    if (_protocol.EcritureRegistreFloat4Octets(0, Destinations.Appareil_classe_x, 520 + (index * 10), valeur) == ResultatsComm.Ok)
                     {
                         _pente[index] = valeur;
                         ret = true;
@@ -2939,7 +2943,7 @@ namespace Appareils
                 byte[] valueOut = new byte[4];
 
                 // Same swap as in LireOffset.
-                if (_protocolModbus.LectureRegistres((byte)_numEsclave, 5200 + (index * 100), 2, false, out valueIn) == ResultatsModbus.CommOK)
+                if (_protocolModbus.LectureRegistres((byte)_numEsclave, 5200 + (index * 100), 2, false, out valueIn) == ResultatsModbus.Ok)
                 {
                     valueOut[1] = valueIn[0];
                     valueOut[0] = valueIn[1];
@@ -2953,9 +2957,9 @@ namespace Appareils
             else
             {
                 object valeurTmp = null;
-                Formats format = Formats.float_;
+                Formats format = Formats.Reel_32_bits;
 
-                if (_protocol.LectureRegistre(0, Destinations.Bluetooth, 520 + (index * 10), out valeurTmp, out format) == ResultatsComm.CommOK)
+                if (_protocol.LectureRegistre(0, Destinations.Appareil_classe_x, 520 + (index * 10), out valeurTmp, out format) == ResultatsComm.Ok)
                 {
                     if (valeurTmp is float)
                     {
@@ -2978,14 +2982,14 @@ namespace Appareils
             if (index > 0)
             {
                 _communication.Ouvrir();
-                if (_protocol.EcritureRegistreEntier1Octet(0, Destinations.Bluetooth, index, unite) == ResultatsComm.CommOK)
+                if (_protocol.EcritureRegistreEntier1Octet(0, Destinations.Appareil_classe_x, index, unite) == ResultatsComm.Ok)
                 {
                     ret = true;
                 }
                 else
                 {
                     Thread.Sleep(200);
-                    if (_protocol.EcritureRegistreEntier1Octet(0, Destinations.Bluetooth, index, unite) == ResultatsComm.CommOK)
+                    if (_protocol.EcritureRegistreEntier1Octet(0, Destinations.Appareil_classe_x, index, unite) == ResultatsComm.Ok)
                     {
                         ret = true;
                     }
@@ -3244,13 +3248,13 @@ namespace Appareils
 
             if (_protocoleBase == "P0")
             {
-                if (_protocolModbus.LectureRegistres((byte)_numEsclave, adresse, 2, false, out valeur) == ResultatsModbus.CommOK)
+                if (_protocolModbus.LectureRegistres((byte)_numEsclave, adresse, 2, false, out valeur) == ResultatsModbus.Ok)
                 {
                     retour = Convertion.BytesToInt32(valeur);
                 }
                 else
                 {
-                    if (_protocolModbus.LectureRegistres((byte)_numEsclave, adresse, 2, false, out valeur) == ResultatsModbus.CommOK)
+                    if (_protocolModbus.LectureRegistres((byte)_numEsclave, adresse, 2, false, out valeur) == ResultatsModbus.Ok)
                     {
                         retour = Convertion.BytesToInt32(valeur);
                     }
@@ -3258,13 +3262,13 @@ namespace Appareils
             }
             else
             {
-                if (_protocol.LectureIdentification((byte)indexSonde, Destinations.UART2_SONDE1, out info) == ResultatsComm.CommOK)
+                if (_protocol.LectureIdentification((byte)indexSonde, Destinations.Sonde_Module, out info) == ResultatsComm.Ok)
                 {
                     retour = info.codeProduit;
                 }
                 else
                 {
-                    if (_protocol.LectureIdentification((byte)indexSonde, Destinations.UART2_SONDE1, out info) == ResultatsComm.CommOK)
+                    if (_protocol.LectureIdentification((byte)indexSonde, Destinations.Sonde_Module, out info) == ResultatsComm.Ok)
                     {
                         retour = info.codeProduit;
                     }
@@ -3331,7 +3335,7 @@ namespace Appareils
             {
                 if (this.Communication.Ouvrir())
                 {
-                    if (_protocol.LectureListeMesure(0, Destinations.Bluetooth, (TypesValeur)160, out infosMesures) == ResultatsComm.CommOK)
+                    if (_protocol.LectureListeMesure(0, Destinations.Appareil_classe_x, (TypesValeur)160, out infosMesures) == ResultatsComm.Ok)
                     {
                         object codeSonde = null;
                         
@@ -3451,19 +3455,19 @@ namespace Appareils
             {
                 #region Temperature
 
-                case TypeUnite.Celsius:
+                case TypeUnite.C:
                     valeur = "°C";
                     break;
-                case TypeUnite.Farenheit:
+                case TypeUnite.F:
                     valeur = "°F";
                     break;
-                case TypeUnite.KelvinT:
+                case TypeUnite.K:
                     valeur = "K";
                     break;
-                case TypeUnite.delta_T_C:
+                case TypeUnite.Delta_T_C:
                     valeur = "Delta T °C";
                     break;
-                case TypeUnite.deltaT_F:
+                case TypeUnite.Delta_T_F:
                     valeur = "Delta T °F";
                     break;
                 #endregion
@@ -3473,25 +3477,25 @@ namespace Appareils
                 case TypeUnite.HR:
                     valeur = "%HR";
                     break;
-                case TypeUnite.g_per_Kg:
+                case TypeUnite.g_Kg:
                     valeur = "g/Kg";
                     break;
-                case TypeUnite.Kj_per_Kg:
+                case TypeUnite.Kj_Kg:
                     valeur = "Kj/Kg";
                     break;
-                case TypeUnite.Point_de_rosee_C_Td:
+                case TypeUnite.C_Td:
                     valeur = "°C Td";
                     break;
-                case TypeUnite.Point_de_rosee_F_Td:
+                case TypeUnite.F_Td:
                     valeur = "°F Td";
                     break;
-                case TypeUnite.Tw_C:
+                case TypeUnite.C_Tw:
                     valeur = "°C Tw";
                     break;
-                case TypeUnite.Tw_F:
+                case TypeUnite.F_Tw:
                     valeur = "°F Tw";
                     break;
-                case TypeUnite.g_per_m3:
+                case (TypeUnite)0x27:
                     valeur = "g/m3";
                     break;
                 #endregion
@@ -3501,16 +3505,16 @@ namespace Appareils
                 case TypeUnite.Hz:
                     valeur = "Hz";
                     break;
-                case TypeUnite.Trmin:
+                case TypeUnite.tr_min:
                     valeur = "tr/min";
                     break;
-                case TypeUnite.Rpm:
+                case TypeUnite.rpm:
                     valeur = "rpm";
                     break;
                 case TypeUnite.m_min:
                     valeur = "m/min";
                     break;
-                case TypeUnite.in_min_:
+                case TypeUnite.in_min:
                     valeur = "in/min";
                     break;
                 #endregion
@@ -3520,7 +3524,7 @@ namespace Appareils
                 case TypeUnite.m3_h:
                     valeur = "m3/h";
                     break;
-                case TypeUnite.L_S:
+                case TypeUnite.l_s:
                     valeur = "l/s";
                     break;
                 case TypeUnite.cfm:
@@ -3529,7 +3533,7 @@ namespace Appareils
                 case TypeUnite.m3_s:
                     valeur = "m3/s";
                     break;
-                case TypeUnite.Nm_h:
+                case TypeUnite.Nm3_h:
                     valeur = "Nm3/h";
                     break;
                 case TypeUnite.dam3_h:
@@ -3545,7 +3549,7 @@ namespace Appareils
                 case TypeUnite.fpm:
                     valeur = "fpm";
                     break;
-                case TypeUnite.kmH:
+                case TypeUnite.km_h:
                     valeur = "km/h";
                     break;
                 case TypeUnite.mph:
@@ -3558,7 +3562,7 @@ namespace Appareils
                 case TypeUnite.bar:
                     valeur = "bar";
                     break;
-                case TypeUnite.psi:
+                case TypeUnite.PSI:
                     valeur = "PSI";
                     break;
                 case TypeUnite.kPa:
@@ -3589,10 +3593,10 @@ namespace Appareils
 
                 #region Solaire
 
-                case TypeUnite.Lux:
+                case TypeUnite.lux:
                     valeur = "lux";
                     break;
-                case TypeUnite.Vitesse_ft_m:
+                case TypeUnite.fc:
                     valeur = "fc";
                     break;
                 case TypeUnite.W_m2:
@@ -3627,10 +3631,10 @@ namespace Appareils
                 case TypeUnite.g_m3:
                     valeur = "g/m3";
                     break;
-                case TypeUnite.Pourcentage:
+                case TypeUnite.pourcentage:
                     valeur = "%";
                     break;
-                case TypeUnite.Pourcentage_LIE:
+                case TypeUnite.pourcentage_LIE:
                     valeur = "% LIE";
                     break;
                 #endregion
@@ -3643,7 +3647,7 @@ namespace Appareils
                 case TypeUnite.V:
                     valeur = "V";
                     break;
-                case TypeUnite.uAmpere:
+                case TypeUnite.uA:
                     valeur = "µA";
                     break;
                 case TypeUnite.mA:
@@ -3652,14 +3656,14 @@ namespace Appareils
                 case TypeUnite.A:
                     valeur = "A";
                     break;
-                case TypeUnite.Ohm:
+                case TypeUnite.ohms:
                     valeur = "ohms";
                     break;
                 #endregion
 
                 #region Qualite
 
-                case TypeUnite.WetB:
+                case TypeUnite.wbgt:
                     valeur = "wbgt";
                     break;
                 case TypeUnite.W_m2_K:
@@ -3684,7 +3688,7 @@ namespace Appareils
 
             if (_communication.Ouvrir())
             {
-                if (_protocol.EcritureRegistre(0, Destinations.Bluetooth, 190, Formats.byte_, (Object)1) == ResultatsComm.CommOK)
+                if (_protocol.EcritureRegistre(0, Destinations.Appareil_classe_x, 190, Formats.Entier_8_bits, (Object)1) == ResultatsComm.Ok)
                 {
                     ret = true;
                 }
@@ -4410,7 +4414,7 @@ namespace Appareils
                 case "Masque":
                 case "Passerelle":
                 case "AdresseIP":
-                    el.typeDotNet = "EVBEBEX.ControlIPAdressWin.IPAddressControl";
+                    el.typeDotNet = "EVBEBEX.ControlIPAdress.CTRL_IPAddress";
                     break;
 
                 case "afficheurV1_1":
@@ -4425,6 +4429,10 @@ namespace Appareils
                 case "afficheurV3_2":
                 case "afficheurV3_3":
                 case "afficheurV3_4":
+                case "afficheurV4_1":
+                case "afficheurV4_2":
+                case "afficheurV4_3":
+                case "afficheurV4_4":
                     el.typeDotNet = "InterfaceConfigurateur.Afficheur_digital_2013";
                     break;
 
@@ -4455,7 +4463,7 @@ namespace Appareils
                             Valeur valTmp = new Valeur();
                             InfosValeur[] _infosValeur = new InfosValeur[0];
                             //Retour
-                            if (_protocol.LectureMesure(0, Destinations.Bluetooth, (TypesValeur)64, elt.index, out _infosValeur) == ResultatsComm.CommOK)
+                            if (_protocol.LectureMesure(0, Destinations.Appareil_classe_x, (TypesValeur)64, elt.index, out _infosValeur) == ResultatsComm.Ok)
                             {
                                 // A read that succeeds with no values still adds an entry with
                                 // voie 0, valeur 0 and no unit.
@@ -4520,17 +4528,17 @@ namespace Appareils
             InfosLectureListeComposant[] compos = new InfosLectureListeComposant[0];
             InfosComposant recep = new InfosComposant();
 
-            if (_protocol.LectureListeComposant(0, Destinations.Bluetooth, 1000, out compos) == ResultatsComm.CommOK)
+            if (_protocol.LectureListeComposant(0, Destinations.Appareil_classe_x, 1000, out compos) == ResultatsComm.Ok)
             {
                 foreach (InfosLectureListeComposant composant in compos)
                 {
                     recep = new InfosComposant();
 
-                    if (composant.type == TypeComposant.typeComposant_SWITCH)
+                    if (composant.type == TypeComposant.Switch_4_voies)
                     {
                         _nbSwitch++;
 
-                        if (_protocol.LectureComposant(0x00, Destinations.Bluetooth, 1000, composant.index, out recep) == ResultatsComm.CommOK)
+                        if (_protocol.LectureComposant(0x00, Destinations.Appareil_classe_x, 1000, composant.index, out recep) == ResultatsComm.Ok)
                         {
                             BitArray binary = new BitArray(new byte[1] { Convert.ToByte(recep.valeur) });
 
@@ -4552,7 +4560,7 @@ namespace Appareils
                         }
                         else
                         {
-                            if (_protocol.LectureComposant(0x00, Destinations.Bluetooth, 1000, composant.index, out recep) == ResultatsComm.CommOK)
+                            if (_protocol.LectureComposant(0x00, Destinations.Appareil_classe_x, 1000, composant.index, out recep) == ResultatsComm.Ok)
                             {
                                 BitArray binary = new BitArray(new byte[1] { Convert.ToByte(recep.valeur) });
 
@@ -4574,7 +4582,7 @@ namespace Appareils
                             }
                         }
                     }
-                    else if (composant.type == TypeComposant.typeComposant_RELAIS)
+                    else if (composant.type == TypeComposant.Relai)
                     {
                         _nbRelais++;
                     }
@@ -4584,15 +4592,15 @@ namespace Appareils
             {
                 // If listing fails within 1 s, it is retried with 1.5 s timeouts. That path reads
                 // etat instead of valeur.
-                if (_protocol.LectureListeComposant(0x00, Destinations.Bluetooth, 1500, out compos) == ResultatsComm.CommOK)
+                if (_protocol.LectureListeComposant(0x00, Destinations.Appareil_classe_x, 1500, out compos) == ResultatsComm.Ok)
                 {
                     foreach (InfosLectureListeComposant composant in compos)
                     {
                         recep = new InfosComposant();
 
-                        if (composant.type == TypeComposant.typeComposant_SWITCH)
+                        if (composant.type == TypeComposant.Switch_4_voies)
                         {
-                            if (_protocol.LectureComposant(0x00, Destinations.Bluetooth, 1500, composant.index, out recep) == ResultatsComm.CommOK)
+                            if (_protocol.LectureComposant(0x00, Destinations.Appareil_classe_x, 1500, composant.index, out recep) == ResultatsComm.Ok)
                             {
                                 BitArray binary = new BitArray(new byte[1] { recep.etat });
 
@@ -4614,7 +4622,7 @@ namespace Appareils
                             }
                             else
                             {
-                                if (_protocol.LectureComposant(0x00, Destinations.Bluetooth, 1500, composant.index, out recep) == ResultatsComm.CommOK)
+                                if (_protocol.LectureComposant(0x00, Destinations.Appareil_classe_x, 1500, composant.index, out recep) == ResultatsComm.Ok)
                                 {
                                     BitArray binary = new BitArray(new byte[1] { recep.etat });
 
@@ -4636,7 +4644,7 @@ namespace Appareils
                                 }
                             }
                         }
-                        else if (composant.type == TypeComposant.typeComposant_RELAIS)
+                        else if (composant.type == TypeComposant.Relai)
                         {
                             _nbRelais++;
                         }
@@ -4655,19 +4663,19 @@ namespace Appareils
             {
                 #region Temperature
 
-                case TypeUnite.Celsius:
+                case TypeUnite.C:
                     valeur = "°C";
                     break;
-                case TypeUnite.Farenheit:
+                case TypeUnite.F:
                     valeur = "°F";
                     break;
-                case TypeUnite.KelvinT:
+                case TypeUnite.K:
                     valeur = "K";
                     break;
-                case TypeUnite.delta_T_C:
+                case TypeUnite.Delta_T_C:
                     valeur = "Delta T °C";
                     break;
-                case TypeUnite.deltaT_F:
+                case TypeUnite.Delta_T_F:
                     valeur = "Delta T °F";
                     break;
                 #endregion
@@ -4677,25 +4685,25 @@ namespace Appareils
                 case TypeUnite.HR:
                     valeur = "%HR";
                     break;
-                case TypeUnite.g_per_Kg:
+                case TypeUnite.g_Kg:
                     valeur = "g/Kg";
                     break;
-                case TypeUnite.Kj_per_Kg:
+                case TypeUnite.Kj_Kg:
                     valeur = "Kj/Kg";
                     break;
-                case TypeUnite.Point_de_rosee_C_Td:
+                case TypeUnite.C_Td:
                     valeur = "°C Td";
                     break;
-                case TypeUnite.Point_de_rosee_F_Td:
+                case TypeUnite.F_Td:
                     valeur = "°F Td";
                     break;
-                case TypeUnite.Tw_C:
+                case TypeUnite.C_Tw:
                     valeur = "°C Tw";
                     break;
-                case TypeUnite.Tw_F:
+                case TypeUnite.F_Tw:
                     valeur = "°F Tw";
                     break;
-                case TypeUnite.g_per_m3:
+                case (TypeUnite)0x27:
                     valeur = "g/m3";
                     break;
                 #endregion
@@ -4705,16 +4713,16 @@ namespace Appareils
                 case TypeUnite.Hz:
                     valeur = "Hz";
                     break;
-                case TypeUnite.Trmin:
+                case TypeUnite.tr_min:
                     valeur = "tr/min";
                     break;
-                case TypeUnite.Rpm:
+                case TypeUnite.rpm:
                     valeur = "rpm";
                     break;
                 case TypeUnite.m_min:
                     valeur = "m/min";
                     break;
-                case TypeUnite.in_min_:
+                case TypeUnite.in_min:
                     valeur = "in/min";
                     break;
                 #endregion
@@ -4724,7 +4732,7 @@ namespace Appareils
                 case TypeUnite.m3_h:
                     valeur = "m3/h";
                     break;
-                case TypeUnite.L_S:
+                case TypeUnite.l_s:
                     valeur = "l/s";
                     break;
                 case TypeUnite.cfm:
@@ -4733,7 +4741,7 @@ namespace Appareils
                 case TypeUnite.m3_s:
                     valeur = "m3/s";
                     break;
-                case TypeUnite.Nm_h:
+                case TypeUnite.Nm3_h:
                     valeur = "Nm3/h";
                     break;
                 case TypeUnite.dam3_h:
@@ -4749,7 +4757,7 @@ namespace Appareils
                 case TypeUnite.fpm:
                     valeur = "fpm";
                     break;
-                case TypeUnite.kmH:
+                case TypeUnite.km_h:
                     valeur = "km/h";
                     break;
                 case TypeUnite.mph:
@@ -4762,7 +4770,7 @@ namespace Appareils
                 case TypeUnite.bar:
                     valeur = "bar";
                     break;
-                case TypeUnite.psi:
+                case TypeUnite.PSI:
                     valeur = "PSI";
                     break;
                 case TypeUnite.kPa:
@@ -4793,10 +4801,10 @@ namespace Appareils
 
                 #region Solaire
 
-                case TypeUnite.Lux:
+                case TypeUnite.lux:
                     valeur = "lux";
                     break;
-                case TypeUnite.Vitesse_ft_m:
+                case TypeUnite.fc:
                     valeur = "fc";
                     break;
                 case TypeUnite.W_m2:
@@ -4831,10 +4839,10 @@ namespace Appareils
                 case TypeUnite.g_m3:
                     valeur = "g/m3";
                     break;
-                case TypeUnite.Pourcentage:
+                case TypeUnite.pourcentage:
                     valeur = "%";
                     break;
-                case TypeUnite.Pourcentage_LIE:
+                case TypeUnite.pourcentage_LIE:
                     valeur = "% LIE";
                     break;
                 #endregion
@@ -4847,7 +4855,7 @@ namespace Appareils
                 case TypeUnite.V:
                     valeur = "V";
                     break;
-                case TypeUnite.uAmpere:
+                case TypeUnite.uA:
                     valeur = "µA";
                     break;
                 case TypeUnite.mA:
@@ -4856,14 +4864,14 @@ namespace Appareils
                 case TypeUnite.A:
                     valeur = "A";
                     break;
-                case TypeUnite.Ohm:
+                case TypeUnite.ohms:
                     valeur = "ohms";
                     break;
                 #endregion
 
                 #region Qualite
 
-                case TypeUnite.WetB:
+                case TypeUnite.wbgt:
                     valeur = "wbgt";
                     break;
                 case TypeUnite.W_m2_K:
@@ -5195,7 +5203,6 @@ namespace Appareils
         public const int CODE_ATE310 = 1093913448;
 
         private Protocoles.Norneren.Protocole _protocol = null;
-        private Procedures _procedure = null;
         private Protocoles.Modbus.Protocole _protocolModbus = null;
         /// <summary>
         /// A Windows Forms timer, so ticks run on the UI thread.
@@ -5256,7 +5263,37 @@ namespace Appareils
         /// correction des conversion,
         /// Résultat de la conversion
         /// </summary>
-        public static PointF[,] _conversion = new PointF[0, 0];
+        public static PointF[,] _conversion = InitTabConv();
+
+        /// <summary>
+        /// Remplit _conversion : dans chaque famille, une unité vaut (valeur * facteur + décalage) de l'unité de base
+        /// de la famille ; de a vers b, X = fa / fb et Y = (da - db) / fb. Hors famille X reste 0 (pas de conversion).
+        /// </summary>
+        private static PointF[,] InitTabConv()
+        {
+            PointF[,] tab = new PointF[256, 256];
+            float[][][] familles = new float[][][]
+            {
+                new float[][] { new float[] { 0x10, 1f, 0f }, new float[] { 0x11, 1f / 1.8f, -32f / 1.8f }, new float[] { 0x12, 1f, -273.15f } },
+                new float[][] { new float[] { 0x13, 1f, 0f }, new float[] { 0x14, 1f / 1.8f, 0f } },
+                new float[][] { new float[] { 0x23, 1f, 0f }, new float[] { 0x24, 1f / 1.8f, -32f / 1.8f } },
+                new float[][] { new float[] { 0x25, 1f, 0f }, new float[] { 0x26, 1f / 1.8f, -32f / 1.8f } },
+                new float[][] { new float[] { 0x30, 100000f, 0f }, new float[] { 0x31, 6894.757f, 0f }, new float[] { 0x32, 1000f, 0f }, new float[] { 0x33, 249.0889f, 0f },
+                    new float[] { 0x34, 100f, 0f }, new float[] { 0x35, 100f, 0f }, new float[] { 0x36, 133.3224f, 0f }, new float[] { 0x37, 9.80665f, 0f },
+                    new float[] { 0x38, 10f, 0f }, new float[] { 0x39, 1f, 0f } },
+                new float[][] { new float[] { 0x40, 1f, 0f }, new float[] { 0x41, 0.00508f, 0f }, new float[] { 0x42, 1f / 3.6f, 0f }, new float[] { 0x43, 0.44704f, 0f } },
+                new float[][] { new float[] { 0x50, 1f, 0f }, new float[] { 0x51, 3.6f, 0f }, new float[] { 0x52, 1.699011f, 0f }, new float[] { 0x53, 3600f, 0f }, new float[] { 0x55, 1000f, 0f } },
+                new float[][] { new float[] { 0x61, 1f, 0f }, new float[] { 0x62, 1f, 0f } },
+                new float[][] { new float[] { 0x80, 1f, 0f }, new float[] { 0x81, 10.76391f, 0f } },
+                new float[][] { new float[] { 0xA0, 0.001f, 0f }, new float[] { 0xA1, 1f, 0f } },
+                new float[][] { new float[] { 0xA2, 0.001f, 0f }, new float[] { 0xA3, 1f, 0f }, new float[] { 0xA4, 1000f, 0f } },
+            };
+            foreach (float[][] famille in familles)
+                foreach (float[] a in famille)
+                    foreach (float[] b in famille)
+                        tab[(int)a[0], (int)b[0]] = new PointF(a[1] / b[1], (a[2] - b[2]) / b[1]);
+            return tab;
+        }
 
         public static Thread threadInitTabConv = null;
 

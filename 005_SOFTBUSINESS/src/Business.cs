@@ -15,14 +15,11 @@ using SOFT_BUSINESS;
 using SOFT_BUSINESS.Classes;
 using SOFT_BUSINESS.Classes.Devices;
 using SOFT_BUSINESS.Classes.Protocoles;
-using SOFT_UTILS.Tools;
 using SOFT_UTILS.CONFIGURATION;
-using SOFT_UTILS.LANGUAGE;
 using SOFT_UTILS.RESSOURCES;
 using SOFT_ACTIONS;
 
 using SOFT_DIALOG;
-using EVBEBEX.ProgressBar;
 namespace SOFT_BUSINESS
 {
     /// <summary>
@@ -306,10 +303,9 @@ namespace SOFT_BUSINESS
                         {
                             dialog = new Dialog(Dialog.eDialogType.modbus);
                             SOFT_ACTIONS.MBUS.IDENTIFICATION.IdentificationProperties identificationproperties = (ObjectAction as SOFT_ACTIONS.MBUS.IDENTIFICATION.IdentificationProperties);
-                            // For MODBUS the port number and speed are narrowed to short.
                             // ObjectAction must be an IdentificationProperties, otherwise the cast
                             // yields null.
-                            dialogOpen = dialog.Open((short)identificationproperties.numPortCom, (short)identificationproperties.speedCom);
+                            dialogOpen = dialog.Open(identificationproperties.numPortCom, identificationproperties.speedCom);
                         }
 
                         break;
@@ -405,7 +401,7 @@ namespace SOFT_BUSINESS
         public decimal AddAcquisition(Acquisition.eType TaskType, string user)
         {
             decimal id = 0;
-            Acquisition acquisition = new Acquisition(database.DataAccess, user);
+            Acquisition acquisition = new Acquisition(database, database.Week) { User = user };
             id = acquisition.SqlAddAcquisition(TaskType);
             acquisition.Dispose();
             return id;
@@ -417,7 +413,7 @@ namespace SOFT_BUSINESS
         /// <returns></returns>
         public decimal AddAcquisition(Acquisition acquisition)
         {
-            Acquisition acqui = new Acquisition(database.DataAccess, acquisition.User);
+            Acquisition acqui = new Acquisition(database, database.Week);
             acqui.ApCode = acquisition.ApCode;
             acqui.ApNumber = acquisition.ApNumber;
             acqui.Code = acquisition.Code;
@@ -433,7 +429,7 @@ namespace SOFT_BUSINESS
             acqui.State = acquisition.State;
             acqui.Type = acquisition.Type;
             acqui.User = acquisition.User;
-            acqui.Period = acquisition.Period;
+            acqui.Period = (int)acquisition.PeriodType;
             acqui.Week = database.GetCurrentWeek();
             decimal id = acqui.SqlAddAcquisition();
             acqui.Dispose();
@@ -487,7 +483,7 @@ namespace SOFT_BUSINESS
         public Acquisition[] SearchAcquistion(DateTime start, DateTime end, string filter, bool top)
         {
 
-            Acquisition acquisition = new Acquisition(database.DataAccess, database.Week);
+            Acquisition acquisition = new Acquisition(database, database.Week);
             Acquisition[] acquisitions = new Acquisition[0];
             acquisitions = acquisition.SqlSearchAcquisition(start, end, filter, top);
             acquisition.Dispose();
@@ -1059,7 +1055,7 @@ namespace SOFT_BUSINESS
         /// <returns></returns>
         public decimal AddAlarm(Alarm.eAlarmMode Mode, Alarm.eTypeAlarm Type, Alarm.eAlarmState Etat, int Numslave, int numchannel, DateTime datealarm, AlarmConfig.eAlarmConfigType AlarmConfigType)
         {
-            Alarm alarm = new Alarm(database, Mode, Type, Etat, Numslave, numchannel, datealarm, AlarmConfigType);
+            Alarm alarm = new Alarm(database, Mode, Type, Etat, Numslave, numchannel, datealarm, AlarmConfigType, 0);
             decimal id = alarm.SqlAddAlarm();
             alarm.Dispose();
             return id;
@@ -1086,11 +1082,9 @@ namespace SOFT_BUSINESS
             Database db=null;
             try
             {
-                // The other base is taken to sit in the same directory as the current database. It
-                // is opened only for this update and closed in finally.
-                string path = new FileInfo(database.BaseLocation).Directory.FullName;
-                path = Path.Combine(path, basename);
-                db = new Database(path);
+                // The other base is another week of the measure database. It is opened only for
+                // this update and closed in finally.
+                db = new Database(configurationmanager, basename);
                 Alarm als = new Alarm(db);
                 // The loop stops at the first alarm that updates no row. The result is true only
                 // if every alarm, from first to last, updated a row. An empty list returns false.
@@ -1429,7 +1423,7 @@ namespace SOFT_BUSINESS
         /// <returns></returns>
         public List<MotorProcess> SearchMoteurTask(string filter)
         {
-            MotorProcess moteur = new MotorProcess(databaseglobal);
+            MotorProcess moteur = new MotorProcess(database);
             List<MotorProcess> dt = moteur.SqlSearchMoteurTask(filter);
             moteur.Dispose();
             return dt;
@@ -1442,16 +1436,17 @@ namespace SOFT_BUSINESS
         /// <returns></returns>
         public bool UpdateMoteurTask(MotorProcess Moteur)
         {
-            MotorProcess moteur = new MotorProcess(databaseglobal);
+            MotorProcess moteur = new MotorProcess(database);
             moteur.Code = Moteur.Code;
             moteur.Commande = Moteur.Commande;
             moteur.Interval = Moteur.Interval;
             moteur.Name = Moteur.Name;
             moteur.NbTry = Moteur.NbTry;
             moteur.Mail = Moteur.Mail;
-            // The object is disposed before SqlUpdateMoteurTask is called on it.
-            moteur.Dispose();
+            moteur.Result = Moteur.Result;
+            moteur.CommandeAfter = Moteur.CommandeAfter;
             bool ret = moteur.SqlUpdateMoteurTask(moteur);
+            moteur.Dispose();
             return ret;
         }
         #endregion
@@ -1636,6 +1631,7 @@ namespace SOFT_BUSINESS
         public bool DeleteConfigElement(string key)
         {
             ConfigElement config = new ConfigElement(databaseglobal.DataAccess);
+            config.Key = key;
             bool ret = config.SqlDeleteConfigElement();
             return ret;
         }
@@ -1653,8 +1649,7 @@ namespace SOFT_BUSINESS
             cfgel.IdConfiguration = config.IdConfiguration;
             cfgel.ParentKey = config.ParentKey;
             cfgel.Value = config.Value;
-            // This calls the delete routine, not an update.
-            ret = cfgel.SqlDeleteConfigElement();
+            ret = cfgel.SqlUpdateConfigElement();
             return ret;
         }
 

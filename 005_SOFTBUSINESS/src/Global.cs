@@ -1,5 +1,4 @@
 using SOFT_UTILS;
-using SOFT_UTILS.Classes;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using SOFT_DAL;

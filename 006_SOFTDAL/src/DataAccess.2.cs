@@ -738,6 +738,8 @@ namespace SOFT_DAL
 				{
 					if (MyNpgCmd != null)
 					{
+						// Npgsql gives a parameter to one command only: released for the caller's next command.
+						MyNpgCmd.Parameters.Clear();
 						MyNpgCmd.Dispose();
 					}
 				}

@@ -510,6 +510,8 @@ namespace SOFT_DAL
 
 					if (MySqlCmd != null)
 					{
+						// Npgsql gives a parameter to one command only: released for the caller's next command.
+						MySqlCmd.Parameters.Clear();
 						MySqlCmd.Dispose();
 					}
 				}

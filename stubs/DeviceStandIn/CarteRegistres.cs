@@ -47,5 +47,18 @@ namespace DeviceStandIn
         {
             lock (cellules) cellules[(esclave, table, adresse)] = valeur;
         }
+
+        /// <summary>
+        /// Gives the slave ancien the number nouveau, with all its tables (a logger paired under a new radio number).
+        /// </summary>
+        public void Renumeroter(int ancien, int nouveau)
+        {
+            lock (cellules)
+            {
+                foreach (var cle in new List<(int, char, int)>(cellules.Keys))
+                    if (cle.Item1 == ancien) { cellules[(nouveau, cle.Item2, cle.Item3)] = cellules[cle]; cellules.Remove(cle); }
+                if (esclaves.Remove(ancien)) esclaves.Add(nouveau);
+            }
+        }
     }
 }

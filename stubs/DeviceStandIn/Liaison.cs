@@ -21,7 +21,7 @@ namespace DeviceStandIn
         /// <summary>
         /// Every link tries these in turn.
         /// </summary>
-        public static readonly IProtocole[] Tous = { new ModbusRtu(), new ModbusTcp(), new Norneren() };
+        public static readonly IProtocole[] Tous = { new ModbusRtu(), new ModbusTcp(), new KistockRf(), new Norneren(), new AdamAscii() };
     }
 
     /// <summary>

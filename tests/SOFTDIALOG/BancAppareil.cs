@@ -9,23 +9,28 @@ using System.Threading.Tasks;
 namespace Tests.SOFTDIALOG
 {
     /// <summary>
-    /// Starts a socat pty pair (COMn in the working folder, n from the process id) and the device stand-in with slave 1 on its device
+    /// Starts a socat pty pair (COMn in the working folder, n from the process id, below 256 as the set-up screens ask) and the device stand-in with slave 1 on its device
     /// side, on a Modbus TCP port and on the LibUsbDotNet stand-in's port (LCCS_USB_PORT); stops them at the end.
     /// </summary>
     public sealed class BancAppareil : IDisposable
     {
-        public readonly int NumCom = 100 + Process.GetCurrentProcess().Id % 900;
+        public readonly int NumCom = 100 + Process.GetCurrentProcess().Id % 150;
         public readonly int PortTcp = PortLibre(), PortUsb = PortLibre();
         private readonly string dossier = Path.Combine(Path.GetTempPath(), "banc" + Guid.NewGuid().ToString("N"));
         private readonly string com;
         private readonly Process socat, appareil;
 
-        public BancAppareil()
+        public BancAppareil() : this("1 R 0 0x0102 0x0304\n1 B 0 0\n") { }
+
+        /// <summary>
+        /// donnees: the stand-in's data file (slaves and their memory).
+        /// </summary>
+        internal BancAppareil(string donnees)
         {
             com = Path.Combine(Environment.CurrentDirectory, "COM" + NumCom);
             Directory.CreateDirectory(dossier);
             string dev = Path.Combine(dossier, "DEV");
-            File.WriteAllText(Path.Combine(dossier, "donnees.txt"), "1 R 0 0x0102 0x0304\n1 B 0 0\n");
+            File.WriteAllText(Path.Combine(dossier, "donnees.txt"), donnees);
             socat = Process.Start(new ProcessStartInfo("socat", $"pty,link={com},raw,echo=0 pty,link={dev},raw,echo=0") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(com) && File.Exists(dev)); i++) Thread.Sleep(100);
             Environment.SetEnvironmentVariable("LCCS_USB_PORT", PortUsb.ToString());

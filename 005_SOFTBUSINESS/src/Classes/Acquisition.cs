@@ -681,7 +681,7 @@ namespace SOFT_BUSINESS.Classes
             int lastseconds = (Period * MinuteTimeUnitsArray[(int)PeriodType]);
             TimeSpan tsdifference = new TimeSpan(0, 0, lastseconds, 0);
             DateTime xdate = End.Add(tsdifference);
-            while (xdate < DateTime.Now)
+            while (tsdifference.Ticks > 0 && xdate < DateTime.Now)
             {
                 xdate = xdate.Add(tsdifference);
             }

@@ -32,7 +32,14 @@ namespace SOFT_BUSINESS.Classes
             Surveillance = 4,
             Technique = 5,
             FrontMontantHysteresis = 6,
-            FrontDescendantHysteresis = 7
+            FrontDescendantHysteresis = 7,
+            // Noms des écrans du configurateur (un seul seuil : fronts ; deux seuils : surveillance, régulation)
+            UP_EDGE = FrontMontant, DiscretHaut = FrontMontant, DOWN_EDGE = FrontDescendant, DiscretBas = FrontDescendant,
+            OUT_INTERVAL_VALUE = Surveillance, THRESHOLD1 = Regulation, TEST = Technique,
+            /// <summary>
+            /// Valeur dans l'intervalle, et fenêtre basse/haute des Kistock : TestCondtition ne les évalue pas
+            /// </summary>
+            INTERVAL_VALUE = 8, Window = 9
         }
         public enum eAlarmState
         {
@@ -46,6 +53,7 @@ namespace SOFT_BUSINESS.Classes
             Non = 1,
             Oui = 2,
             Auto = 3,
+            Manuel = Oui, Application = Auto,
         }
 
         protected Database database = null;
@@ -279,6 +287,7 @@ namespace SOFT_BUSINESS.Classes
             //Alarme technique
 
 
+            this.database = Database;
             this.dataaccess = Database.DataAccess;
 
             this.mode = eAlarmMode.Technique;

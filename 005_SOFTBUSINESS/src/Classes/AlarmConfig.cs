@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using SOFT_UTILS.XML;
 using System.Xml.Serialization;
 
 namespace SOFT_BUSINESS.Classes
@@ -18,7 +17,8 @@ namespace SOFT_BUSINESS.Classes
         }
         public enum eAlarmConfigOperator
         {
-            Et,Ou
+            Et,Ou,
+            OU = Ou
         }
         private eAlarmConfigOperator alarmconfigoperator = eAlarmConfigOperator.Ou;
         private eAlarmConfigType alarmConfigType = eAlarmConfigType.Logiciel;

@@ -7,7 +7,7 @@ namespace SOFT_BUSINESS.Classes
 {
     public class AlarmConfigCondition : Object
     {
-        public enum eTypeLinkConfigCondition { slave, computedfunction };
+        public enum eTypeLinkConfigCondition { slave, computedfunction, ALARM = slave, COMPUTED = computedfunction };
 
         #region FIELDS       
 
@@ -258,13 +258,13 @@ namespace SOFT_BUSINESS.Classes
             //      TEST DE LA CONDITION
             switch (AlarmMode)
             {
-                case SOFT_UTILS.Alarm.eAlarmMode.FrontMontant:
-                case SOFT_UTILS.Alarm.eAlarmMode.FrontDescendant:
+                case Alarm.eAlarmMode.FrontMontant:
+                case Alarm.eAlarmMode.FrontDescendant:
 
                     // The thresholds are decimal and are cast to float before comparing. A reading
                     // equal to the threshold counts as rising (>=) but not as falling (<).
-                    if (((AlarmMode == SOFT_UTILS.Alarm.eAlarmMode.FrontMontant) && ((float?)valeur >= ((float)Seuil1)))
-                        || ((AlarmMode == SOFT_UTILS.Alarm.eAlarmMode.FrontDescendant) && ((float?)valeur < ((float)Seuil1))))
+                    if (((AlarmMode == Alarm.eAlarmMode.FrontMontant) && ((float?)valeur >= ((float)Seuil1)))
+                        || ((AlarmMode == Alarm.eAlarmMode.FrontDescendant) && ((float?)valeur < ((float)Seuil1))))
                     {
                         Exp = true;
                         SeuilConcerne = Seuil1;
@@ -277,7 +277,7 @@ namespace SOFT_BUSINESS.Classes
                     break;
 
 
-                case SOFT_UTILS.Alarm.eAlarmMode.Surveillance:
+                case Alarm.eAlarmMode.Surveillance:
 
                     //teste seuil 1
                     if ((float?)valeur >= (float)Seuil1)
@@ -302,9 +302,9 @@ namespace SOFT_BUSINESS.Classes
                     break;
 
 
-                case SOFT_UTILS.Alarm.eAlarmMode.FrontMontantHysteresis:
-                case SOFT_UTILS.Alarm.eAlarmMode.FrontDescendantHysteresis:
-                case SOFT_UTILS.Alarm.eAlarmMode.Regulation:
+                case Alarm.eAlarmMode.FrontMontantHysteresis:
+                case Alarm.eAlarmMode.FrontDescendantHysteresis:
+                case Alarm.eAlarmMode.Regulation:
 
                     // The order of the two thresholds decides the direction. With Seuil1 > Seuil2,
                     // the alarm is set at or above Seuil1 and cleared at or below Seuil2. For

@@ -246,7 +246,7 @@ public bool SqlAddConfigElement()
 
         // SqlCe binds parameters by name, so the column order here need not match the order of the
         // array.
-        string reqinsert = "INSERT INTO CONFIGELEMENT (CO_KEY ,CO_NAME,APPAREILSAP_CODE ,CONFIGURATIONC_ID ,CO_VALUE ,CONFIGELEMENTCO_KEY ,CO_TYPE) VALUES (@key,@name,@apcode,@reseauid,@value,@parentkey,@type)";
+        string reqinsert = "INSERT INTO CONFIG (CO_KEY ,CO_NAME,APPAREILSAP_CODE ,RESEAURE_ID ,CO_VALUE ,CONFIGCO_KEY ,CO_TYPE) VALUES (@key,@name,@apcode,@reseauid,@value,@parentkey,@type)";
 
         int nout = 0;
 

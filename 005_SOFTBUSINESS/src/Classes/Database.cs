@@ -12,7 +12,6 @@ using System.Data;
 using System.Text;
 
 using SOFT_UTILS.CONFIGURATION;
-using SOFT_UTILS.EXTENSIONS;
 using SOFT_DAL;
 using SOFT_UTILS;
 using Npgsql;
@@ -240,6 +239,13 @@ namespace SOFT_BUSINESS.Classes
             {
                 throw e;
             }
+        }
+
+        /// <summary>
+        /// Base des mesures (semaine courante) ; les textes de l'application ne servent pas ici
+        /// </summary>
+        public Database(AppConfiguration ConfigurationManager, SOFT_UTILS.RESSOURCES.Ressources Ressources) : this(ConfigurationManager)
+        {
         }
 
          public Database(AppConfiguration ConfigurationManager, string Schema)

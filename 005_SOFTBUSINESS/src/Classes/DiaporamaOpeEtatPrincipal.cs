@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using SOFT_BUSINESS.Classes.Devices;
-using SOFT_TOOLS.Classes;
 
 namespace SOFT_BUSINESS.Classes
 {

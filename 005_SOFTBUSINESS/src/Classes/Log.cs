@@ -8,7 +8,6 @@ using SOFT_UTILS;
 using SOFT_BUSINESS.Classes;
 using SOFT_UTILS.RESSOURCES;
 using System.Configuration;
-using SOFT_BUSINESS.IO;
 using System.Collections.Specialized;
 using System.Data;
 using SOFT_DAL;
@@ -312,6 +311,29 @@ namespace SOFT_BUSINESS.Classes
 				Custom = "EV_" + eventnumber.ToString();
 
 				SqlAddLog();
+			}
+        }
+
+        /// <summary>
+        /// Evénement avec un commentaire (appareil, voie...) et un niveau donné (texte Txt_Log_*)
+        /// </summary>
+        public void EventWithComment(string module, string message, int thread, string softuser, string logger, int eventnumber, string comment, string level)
+        {
+			lock (dblock)
+			{
+				Date = System.DateTime.Now;
+				this.thread = thread;
+				this.level = level;
+				this.message = message;
+				exception = "";
+				user = System.Environment.UserName;
+				this.softuser = softuser;
+				custom = "";
+				this.logger = logger;
+				Custom = "EV_" + eventnumber.ToString();
+				this.comment = comment;
+				SqlAddLog();
+				this.comment = "";
 			}
         }
 

@@ -12,7 +12,6 @@ namespace SOFT_BUSINESS.Classes
 	using System.Linq;
 	using Microsoft.Win32.TaskScheduler;
 
-	using SOFT_TOOLS;
 	using SOFT_DAL;
 
     public class Unite : IDisposable

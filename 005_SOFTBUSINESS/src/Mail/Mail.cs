@@ -207,6 +207,12 @@ namespace SOFT_BUSINESS.Mail
                 Config.Smtpserverport = Convert.ToInt32(appConfiguration.Settings.Settings["Mail smtp port"].Value);
                 Config.ProtocolAuthentication = (SmtpProtocolsAuthentication)Convert.ToInt32(appConfiguration.Settings.Settings["Mail protocol Authentication"].Value);
 
+                // The synchronous path (ModuleMessagerie.EnvoyerMail) sends with the same settings.
+                Messagerie.ModuleMessagerie.serveurMailSmtp = Config.ServeurSMTP;
+                Messagerie.ModuleMessagerie.adresseMailExpediteur = Config.AdresseExpediteur;
+                Messagerie.ModuleMessagerie.formatHTML = Config.Htmlformat;
+                Messagerie.ModuleMessagerie.configServeurSMTP = new Messagerie.ModuleMessagerie.smtpFields { smtpserverport = Config.Smtpserverport, smtpusessl = Config.EnableSsl, smtpauthenticate = (Messagerie.ModuleMessagerie.SmtpProtocolsAuthentication)Config.ProtocolAuthentication, smtpusername = Config.Username, smtppassword = Config.Pwd };
+
                 retour = true;
             }
             catch (Exception ex)
@@ -273,11 +279,10 @@ namespace SOFT_BUSINESS.Mail
                         mail.From = new MailAddress(youremailadresse);
 
                         // "a@x; b@y,c@z" gives "a@x", "b@y", "c@z". Only spaces after a separator
-                        // are removed. A trailing separator leaves an empty entry, and Add throws
-                        // on it.
+                        // are removed. The empty entry a trailing separator leaves is skipped.
                         var adrlist = Regex.Split(destinationmailadresse, "[,;] *");
 
-                        foreach (var adr in adrlist)
+                        foreach (var adr in adrlist.Where(a => !string.IsNullOrWhiteSpace(a)))
                         {
                             mail.To.Add(adr);
                         }
@@ -286,7 +291,7 @@ namespace SOFT_BUSINESS.Mail
                         {
                             var adrlistcopy = Regex.Split(destinationcopymailadresse, "[,;] *");
 
-                            foreach (var adrcopy in adrlistcopy)
+                            foreach (var adrcopy in adrlistcopy.Where(a => !string.IsNullOrWhiteSpace(a)))
                             {
                                 mail.CC.Add(adrcopy);
                             }
@@ -296,7 +301,7 @@ namespace SOFT_BUSINESS.Mail
                         {
                             var adrlisthiddencopy = Regex.Split(destinationhiddencopymailadresse, "[,;] *");
 
-                            foreach (var adrhiddencopy in adrlisthiddencopy)
+                            foreach (var adrhiddencopy in adrlisthiddencopy.Where(a => !string.IsNullOrWhiteSpace(a)))
                             {
                                 mail.Bcc.Add(adrhiddencopy);
                             }
@@ -471,7 +476,7 @@ namespace SOFT_BUSINESS.Mail
                 
                 if (Log != null)
                 {
-                    var ievent = (short)eEvent.EventMailSendSucces;
+                    var ievent = (short)SOFT_UTILS.EventsSoft.cstMailSend;
                     Log.Event("2000",
                         string.Format(Log.Ressources.GetEvent(ievent), new object[] { mail.Id, DateTime.Now, mail.Subject }),
                        Thread.CurrentThread.ManagedThreadId,

@@ -1,5 +1,4 @@
 using LibUsbDotNet.Main;
-using SOFT_TOOLS;
 using SOFT_BUSINESS.Classes;
 using SOFT_UTILS;
 using System;
@@ -925,9 +924,7 @@ namespace SOFT_BUSINESS.Protocoles
                             k += 1;
                             enteteCampagne.CorresV2 = ConvUtils.CalculBytesToInt(data, k, 1);
                             k += 1;
-                            // This offset is read into CorresV2 again; the byte still counts
-                            // toward k.
-                            enteteCampagne.CorresV2 = ConvUtils.CalculBytesToInt(data, k, 1);
+                            enteteCampagne.CorresV3 = ConvUtils.CalculBytesToInt(data, k, 1);
                             k += 1;
                             enteteCampagne.UnitV1 = ConvUtils.CalculBytesToInt(data, k, 1);
                             k += 1;

@@ -114,9 +114,7 @@ namespace SOFT_BUSINESS.Protocoles
                     var ret3 = ReadCapteurSingle((byte)numslave, ADR_VERSION, ref VersionNorneren);
                     if (VersionNorneren > 0 && ret3 == Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK)
                     {
-                        // The format string comes from the version option only, so a successful
-                        // version read needs that option to be present.
-                        string VersionNornerenFormat = version_options.FirstOrDefault().Format.Replace("¤", "'");
+                        string VersionNornerenFormat = (version_options.FirstOrDefault().Format ?? "").Replace("¤", "'");
                         VersionNornerenFormat = VersionNornerenFormat.Replace("?", "'");
                         PF2013.GetVersion(VersionNorneren, VersionNornerenFormat, ref Version);
                         ret = Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK;
@@ -321,7 +319,17 @@ namespace SOFT_BUSINESS.Protocoles
             wi.bytes = TrameLectureCapteur;
             Dialog.DialogOutStruct ret = dialog.Write(wi);
             if (ret.retObject != null && Convert.ToBoolean(ret.retObject))
-                retour = Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK;
+            {
+                // The device answers the write: its reply is read here, not by the next read.
+                Dialog.DialogReadInStruct ri = new Dialog.DialogReadInStruct();
+                ri.mode = Dialog.eDialogMode.READ_TCPIP;
+                ri.adresse = adresseRegistre;
+                ri.numslave = numeroEsclave;
+                ri.withclose = ReadCapteurWithClose;
+                Dialog.DialogOutStruct out2 = dialog.Read(ri);
+                if ((bool)out2.retObject && CheckTrame(out2.bytes, Commandes.Ecriture_Registres) == Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK)
+                    retour = Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK;
+            }
             return retour;
         }
 

@@ -1,5 +1,4 @@
 using SOFT_DAL;
-using SOFT_UTILS.Classes;
 using SOFT_BUSINESS.Classes.Devices;
 using SOFT_BUSINESS.Protocoles;
 

@@ -226,15 +226,15 @@ namespace SOFT_ACTIONS
 
         /// <summary>
         /// ItemCheck fires before the state changes, so forcing NewValue back to Checked keeps a
-        /// locked type checked. The check runs only when lockedProtocols is non-empty, and Contains
-        /// compares Protocole instances with their own equality.
+        /// locked type checked. The check runs only when lockedProtocols is non-empty, and matches
+        /// Protocole keys (the form builds its own instances from the base).
         /// </summary>
         private void lvwDeviceTypeList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (lockedProtocols.Count > 0)
             {
                 Protocole p = (Protocole)lvwDeviceTypeList.Items[e.Index].Tag;
-                if (lockedProtocols.Contains(p))
+                if (lockedProtocols.Exists(l => l.Key == p.Key))
                 {
                     if (e.NewValue == CheckState.Unchecked)
                     {
@@ -281,19 +281,11 @@ namespace SOFT_ACTIONS
             // 
             // imageList2
             // 
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList2.Images.SetKeyName(0, "typedevice");
-            this.imageList2.Images.SetKeyName(1, "PROTOCOLE_P0");
-            this.imageList2.Images.SetKeyName(2, "PROTOCOLE_P1");
-            this.imageList2.Images.SetKeyName(3, "PROTOCOLE_P3");
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "up");
-            this.imageList1.Images.SetKeyName(1, "down");
             // 
             // graphicPanel1
             // 

@@ -145,7 +145,10 @@ namespace SOFT_ACTIONS
                         // other value leaves it off.
                         bool enabledSelectionProtocols = (param[3].ToString() == "1" ? true : false);
 
-                        ChooseDeviceType_Form frmChooseDev = new ChooseDeviceType_Form(currentDeviceName,activeProtocol, enabledSelectionProtocols);
+                        // The protocols of the software come from the global base; the device's active
+                        // protocol cannot be unchecked.
+                        ChooseDeviceType_Form frmChooseDev = new ChooseDeviceType_Form(dataBase.BaseLocation, "OBLEVO", enabledSelectionProtocols);
+                        frmChooseDev.lockedProtocols.Add(new SOFT_BUSINESS.Classes.Protocoles.Protocole(activeProtocol, 0, currentDeviceName, "", true, ""));
                         // FromHandle returns null when the handle does not belong to a form in
                         // this process, and the dialog then opens with no owner.
                         frmChooseDev.Owner = Form.FromHandle(parenHEandle) as Form;

@@ -5,7 +5,6 @@ using System.Drawing;
 using SOFT_DIALOG;
 using SOFT_BUSINESS.Classes;
 using System.Windows.Forms;
-using SOFT_BUSINESS.Instrument;
 
 namespace SOFT_BUSINESS.Classes.Devices
 {

@@ -8,10 +8,13 @@ namespace SOFT_BUSINESS.Classes.Devices
     public enum eDeviceAttributeOrigin
     {
         /// <summary>
-        /// Tells whether an attribute value comes from the device record or from a probe record.
+        /// Tells whether an attribute value comes from the device record, from a probe record, from the
+        /// caller's configuration or is a search filter.
         /// </summary>
         DeviceInfo,
-        SondeInfo
+        SondeInfo,
+        Config,
+        Filter
     }
 }
 

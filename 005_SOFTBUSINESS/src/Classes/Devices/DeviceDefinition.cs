@@ -32,7 +32,9 @@ namespace SOFT_BUSINESS.Classes.Devices
         /// Explicit values 0 and 1; the default of an unset field is Analogic.
         /// </summary>
         Analogic=0,
-        Numeric=1
+        Numeric=1,
+        // Noms des écrans du configurateur : l'afficheur montre ses propres mesures
+        Tension=Analogic, TENSION=Analogic, AssociatedThermopile4K=Analogic, WindowCom=Analogic
     }
     /// <summary>
     /// Constructeur définissant le driver saclable /modbus à utilise

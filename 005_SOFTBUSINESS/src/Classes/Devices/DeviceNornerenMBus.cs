@@ -7,15 +7,10 @@ using System.Globalization;
 
 using System.Configuration;
 
-using SOFT_TOOLS;
 using SOFT_DIALOG;
-using SOFT_BUSINESS.CONST;
 using SOFT_ACTIONS.MBUS.IDENTIFICATION;
 using SOFT_BUSINESS.Protocoles;
-using SOFT_BUSINESS.Protocoles.Module_ProtocolesNornerenMBus;
-using SOFT_DIALOG.COMM;
-using SOFT_BUSINESS.LOCAL;
-using SOFT_BUSINESS.IONISATION;
+using static SOFT_BUSINESS.Protocoles.Module_ProtocolesNornerenMBus;
 using SOFT_UTILS.RESSOURCES;
 using SOFT_UTILS;
 using System.Diagnostics;
@@ -1208,7 +1203,7 @@ namespace SOFT_BUSINESS.Classes.Devices
                                           // by 100. The channel offset is (Number - 1) * 2 + 1, so
                                           // channels 1, 2 and 3 read at offsets 1, 3 and 5.
                                           m.Valeur = deviceProtocoleMBus.MultipleReadDatas(voiestrigger, ((c.Number - 1) * 2) + 1, 4) /
-                                              Convert.ToInt32(Math.Pow(10, c.DigitNumber));
+                                              (float)Math.Pow(10, c.DigitNumber);
                                           m.ValeurOrigine = m.Valeur;
                                           m.DeviceCode = this.code;
                                           m.Date = DateTime.Now;
@@ -1360,6 +1355,7 @@ namespace SOFT_BUSINESS.Classes.Devices
                               // the read error.
                               if (ecriture.Length > 0 && resultat == ResultatComm.COMM_OK)
                               {
+                                  ret = true;
                                   //mesures
 
                                   //alarmes byte

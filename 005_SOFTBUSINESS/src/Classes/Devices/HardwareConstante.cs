@@ -2,7 +2,6 @@ using SOFT_DAL;
 using SOFT_UTILS;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
-using SOFT_UTILS.Classes;
 
 namespace SOFT_BUSINESS.Classes.Devices
 {

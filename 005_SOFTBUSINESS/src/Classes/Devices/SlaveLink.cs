@@ -122,7 +122,10 @@ namespace SOFT_BUSINESS.Classes.Devices
             Channel,
             Computedchannel,
             Hardalarm,          
-            Softalarm
+            Softalarm,
+            // Noms des écrans du configurateur
+            NONE = None, Deportee_Analogique = None, Deportee_MBus = Slave, DEPORTED_TYPE_SLAVE = Slave,
+            VoieCalculee = Computedchannel, DEPORTED_TYPE_VIRTUAL = Computedchannel
            }
 
         /// <summary>

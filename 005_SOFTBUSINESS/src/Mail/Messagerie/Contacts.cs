@@ -201,10 +201,10 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 
             // When the file is missing, the list stays null while xmlContacts keeps its earlier
             // content, so a later add writes that content back out together with the new row.
-            if (System.IO.File.Exists(emplacementContactsDB + "\\Contacts.Xml"))
+            if (System.IO.File.Exists(Path.Combine(emplacementContactsDB, "Contacts.Xml")))
             {
                 xmlContacts = new XmlDataDocument();
-                xmlContacts.DataSet.ReadXml(emplacementContactsDB + "\\Contacts.Xml");			//Lit le fichier Xml
+                xmlContacts.DataSet.ReadXml(Path.Combine(emplacementContactsDB, "Contacts.Xml"));			//Lit le fichier Xml
 
                 if (xmlContacts.DataSet.Tables.Contains("CONTACT"))
                 {
@@ -254,7 +254,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 
             // The schema is written with the data so the column types are kept when the file is
             // read back.
-            xmlContacts.DataSet.WriteXml(emplacementContactsDB + "\\Contacts.Xml", XmlWriteMode.WriteSchema);
+            xmlContacts.DataSet.WriteXml(Path.Combine(emplacementContactsDB, "Contacts.Xml"), XmlWriteMode.WriteSchema);
 
             // Reloading rebuilds listeContactsMail so that array indices stay aligned with the
             // table rows.
@@ -283,7 +283,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
                 listeContactsMail[indexFiche].nomContact = nomContact;
                 listeContactsMail[indexFiche].adresseMailContact = mailContact;
 
-                xmlContacts.DataSet.WriteXml(emplacementContactsDB + "\\Contacts.Xml", XmlWriteMode.WriteSchema);
+                xmlContacts.DataSet.WriteXml(Path.Combine(emplacementContactsDB, "Contacts.Xml"), XmlWriteMode.WriteSchema);
 
                 ChargerListeContacts();
             }
@@ -306,7 +306,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 
             xmlContacts.DataSet.AcceptChanges();
 
-            xmlContacts.DataSet.WriteXml(emplacementContactsDB + "\\Contacts.Xml", XmlWriteMode.WriteSchema);
+            xmlContacts.DataSet.WriteXml(Path.Combine(emplacementContactsDB, "Contacts.Xml"), XmlWriteMode.WriteSchema);
 
             ChargerListeContacts();
         }

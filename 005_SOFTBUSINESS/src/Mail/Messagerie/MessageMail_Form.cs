@@ -107,6 +107,8 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 
 		private void MessageMail_Form_Load(object sender, System.EventArgs e)
 		{
+			// Translated first, so the alarm's own text below replaces the caption of its box.
+			Traduction();
 			// The contact list is static and loaded only once. Later dialogs reuse it without
 			// reading the base again.
 			if (Contacts.listeContactsMail == null)
@@ -120,7 +122,6 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 			textBox_MessageAuto.Text = commentairesAuto;
 			textBox_Commentaires.Text = objAlarmeMail.messagePersonnalise;
 			checkBox_Attachment.Checked = objAlarmeMail.pieceJointeEnregistrement;
-			Traduction();
 		}
 		private void Traduction()
 		{

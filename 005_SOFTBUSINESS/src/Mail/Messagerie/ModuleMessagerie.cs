@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions ;
 using System.Net ;
 using System.Net.Mail;
@@ -71,7 +72,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 			strEmailAddress = strEmailAddress.Trim();
 
 			//Liste de caractères pas forcément exhaustive...
-			return Regex.IsMatch(strEmailAddress, @"^[\w\.\-]+@[a-zA-Z0-9\-]+(\.[a-zA-Z0-9\-]{1,})*(\.[a-zA-Z]{2,3}){1,2}$");
+			return Regex.IsMatch(strEmailAddress, @"^[\w\.\-]+@[a-zA-Z0-9\-]+(\.[a-zA-Z0-9\-]{1,})*(\.[a-zA-Z]{2,}){1,2}$");
 		}
 
 		//Fonction d'envoi d'un mail
@@ -92,7 +93,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 				// Destinataires
 				string[] destinataireMessage = Regex.Split(destinataires, @"[,;] *");
 
-				foreach (var destinataire in destinataireMessage)
+				foreach (var destinataire in destinataireMessage.Where(a => !string.IsNullOrWhiteSpace(a)))
 				{
 					msg.To.Add(destinataire);
 				}
@@ -102,7 +103,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 				{
 					string[] destCarboneMessage = Regex.Split(copiesCarbones, @"[,;] *");
 
-					foreach (var destCarbone in destCarboneMessage)
+					foreach (var destCarbone in destCarboneMessage.Where(a => !string.IsNullOrWhiteSpace(a)))
 					{
 						msg.CC.Add(destCarbone);
 					}
@@ -113,7 +114,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 				{
 					string[] destCachesMessage = Regex.Split(copiesCachees, @"[,;] *");
 
-					foreach (var destCache in destCachesMessage)
+					foreach (var destCache in destCachesMessage.Where(a => !string.IsNullOrWhiteSpace(a)))
 					{
 						msg.Bcc.Add(destCache);
 					}
@@ -135,7 +136,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 				}
 
 				// Port, SSL and authentication come from the static configServeurSMTP, not from
-				// the parameters. It must be filled in before the call.
+				// the parameters. Mail.LoadConfigMail fills it from the mail settings.
 				SmtpClient MyClient = new SmtpClient();
 
 				MyClient.Host = serveurSMTP;

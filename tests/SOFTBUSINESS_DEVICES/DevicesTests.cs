@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SOFT_ACTIONS;
+using SOFT_ACTIONS.MBUS.IDENTIFICATION;
+using SOFT_ACTIONS.TCPIP.IDENTIFICATION;
+using SOFT_ACTIONS.USBRF.IDENTIFICATION;
+using SOFT_BUSINESS;
+using SOFT_BUSINESS.Classes;
+using SOFT_BUSINESS.Classes.Devices;
+using SOFT_BUSINESS.Classes.Protocoles;
+using SOFT_BUSINESS.Protocoles;
+using SOFT_DIALOG;
+using Tests.SOFTBUSINESS;
+using Tests.SOFTDIALOG;
+using Xunit;
+
+namespace Tests.SOFTBUSINESS_DEVICES
+{
+    /// <summary>
+    /// The device stand-in with the stations of stations.txt: PF2004 slave 1, PF2013 slave 4 and ADAM slave 3 on the
+    /// serial pty, the PF2013 slave 2 over Modbus TCP, the Kistock RF logger 5 behind the USB base.
+    /// </summary>
+    public class BancStations : IDisposable
+    {
+        public readonly BancAppareil Banc = new BancAppareil(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SOFTBUSINESS_DEVICES", "stations.txt")));
+
+        public void Dispose()
+        {
+            Banc.Dispose();
+        }
+    }
+
+    public class DevicesTests : IClassFixture<Supervision>, IClassFixture<BancStations>
+    {
+        private readonly Supervision s;
+        private readonly BancAppareil banc;
+
+        public DevicesTests(Supervision supervision, BancStations stations)
+        {
+            s = supervision;
+            banc = stations.Banc;
+        }
+
+        /// <summary>
+        /// Fills and closes the first shown form of type T once the modal loop of ShowDialog runs.
+        /// </summary>
+        private static void Piloter<T>(Action<T> remplir) where T : Form
+        {
+            Timer minuterie = new Timer() { Interval = 50 };
+            minuterie.Tick += (o, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                minuterie.Stop();
+                remplir(f);
+            };
+            minuterie.Start();
+        }
+
+        private void Lire(DeviceNornerenMBus appareil, out List<Mesure> mesures, out List<Alarm> alarmes)
+        {
+            mesures = new List<Mesure>();
+            alarmes = new List<Alarm>();
+            Assert.True(appareil.ReadValues(DateTime.Now, SlaveOrder.Capteurkimo, s.Business.DatabaseGlobal, s.Business.Database,
+                new Log(s.Business.Database, s.Ressources), new Acquisition(), ref mesures, ref alarmes));
+        }
+
+        [Fact]
+        public void H9_B2_serie_identification_et_valeurs()
+        {
+            Piloter<MBUS_IdentificationForm>(f => { f.nudPortCom.Value = banc.NumCom; f.btnOk.PerformClick(); });
+            object proprietes = s.Business.DoAction("MODBUS", ExecActions.eActions.IdentificationForm, null);
+            Assert.True(s.Business.OpenDialog("MODBUS", proprietes));
+            try
+            {
+                DeviceNornerenMBus pf2004 = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
+                object retour = null;
+                Assert.True(pf2004.DeviceIdentification(1, ref retour));
+                Assert.Equal(new object[] { "NORNEREN_300", 1L, "12345678", "2.15" }, new object[] { pf2004.Code, pf2004.Number, pf2004.SerialNumber, pf2004.Version });
+                Assert.Equal(new[] { "U1", "U3" }, pf2004.Channels.Select(c => c.UniteCode));
+                Assert.Equal(4, pf2004.AlarmConfigList.Count);
+                Lire(pf2004, out List<Mesure> mesures, out List<Alarm> alarmes);
+                Assert.Equal(new[] { 23.5f, 45.6f }, mesures.Select(m => m.Valeur));
+                Assert.Equal(Alarm.eAlarmState.Alarm, alarmes.Single().Etat);
+
+                DeviceNornerenMBus pf2013 = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
+                Assert.True(pf2013.DeviceIdentification(4, ref retour));
+                Assert.Equal(new object[] { "NORNEREN_TH310", true, "TB 13.07.00001", "1.25" }, new object[] { pf2013.Code, pf2013.Device2013, pf2013.SerialNumber, pf2013.Version });
+                Lire(pf2013, out mesures, out alarmes);
+                Assert.Equal(new[] { 21.5f, 55f }, mesures.Select(m => m.Valeur));
+
+                DeviceAdamMBus adam = (DeviceAdamMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceAdamMBus());
+                Assert.True(adam.DeviceIdentification(3, ref retour));
+                Assert.Equal(new object[] { "ADAM_4017", 8 }, new object[] { adam.Code, adam.Channels.Count });
+            }
+            finally
+            {
+                s.Business.CloseDialog();
+            }
+        }
+
+        [Fact]
+        public void H9_B2_tcp_identification_et_valeurs()
+        {
+            Piloter<TCPIP_IdentificationForm>(f => { f.txtIpAdress.Text = "127.0.0.1"; f.nudPort.Value = banc.PortTcp; f.btnOk.PerformClick(); });
+            object proprietes = s.Business.DoAction("TCP MODBUS", ExecActions.eActions.IdentificationForm, null);
+            Assert.True(s.Business.OpenDialog("TCP MODBUS", proprietes));
+            try
+            {
+                DeviceNornerenMBus pf2013 = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.tcpmodbus, null);
+                object retour = null;
+                Assert.True(pf2013.DeviceIdentification("127.0.0.1", ref retour));
+                Assert.Equal(new object[] { "NORNEREN_TH310", 2L, "TB 13.07.00001", "1.25" }, new object[] { pf2013.Code, pf2013.Number, pf2013.SerialNumber, pf2013.Version });
+                Assert.Equal(new[] { "U1", "U3" }, pf2013.Channels.Where(c => c.Enabled).Select(c => c.UniteCode));
+                Lire(pf2013, out List<Mesure> mesures, out List<Alarm> alarmes);
+                Assert.Equal(new[] { 21.5f, 55f }, mesures.Select(m => m.Valeur));
+                Assert.Equal(1, alarmes.Single().Numchannel);
+            }
+            finally
+            {
+                s.Business.CloseDialog();
+            }
+        }
+
+        [Fact]
+        public void H9_B2_usbrf_identification_et_valeurs()
+        {
+            Piloter<USBRF_IdentificationForm>(f => { f.nudNumero.Value = 5; f.btnOk.PerformClick(); });
+            object numero = s.Business.DoAction("RADIO FREQUENCE", ExecActions.eActions.IdentificationForm, null);
+            Assert.True(s.Business.OpenDialog("RADIO FREQUENCE", numero));
+            DeviceNornerenKistockUsbRf kistock = (DeviceNornerenKistockUsbRf)s.Business.NewDevice(Dialog.eDialogType.radiofrequence, null);
+            object retour = null;
+            Assert.True(kistock.DeviceIdentification(numero, ref retour));
+            Assert.Equal(new object[] { "Kistock RF 3 voies", 5L, "12.03.0258", "1.5" }, new object[] { kistock.Name, kistock.Number, kistock.SerialNumber, kistock.Version });
+            Assert.Equal(new[] { "U1", "U3" }, kistock.Channels.Select(c => c.UniteCode));
+            List<Mesure> mesures = new List<Mesure>();
+            List<Alarm> alarmes = new List<Alarm>();
+            Assert.True(kistock.ReadValues(DateTime.Now, new Acquisition(), ref mesures, ref alarmes));
+            Assert.Equal(new[] { 20.25f, 65.5f }, mesures.Select(m => m.Valeur));
+            Assert.Equal(new[] { Alarm.eAlarmState.Alarm, Alarm.eAlarmState.Normal }, alarmes.Select(a => a.Etat).ToArray());
+        }
+
+        [Fact]
+        public void H9_choix_des_protocoles_de_la_base_protocole_actif_verrouille()
+        {
+            // "Tous" checked then unchecked: the form keeps the device's active protocol (P2) checked, the others go.
+            int nombre = 0;
+            List<string> gardes = new List<string>();
+            Piloter<ChooseDeviceType_Form>(f =>
+            {
+                ListView liste = f.Controls.Find("lvwDeviceTypeList", true).OfType<ListView>().Single();
+                nombre = liste.Items.Count;
+                liste.ItemCheck += (o, e) => { if (e.CurrentValue == CheckState.Checked && e.NewValue == CheckState.Checked) gardes.Add(((Protocole)liste.Items[e.Index].Tag).Key); };
+                CheckBox tous = f.Controls.Find("chkSelectAll", true).OfType<CheckBox>().Single();
+                tous.Checked = true;
+                tous.Checked = false;
+                f.Controls.Find("btnCancel", true).OfType<Button>().Single().PerformClick();
+            });
+            s.Business.DoAction("PF;0;P2;1", ExecActions.eActions.ChoixProtocolForm, null);
+            Assert.Equal(3, nombre);
+            Assert.Equal(new[] { "P2" }, gardes);
+        }
+
+        [Fact]
+        public void Tcp_version_sans_option_et_reponse_de_l_ecriture_lue()
+        {
+            Dialog dialog = new Dialog(new List<byte[]>() { new byte[] { 127, 0, 0, 1 } }, banc.PortTcp);
+            DeviceProtocoleNornerenMBusTcpIp protocole = new DeviceProtocoleNornerenMBusTcpIp(dialog);
+            try
+            {
+                int esclave = 0, domaine = 0;
+                bool b = false;
+                string version = "", code = "";
+                eGammePf2013 gamme = eGammePf2013.Init;
+                Assert.Equal(Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK, protocole.IdentificationAppareil(null, new List<DeviceOption>(), ref esclave,
+                    ref b, ref b, ref b, ref b, ref b, ref b, ref b, ref b, ref version, ref domaine, ref gamme, ref code));
+                Assert.Equal("1.25", version);
+
+                Assert.Equal(Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK, protocole.WriteCapteur_NumericCA310Values(2, 7100, new byte[] { 0, 7 }));
+                int valeur = 0;
+                Assert.Equal(Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK, protocole.ReadCapteurU8(2, 7100, ref valeur));
+                Assert.Equal(7, valeur);
+            }
+            finally
+            {
+                dialog.Close();
+            }
+        }
+    }
+}
