@@ -177,7 +177,6 @@ namespace InterfaceConfigurateur
                 // Centres the text on the whole control, terminal included, not on the fill area.
                 g.DrawString(sPourcent, Font, new SolidBrush(ForeColor), (Width / 2) - (sz.Width / 2), (Height / 2) - (sz.Height / 2));
             }
-            g.Dispose();
         }
 
         protected override void Dispose(bool disposing)

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Appareils;
 using SOFT_BUSINESS.Classes.Devices;
 using SOFT_BUSINESS.Classes;
-using Configurations.Global;
+using static Configurations.Global;
 
 namespace InterfaceConfigurateur
 {

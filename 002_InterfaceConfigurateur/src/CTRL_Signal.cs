@@ -151,7 +151,6 @@ namespace InterfaceConfigurateur
                 g.DrawString(pouce, Font, new SolidBrush(ForeColor), Width/2 - mesure_texte.Width/2,
                              Height - 2 - mesure_texte.Height);
             }
-            g.Dispose();
         }
     }
 }

@@ -9,7 +9,6 @@ using SOFT_BUSINESS;
 using EVBEBEX;
 using SOFT_UTILS;
 
-using Options_PF2013.BUSINESS;
 
 #endregion
 
@@ -288,7 +287,6 @@ namespace InterfaceConfigurateur
 
             brush.Dispose();
             brush2.Dispose();
-            g.Dispose();
 
         }
 

@@ -315,7 +315,6 @@ namespace InterfaceConfigurateur
 
             majSwitch();
             F.Dispose();
-            g.Dispose();
         }
         #endregion
     }

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using SOFT_BUSINESS.Classes;
 using SOFT_BUSINESS.Classes.Devices;
-using SOFT_BUSINESS.Forms;
 using EVBEBEX.Panel;
 using SOFT_UTILS.CONFIGURATION;
 using SOFT_UTILS.RESSOURCES;
@@ -387,10 +386,7 @@ namespace InterfaceConfigurateur {
             if (appareils.Count > 0) {
                 AlarmConfigCondition condition = new AlarmConfigCondition();
 
-                // Builds a configuration only to get the culture and application name for loading
-                // the form's resources.
-                AppConfiguration configgg = new AppConfiguration(new string[0], Application.ProductName, new List<ConfigurationElement>(), true);
-                var alarmConditionForm = new AlarmCondition_Form(voiesCalculer, new Ressources(configgg.Cultureinfo,configgg.ApplicationName,"Resource1",Assembly.GetEntryAssembly()),appareils);
+                var alarmConditionForm = new FRM_conditionAlarme(appareils, voiesCalculer, condition);
                 if (alarmConditionForm.ShowDialog() == DialogResult.OK) {
                     condition = alarmConditionForm.AlarmConfigCondition;
                     alarm.AlarmConfigConditionList.Add(condition);
@@ -427,8 +423,7 @@ namespace InterfaceConfigurateur {
                 // fills rows in list order, adding appends to both, and deleting removes from
                 // both.
                 var index = LV_condition.SelectedIndices[0];
-                AppConfiguration configgg = new AppConfiguration(new string[0], Application.ProductName, new List<ConfigurationElement>(), true);
-                var alarmConditionForm = new AlarmCondition_Form(voiesCalculer, new Ressources(configgg.Cultureinfo, configgg.ApplicationName,"Resource1",Assembly.GetEntryAssembly()), condition, appareils);
+                var alarmConditionForm = new FRM_conditionAlarme(appareils, voiesCalculer, condition);
                 if (alarmConditionForm.ShowDialog() == DialogResult.OK) {
                     condition = alarmConditionForm.AlarmConfigCondition;
                     // Replaces the entry rather than updating it, because the form may return a

@@ -6,7 +6,7 @@ namespace InterfaceConfigurateur
     using System.Windows.Forms;
     using SOFT_BUSINESS.Classes.Devices;
     using Appareils;
-    using Configurations.Global;
+    using static Configurations.Global;
     using EVBEBEX.Panel;
 
     /// <summary>
@@ -102,7 +102,7 @@ namespace InterfaceConfigurateur
             // Only ADAM_6016 locks the type and selects an item here. Setting SelectedIndex raises
             // SelectedIndexChanged, which writes the reference, the input type and the ranges to
             // the channel.
-            if(module.Type == Module_ADAM.TypeModule.ADAM_6016)
+            if(module.Type == Module_ADAM.Type_Appareil.ADAM_6016)
             {
                 CMB_typeEntree.Enabled = false;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using SOFT_UTILS;
-using SOFT_UTILS.Collections;
 using EVBEBEX.Panel;
 using Appareils;
 using SOFT_BUSINESS.Classes.Devices;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Appareils;
 using SOFT_BUSINESS;
 using SOFT_BUSINESS.Classes.Devices;
-using SOFT_BUSINESS.Protocoles.Module_ProtocolesUSbRf;
+using static SOFT_BUSINESS.Protocoles.Module_ProtocolesUSbRf;
 using EVBEBEX.ControlIPAdress;
 using SOFT_UTILS;
 
@@ -63,11 +63,11 @@ namespace InterfaceConfigurateur
 			//
 			InitializeComponent();
 
-			kistock = new Kistock_RF(cheminBDD, supportUtilise == SupportsComm.RFUSB, appareilConfigure);
-			kistock.Support = (int)supportChoisi;
-
 			appareilConfigure = appConnecte;
 			supportUtilise = supportChoisi;
+
+			kistock = new Kistock_RF(cheminBDD, supportUtilise == SupportsComm.RFUSB, appareilConfigure);
+			kistock.Support = (int)supportChoisi;
 
 			// Image de l'appareil
 			PictureBox_Appareil.Image = Kistock_RF.GetImage("RF_KPE_norneren");
@@ -86,10 +86,10 @@ namespace InterfaceConfigurateur
 			Text_VersionSoft.Text = appConnecte.Version;
 
 			Byte[] tableau = new Byte[9];
-			int taille = 0;
+			int niveauPile = 0;
 			int niveauSignal = 0;
 
-			if (kistock.IdentificationAppareil((Byte)0, ref tableau, ref taille, ref niveauSignal, false))
+			if (kistock.IdentificationAppareil((Byte)0, ref tableau, ref niveauSignal, ref niveauPile, false))
 			{
 				// The first byte of the identification reply must equal the device's number; if it
 				// does not, the device is treated as unreachable and the dialog closes on load.
@@ -188,12 +188,12 @@ namespace InterfaceConfigurateur
 						allIpDataOk = false;
 					}
 				}
-
-				if (supportUtilise != SupportsComm.RFENTERNET)
-				{
-					enregistreurLu = false;
-				}
 				#endregion Checking IP
+			}
+			// Over USB the IP settings are only shown: nothing is written to the device.
+			if (supportUtilise != SupportsComm.RFENTERNET)
+			{
+				enregistreurLu = false;
 			}
 
 			// If something wrong
@@ -261,7 +261,7 @@ namespace InterfaceConfigurateur
 
 							if (!infosModifiees)
 							{
-								MessageBox.Show("Msg_PbEcritureConfig", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+								MessageBox.Show(Traduction.GetTraduction("Msg_PbEcritureConfig"), "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							}
 							else
 							{

@@ -85,7 +85,7 @@ namespace InterfaceConfigurateur
 							// reports it as a communication failure.
 							string str = this.apparConnecte.Configurations.Where<Appareil.Option>(option => option.nom == "Passerelle").FirstOrDefault<Appareil.Option>().valeur.ToString();
 							string str2 = this.apparConnecte.Configurations.Where<Appareil.Option>(option => option.nom == "Masque").FirstOrDefault<Appareil.Option>().valeur.ToString();
-							byte num = (byte)this.apparConnecte.Configurations.Where<Appareil.Option>(option => option.nom == "NumEsclave").FirstOrDefault<Appareil.Option>().valeur;
+							byte num = Convert.ToByte(this.apparConnecte.Configurations.Where<Appareil.Option>(option => option.nom == "NumEsclave").FirstOrDefault<Appareil.Option>().valeur);
 							this.TXB_newMasque.Text = str2;
 							this.TXB_newPasserelle.Text = str;
 							// The control accepts only 1 to 255, so a slave number of 0 throws

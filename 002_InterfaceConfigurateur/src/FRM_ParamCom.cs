@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using InterfaceConfigurateur;
-using InterfaceConfigurateur.PF_PEE_Modbus;
 
 
-using OPTIONS_PF2013;
 
 namespace InterfaceConfigurateur
 {

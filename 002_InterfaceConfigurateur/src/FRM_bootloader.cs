@@ -387,9 +387,9 @@ namespace InterfaceConfigurateur
 		}
 
 		/// <summary>
-		/// A progression of -1 signals an error. Otherwise initialisation sets the maximum, raz
-		/// sets the value and progression adds to it. For example, initialisation 200 followed by
-		/// twenty progression calls of 10 fills the bar.
+		/// A progression of -1 signals an error. Otherwise maximum sets the maximum, affectation
+		/// sets the value and incremente adds to it. For example, maximum 200 followed by
+		/// twenty incremente calls of 10 fills the bar.
 		/// </summary>
 		private void Avancement(int progression, Appareil.progressState etat)
 		{
@@ -397,7 +397,7 @@ namespace InterfaceConfigurateur
 			{
 				switch (etat)
 				{
-					case Appareil.progressState.erreurEcriture:
+					case Appareil.progressState.erreur_ecriture:
 						MessageBox.Show(SOFT_UTILS.Traduction.GetTraduction("ERREUR_Ecriture"), SOFT_UTILS.Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 						break;
 				}
@@ -406,13 +406,13 @@ namespace InterfaceConfigurateur
 			{
 				switch (etat)
 				{
-					case Appareil.progressState.progression:
+					case Appareil.progressState.incremente:
 						crystalProgressBar1.Value += progression;
 						break;
-					case Appareil.progressState.raz:
+					case Appareil.progressState.affectation:
 						crystalProgressBar1.Value = progression;
 						break;
-					case Appareil.progressState.initialisation:
+					case Appareil.progressState.maximum:
 						crystalProgressBar1.Maximum = progression;
 						break;
 				}

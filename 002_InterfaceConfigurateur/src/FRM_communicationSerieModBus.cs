@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using EVBEBEX.Menu;
 using EVBEBEX.Panel;
 using EVBEBEX.AlphaForms;
 using Appareils;
@@ -111,7 +110,7 @@ namespace InterfaceConfigurateur
         public FRM_communicationSerieModBus()
         {
             InitializeComponent();
-            SOFT_UTILS.Traduction.Traduire(this);
+            Traduction.Traduire(this);
         }
 
 
@@ -125,12 +124,13 @@ namespace InterfaceConfigurateur
                 RLB_portCOm.Items.Add(strNomPort);
             }
 
-            // Relies on the name indexer giving null for a port no longer listed.
+            // Relies on the name indexer giving null for a port no longer listed. With no port at
+            // all nothing is checked.
             if (RLB_portCOm.Items[_portComSelectionner] != null)
             {
                 RLB_portCOm.Items[_portComSelectionner].Checked = true;
             }
-            else
+            else if (RLB_portCOm.Items.Count > 0)
             {
                 RLB_portCOm.Items[0].Checked = true;
             }
@@ -188,7 +188,7 @@ namespace InterfaceConfigurateur
                 }
             }
             // If the selected port vanished, the first remaining one is chosen.
-            if (RLB_portCOm.SelectedIndex == -1) RLB_portCOm.Items[0].Checked = true;
+            if (RLB_portCOm.SelectedIndex == -1 && RLB_portCOm.Items.Count > 0) RLB_portCOm.Items[0].Checked = true;
         }
 
         private void FRM_communicationSerieModBus_FormClosed(object sender, FormClosedEventArgs e)

@@ -15,6 +15,11 @@ namespace InterfaceConfigurateur
         List<SOFT_BUSINESS.Classes.Devices.Slave> appareils = new List<SOFT_BUSINESS.Classes.Devices.Slave>();
         List<SOFT_BUSINESS.Classes.Devices.ComputedFunction> voiesCalculer = new List<SOFT_BUSINESS.Classes.Devices.ComputedFunction>();
         
+        /// <summary>
+        /// La condition éditée (modifiée en place)
+        /// </summary>
+        public AlarmConfigCondition AlarmConfigCondition { get { return acc; } }
+
         #endregion
 
         #region CONSTRUCTEURS

@@ -22,14 +22,14 @@ namespace InterfaceConfigurateur
             // Vide la liste
             LV_config.Items.Clear();
             // Parcours les fichiers de configuration
-            foreach (string NomFichier in Directory.GetFiles(Configuration.GetSharedFolder() + "\\NORNEREN Instruments\\Oblevo2\\ConfigRF\\"))
+            foreach (string NomFichier in Directory.GetFiles(Path.Combine(Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF")))
             {
                 // Verifie que le fichier est le bon (conserver uniquement les .config
                 if (NomFichier.EndsWith(".config"))
                 {
                     // Name column is the file name with ".config" removed. The EndsWith check is
                     // case-sensitive, so other casings are skipped.
-                    LV_config.Items.Add(NomFichier.Split('\\')[NomFichier.Split('\\').Length - 1].Replace(".config", ""));
+                    LV_config.Items.Add(Path.GetFileName(NomFichier).Replace(".config", ""));
                     DataSet dsXML = new DataSet();
                     XmlReaderSettings settings = new XmlReaderSettings();
                     // DTDs are refused and no resolver is set, so a file cannot pull in external

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using EVBEBEX.MenuToolbar;
 using ElvaLia;
 using SOFT_UTILS;
-using KISTOCK_RF;
 using System.Collections.Generic;
 
 namespace InterfaceConfigurateur
@@ -296,14 +295,14 @@ namespace InterfaceConfigurateur
                 erreur = true;
                 switch (etat)
                 {
-                    case Appareil.progressState.error:
-                    case Appareil.progressState.errorLoad:
+                    case Appareil.progressState.erreur_typeAppareil:
+                    case Appareil.progressState.erreur_chargement:
                         System.Windows.Forms.MessageBox.Show(Traduction.GetTraduction("ERREUR_Chargement"), Traduction.GetTraduction("ERREUR_Erreur"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         break;
-                    case Appareil.progressState.errorComm:
+                    case Appareil.progressState.erreur_communication:
                         System.Windows.Forms.MessageBox.Show(Traduction.GetTraduction("ERREUR_Communication"), Traduction.GetTraduction("ERREUR_Erreur"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         break;
-                    case Appareil.progressState.errorWrite:
+                    case Appareil.progressState.erreur_ecriture:
                         System.Windows.Forms.MessageBox.Show(Traduction.GetTraduction("ERREUR_Ecriture"), Traduction.GetTraduction("ERREUR_Erreur"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         break;
                 }
@@ -321,21 +320,21 @@ namespace InterfaceConfigurateur
             {
                 switch (etat)
                 {
-                    case Appareil.progressState.process:
-                        // The process state adds to the current progress value, while the set
+                    case Appareil.progressState.incremente:
+                        // The incremente state adds to the current progress value, while the affectation
                         // state replaces it.
                         chargement.Value += progression;
                         break;
-                    case Appareil.progressState.set:
+                    case Appareil.progressState.affectation:
                         chargement.Value = progression;
                         break;
-                    case Appareil.progressState.setMax:
+                    case Appareil.progressState.maximum:
                         chargement.Maximum = progression;
                         break;
-                    case Appareil.progressState.boucle:
+                    case Appareil.progressState.boucle_on:
                         chargement.Boucle = true;
                         break;
-                    case Appareil.progressState.endLoop:
+                    case Appareil.progressState.boucle_off:
                         chargement.Boucle = false;
                         break;
                 }
@@ -518,7 +517,8 @@ namespace InterfaceConfigurateur
                                             }   
                                             break;
                                         case "System.Windows.Forms.CheckBox":
-                                            (control as CheckBox).Checked = option.valeur.ToString() == "1";
+                                            // A file keeps the box state as True/False, the device as 1/0.
+                                            (control as CheckBox).Checked = option.valeur.ToString() == "1" || option.valeur.ToString() == bool.TrueString;
                                             break;
                                         case "System.Windows.Forms.DateTimePicker":
                                             if (option.valeur != null && option.valeur is DateTime)
@@ -543,7 +543,7 @@ namespace InterfaceConfigurateur
                     {
                         // Any exception during loading is reported as a load error through the
                         // same path as device failures.
-                        Avancement(-1, Appareil.progressState.errorLoad);
+                        Avancement(-1, Appareil.progressState.erreur_chargement);
                     }
                 }
             }
@@ -594,6 +594,11 @@ namespace InterfaceConfigurateur
 
         private void BTN_generalite_Click(object sender, EventArgs e)
         {
+            // Tab clicks are ignored until a device has been identified, because every panel
+            // depends on apparConnecte.
+            if (this.apparConnecte == null)
+                return;
+
             navigation_suivant_precedent1.BTN_suivant.Enabled = true;
             PNL_Generalite.BringToFront();
             navigation_suivant_precedent1.BTN_suivant.Text = "Recapitulatif";
@@ -603,6 +608,9 @@ namespace InterfaceConfigurateur
 
         private void BTN_voiesKistock_Click(object sender, EventArgs e)
         {
+            if (this.apparConnecte == null)
+                return;
+
             navigation_suivant_precedent1.BTN_suivant.Enabled = true;
             PNL_voieKistock.BringToFront();
             navigation_suivant_precedent1.BTN_suivant.Text = "Recapitulatif";
@@ -612,6 +620,9 @@ namespace InterfaceConfigurateur
 
         private void BTN_enregistrement_Click(object sender, EventArgs e)
         {
+            if (this.apparConnecte == null)
+                return;
+
             Calcul_CapaciteMax();
             Calcul_Duree();
             majRecapVoies();
@@ -624,6 +635,9 @@ namespace InterfaceConfigurateur
 
         private void BTN_recapitulatif_Click(object sender, EventArgs e)
         {
+            if (this.apparConnecte == null)
+                return;
+
             Calcul_CapaciteMax();
             Calcul_Duree();
             majRecapVoies();

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Configurations.Global;
+using static Configurations.Global;
 using Appareils;
-using Appareils.Kistock_RF;
+using static Appareils.Kistock_RF;
 using SOFT_UTILS;
 using System.Xml.Serialization;
 

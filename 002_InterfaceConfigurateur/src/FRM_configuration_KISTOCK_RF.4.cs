@@ -1,16 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using COMMON;
-using COMMON.Ressources;
-using COMMON.Communication;
-using COMMON.Communication.Integral;
-using APP_CONFIGURATEUR.ModuleHelp;
-using SOFT_BUSINESS.Network;
 using System.Net.NetworkInformation;
-using Appareils.Kistock_RF.Messages;
-using Appareils.Kistock ;
-using Appareils.Kistock_RF;
 using System.Linq;
 namespace InterfaceConfigurateur
 {
@@ -274,7 +265,7 @@ namespace InterfaceConfigurateur
             else
             {
                 if (CMB_uniteV2.SelectedItem != null) LV_voie.Items[1].SubItems[3].Text = CMB_uniteV2.SelectedItem.ToString();
-                if (CMB_uniteV1.Items.Count > 0) LV_voie.Items[1].SubItems[0].Text = "2";
+                if (CMB_uniteV2.Items.Count > 0) LV_voie.Items[1].SubItems[0].Text = "2";
                 LV_voie.Items[1].SubItems[1].Text = TXB_nomV2.Text;
                 if (CMB_sondeV2.SelectedItem != null) LV_voie.Items[1].SubItems[2].Text = CMB_sondeV2.SelectedItem.ToString();
                 LV_voie.Items[1].SubItems[4].Text = TXB_UniteLibreV2.Text;
@@ -320,7 +311,7 @@ namespace InterfaceConfigurateur
             {
 
                 if (CMB_uniteV3.SelectedItem != null) LV_voie.Items[2].SubItems[3].Text = CMB_uniteV3.SelectedItem.ToString();
-                if (CMB_uniteV1.Items.Count > 0) LV_voie.Items[2].SubItems[0].Text = "3";
+                if (CMB_uniteV3.Items.Count > 0) LV_voie.Items[2].SubItems[0].Text = "3";
                 LV_voie.Items[2].SubItems[1].Text = TXB_nomV3.Text;
                 if (CMB_sondeV3.SelectedItem != null) LV_voie.Items[2].SubItems[2].Text = CMB_sondeV3.SelectedItem.ToString();
                 LV_voie.Items[2].SubItems[4].Text = TXB_UniteLibreV3.Text;

@@ -10,19 +10,12 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 
-using RetourneCommun;
 
-using Donnees_communes.communication;
-using Donnees_communes.communication.protocole72;
-using Donnees_communes;
-using Donnees_communes.Donnees.Communes;
-using Donnees_communes.Messages;
 
 using Appareils;
 
 using Configurations;
 
-using Sondes;
 
 namespace InterfaceConfigurateur
 {

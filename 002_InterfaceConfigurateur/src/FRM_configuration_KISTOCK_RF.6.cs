@@ -7,7 +7,6 @@ using InterfaceConfigurateur.Ressources;
 using Configurations;
 using ListItem = Configurations.Global.ListItem;
 using SOFT_BUSINESS.Classes.Devices;
-using SOFT_BUSINESS.Classes.Functions;
 using SOFT_UTILS;
 using Appareils;
 using EVBEBEX.PictureBox;
@@ -83,13 +82,13 @@ namespace InterfaceConfigurateur
         private RadioButton RB_aff_PRO;
         private RadioButton RB_aff_OFF;
         private RadioButton RB_aff_ON;
-        private EVBEBEX.MenuToolbar.HoverGradientButton BTN_enregistrement;
+        internal EVBEBEX.MenuToolbar.HoverGradientButton BTN_enregistrement;
         private TextBox TXB_nomCampagne;
         private TextBox TXB_commentaires;
         private DateTimePicker DTP_dateDepart;
         private ComboBox CMB_typeArret;
-        private ComboBox CMB_typeDepart;
-        private ComboBox CMB_modeEnregistrement;
+        internal ComboBox CMB_typeDepart;
+        internal ComboBox CMB_modeEnregistrement;
         private NumericUpDown NUD_nbEnregistrement;
         private DateTimePicker DTP_dateFin;
         private NumericUpDown NUD_intervalleEnreg;
@@ -279,7 +278,7 @@ namespace InterfaceConfigurateur
         internal ColumnHeader ColumnRecSeuilBas;
         internal ColumnHeader ColumnRecSeuilHaut;
         private ColumnHeader columnRecTempo;
-        private EVBEBEX.MenuToolbar.HoverGradientButton BTN_recapitulatif;
+        internal EVBEBEX.MenuToolbar.HoverGradientButton BTN_recapitulatif;
         internal Label LBL_uniteIntervalleAffichage;
         internal Label LBL_uniteIntervalleEnreg;
         private ColumnHeader columnHeader1;
@@ -371,9 +370,10 @@ namespace InterfaceConfigurateur
             this.Text = "LCC S - Kistock RF";
 
             // The ConfigRF folder under the shared folder is created once at startup if it does
-            // not exist.
-            if (!Directory.Exists(Configuration.GetSharedFolder() + "\\NORNEREN Instruments\\Oblevo2\\ConfigRF\\"))
-                Directory.CreateDirectory(Configuration.GetSharedFolder() + "\\NORNEREN Instruments\\Oblevo2\\ConfigRF\\");
+            // not exist. It sits in the folder of the OBLEVO2 supervision (SOFT_UTILS.Directories
+            // spells it in capitals, and only Windows ignores the case).
+            if (!Directory.Exists(Path.Combine(Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF")))
+                Directory.CreateDirectory(Path.Combine(Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF"));
         }
 
         /// <summary>
@@ -415,190 +415,6 @@ namespace InterfaceConfigurateur
             GB_mode.Enabled = false;
 
             this.DetecterAppareil();
-        }
-        #endregion
-
-        #region TaskBar
-
-
-        /// <summary>
-        /// Méthode permettant de jouer le role d'un bouton radio pour les boutons radio de la barre de navigation
-        /// c'est à dire ne peux être coché qu'un seul à la fois, ici ce sont des bouton personnalisé via la classe 
-        /// HoverGraientButton, cette classe comporte un effet de transition graphique lors de la séléction du bouton, d'où la non utilisation
-        /// de l'objet RadioButton.
-        /// </summary>
-        /// <param name="sender">choisis par l'utilisateur</param>
-        private void ConfigSelectOnglet(Object sender)
-        {
-            // All tab buttons get the grey pushed colours back, and only the clicked button gets
-            // the orange ones, so exactly one tab looks selected.
-            foreach (EVBEBEX.MenuToolbar.HoverGradientButton btn in PNL_onglet.Controls) {
-                btn.PushedColor1 = System.Drawing.Color.FromArgb(111, 111, 111);
-                btn.PushedColor2 = System.Drawing.Color.DimGray;
-            }
-            ((EVBEBEX.MenuToolbar.HoverGradientButton)sender).PushedColor1 = System.Drawing.Color.FromArgb(195, 110, 0);
-            ((EVBEBEX.MenuToolbar.HoverGradientButton)sender).PushedColor2 = System.Drawing.Color.FromArgb(255, 130, 0);
-        }
-
-        /// <summary>
-        /// Evenement permettant d'afficher les paramètres généraux de configuration de l'appareil KISTOCK_USB et de griser les autres boutons
-        /// ainsi que les élements graphiques non voulus
-        /// </summary>
-        /// <param name="sender">BTN_generalite</param>
-        /// <param name="e">évenement Click</param>
-        private void BTN_generalite_Click(object sender, EventArgs e)
-        {
-            // Tab clicks are ignored until a device has been identified, because every panel
-            // depends on apparConnecte.
-            if (this.apparConnecte == null)
-                return;
-
-            this.ConfigSelectOnglet(sender);
-
-            this.FLP_gen.Visible = true;
-            this.PNL_voieKistock.Visible = false;
-            this.PNL_enregistrement.Visible = false;
-            this.PNL_recapitulatif.Visible = false;
-
-            this.BTN_voiesKistock.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_voiesKistock.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_enregistrement.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_enregistrement.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_recapitulatif.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_recapitulatif.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_generalite.DisabledColor1 = Color.FromArgb(150, 150, 150);
-            this.BTN_generalite.DisabledColor2 = Color.Gray;
-            this.navigation_suivant_precedent1.Enabled = true;
-            this.navigation_suivant_precedent1.CacherValider();
-            
-            // The previously selected button regains the blue disabled colours. The new one is
-            // disabled so that a second click on the active tab does nothing.
-            if (this.btnSelectionner != BTN_generalite)
-            {
-                btnSelectionner.DisabledColor1 = Color.FromArgb(71, 110, 180);
-                btnSelectionner.DisabledColor2 = Color.CornflowerBlue;
-                this.btnSelectionner = BTN_generalite;
-                this.btnSelectionner.Enabled = false;
-                return;
-            }
-        }
-
-
-        /// <summary>
-        /// Evenement permettant d'afficher les paramètres de configuration des voies KISTOCK_USB et de griser les autres boutons
-        /// ainsi que les élements graphiques non voulus
-        /// </summary>
-        /// <param name="sender">BTN_voiesKistock</param>
-        /// <param name="e">évenement Click</param>
-        private void BTN_voiesKistock_Click(object sender, EventArgs e)
-        {
-            if (this.apparConnecte == null)
-                return;
-            
-            this.ConfigSelectOnglet(sender);
-
-            this.FLP_gen.Visible = false;
-            this.PNL_voieKistock.Visible = true;
-            this.PNL_enregistrement.Visible = false;
-            this.PNL_recapitulatif.Visible = false;
-
-            this.BTN_voiesKistock.DisabledColor1 = Color.FromArgb(150, 150, 150);
-            this.BTN_voiesKistock.DisabledColor2 = Color.Gray;
-            this.BTN_enregistrement.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_enregistrement.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_recapitulatif.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_recapitulatif.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_generalite.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_generalite.DisabledColor2 = Color.CornflowerBlue;
-            this.navigation_suivant_precedent1.Enabled = true;
-            this.navigation_suivant_precedent1.CacherValider();
-            
-            if (this.btnSelectionner != BTN_voiesKistock)
-            {
-                btnSelectionner.DisabledColor1 = Color.FromArgb(71, 110, 180);
-                btnSelectionner.DisabledColor2 = Color.CornflowerBlue;
-                this.btnSelectionner = BTN_voiesKistock;
-                this.btnSelectionner.Enabled = false;
-            }
-
-        }
-        /// <summary>
-        /// Evenement permettant d'afficher les paramètres d'enregistrement KISTOCK_USB et de griser les autres boutons
-        /// ainsi que les élements graphiques non voulus
-        /// </summary>
-        /// <param name="sender">BTN_enregistrement</param>
-        /// <param name="e">évenement Click</param>
-        private void BTN_enregistrement_Click(object sender, EventArgs e)
-        {
-            if (this.apparConnecte == null)
-                return;
-
-            ConfigSelectOnglet(sender);
-            this.FLP_gen.Visible = false;
-            this.PNL_voieKistock.Visible = false;
-            this.PNL_enregistrement.Visible = true;
-            this.PNL_recapitulatif.Visible = false;
-
-            this.BTN_voiesKistock.DisabledColor1 = Color.FromArgb(150, 150, 150);
-            this.BTN_voiesKistock.DisabledColor2 = Color.Gray;
-            this.BTN_enregistrement.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_enregistrement.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_recapitulatif.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_recapitulatif.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_generalite.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_generalite.DisabledColor2 = Color.CornflowerBlue;
-            this.navigation_suivant_precedent1.Enabled = true;
-            this.navigation_suivant_precedent1.CacherValider();
-            
-            if (this.btnSelectionner != BTN_enregistrement)
-            {
-                this.btnSelectionner.DisabledColor1 = Color.FromArgb(71, 110, 180);
-                this.btnSelectionner.DisabledColor2 = Color.CornflowerBlue;
-                this.btnSelectionner = BTN_enregistrement;
-                this.btnSelectionner.Enabled = false;
-            }
-
-            // The summary is recomputed when alarm LEDs are enabled, even though the summary panel
-            // stays hidden on this tab.
-            if (this.CB_alarme.Checked)
-                this.PNL_recapitulatif_Paint(null, null);
-        }
-
-        private void BTN_recapitulatif_Click(object sender, EventArgs e)
-        {
-            if (this.apparConnecte == null)
-                return;
-            
-            this.ConfigSelectOnglet(sender);
-            this.FLP_gen.Visible = false;
-            this.PNL_voieKistock.Visible = false;
-            this.PNL_enregistrement.Visible = false;
-            this.PNL_recapitulatif.Visible = true;
-
-            this.BTN_voiesKistock.DisabledColor1 = Color.FromArgb(150, 150, 150);
-            this.BTN_voiesKistock.DisabledColor2 = Color.Gray;
-            this.BTN_enregistrement.DisabledColor1 = Color.FromArgb(150, 150, 150);
-            this.BTN_enregistrement.DisabledColor2 = Color.Gray;
-            this.BTN_recapitulatif.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_recapitulatif.DisabledColor2 = Color.CornflowerBlue;
-            this.BTN_generalite.DisabledColor1 = Color.FromArgb(71, 110, 180);
-            this.BTN_generalite.DisabledColor2 = Color.CornflowerBlue;
-            // On the summary tab the next/previous navigation is disabled and the validate button
-            // is shown instead. The other tabs hide it again.
-            this.navigation_suivant_precedent1.Enabled = false;
-            this.navigation_suivant_precedent1.AfficherValider();
-            
-            if (this.btnSelectionner != BTN_recapitulatif)
-            {
-                this.btnSelectionner.DisabledColor1 = Color.FromArgb(71, 110, 180);
-                this.btnSelectionner.DisabledColor2 = Color.CornflowerBlue;
-                this.btnSelectionner = BTN_recapitulatif;
-                this.btnSelectionner.Enabled = false;
-            }
-
-            // The summary is rebuilt from the current control values each time the tab is opened.
-            this.PNL_recapitulatif_Paint(null, null);
-
         }
         #endregion
 
@@ -692,7 +508,7 @@ namespace InterfaceConfigurateur
             {
                 foreach (Appareil.Option champs in this.apparConnecte.Configurations)
                 {
-                    foreach (Control ctrl in this.Controls.Find(champs.nom, true))
+                    foreach (Control ctrl in FormUtils.FindControlByTag(this, champs.nom))
                         ctrl.Visible = false;
                 }
             }
@@ -725,11 +541,11 @@ namespace InterfaceConfigurateur
                     for (int i = 0; i < apparConnecte.Configurations.Count; i++)
                     {
                         Appareil.Option champs = apparConnecte.Configurations[i];
-                        foreach (Control ctrl in this.Controls.Find(champs.nom, true))
+                        foreach (Control ctrl in FormUtils.FindControlByTag(this, champs.nom))
                         {
                             ctrl.Visible = true;
                             // A control is only filled when its runtime type name equals the type
-                            // declared for the option. A control with a matching name but another
+                            // declared for the option. A control with a matching Tag but another
                             // type is still made visible above, yet keeps its designer value.
                             if (ctrl.GetType().ToString() == champs.typeDotNet)
                             {
@@ -864,7 +680,7 @@ namespace InterfaceConfigurateur
                 {
                     // Any exception while filling the controls marks the progress as failed and
                     // sets erreur, which makes the Load handler close the form.
-                    this.Avancement(-1, Appareil.progressState.error);
+                    this.Avancement(-1, Appareil.progressState.erreur_typeAppareil);
                     erreur = true;
                 }
             }

@@ -1,4 +1,4 @@
-using System;using System.Collections.Generic;using System.Data;using System.Drawing;using System.IO;using System.Linq;using System.Reflection;using System.Text;using System.Threading;using System.Threading.Tasks;using System.Windows.Forms;using InterfaceConfigurator_OptionsPF2013;using Appareils;using Configurations;namespace InterfaceConfigurateur{public partial class FRM_configuration_KISTOCK_RF:Form{
+using System;using System.Collections.Generic;using System.Data;using System.Drawing;using System.IO;using System.Linq;using System.Reflection;using System.Text;using System.Threading;using System.Threading.Tasks;using System.Windows.Forms;using Appareils;using Configurations;namespace InterfaceConfigurateur{public partial class FRM_configuration_KISTOCK_RF:Form{
 /// <summary>
 /// Clamps both threshold controls to the new scaling maximum, then re-runs their change handlers so
 /// any threshold now above it is re-synced. The range column shows "min/max", and a SelectedIndex
@@ -310,7 +310,9 @@ private void ecrire(bool fermerFenetre)
         chargement.Owner = oblevo;
         chargement.Show();
         Application.DoEvents();
-        ((SOFT_BUSINESS.Classes.Devices.Device)appareil).FonctionnementMode = Convert.ToInt32(((SOFT_BUSINESS.Classes.Devices.Device)appareil).FindAttribute("ENREGISTREURRESEAU").Value);
+        // The operating mode follows the device's "ENREGISTREURRESEAU" attribute when its definition has one.
+        if(appareil != null && ((SOFT_BUSINESS.Classes.Devices.Device)appareil).FindAttribute("ENREGISTREURRESEAU") != null)
+            ((SOFT_BUSINESS.Classes.Devices.Device)appareil).FonctionnementMode = Convert.ToInt32(((SOFT_BUSINESS.Classes.Devices.Device)appareil).FindAttribute("ENREGISTREURRESEAU").Value);
         // The campaign is stopped before the clock sync and the write. The short pause lets the
         // device settle before the next command.
         apparConnecte.ArreteCampagne();
@@ -402,7 +404,7 @@ private void majRecapVoies(){for(int index = 0;index < LV_voie.Items.Count;index
 /// The default name is the designation followed by the serial number. The typed name is used as the
 /// file name as it is, with ".config" added, inside the shared ConfigRF folder.
 /// </summary>
-private void Button_SaveConfig_Click(object sender, EventArgs e){FRM_saisieNom saisie = new FRM_saisieNom();saisie.LBL_titre.Text = "Enregistrer configuration";saisie.LBL_nom.Text = "Nom :";saisie.TXB_saisie.Text = apparConnecte.Designation + " " + apparConnecte.NumSerieApp;if(saisie.ShowDialog() == DialogResult.OK){apparConnecte.EnregistrerConfiguration(Configuration.GetSharedFolder() + @"\NORNEREN Instruments\Oblevo2\ConfigRF\" + saisie.TXB_saisie.Text + ".config");}}
+private void Button_SaveConfig_Click(object sender, EventArgs e){FRM_saisieNom saisie = new FRM_saisieNom();saisie.LBL_titre.Text = "Enregistrer configuration";saisie.LBL_nom.Text = "Nom :";saisie.TXB_saisie.Text = apparConnecte.Designation + " " + apparConnecte.NumSerieApp;if(saisie.ShowDialog() == DialogResult.OK){apparConnecte.EnregistrerConfiguration(System.IO.Path.Combine(Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF", saisie.TXB_saisie.Text + ".config"));}}
 
 /// <summary>
 /// The change flag is set only when the user makes a change, not while the form is loading values

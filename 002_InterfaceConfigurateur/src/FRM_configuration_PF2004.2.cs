@@ -1,11 +1,10 @@
 namespace InterfaceConfigurateur
 {
     using Appareils;
-    using Configurations.Global;
+    using static Configurations.Global;
     using SOFT_UTILS;
     using System;
     using System.Windows.Forms;
-    using EVBEBEX.UIControl;
     using SOFT_BUSINESS.Classes.Devices;
 
     public partial class FRM_configuration_PF2004 : Form
@@ -155,12 +154,11 @@ namespace InterfaceConfigurateur
                 {
                     for (int i = 0; i < appareils.Count; i++)
                     {
-                        // Devices named with ATT or ATE are cast to DeviceNornerenMBus and listed
-                        // only in voltage display mode. Any such name on another device type
-                        // throws here.
+                        // Devices named with ATT or ATE are listed when they are ADAM modules, or
+                        // Norneren devices in voltage display mode.
                         if (appareils[i].Name.Contains("ATT") || appareils[i].Name.Contains("ATE"))
                         {
-                            if (((DeviceNornerenMBus)appareils[i]).AfficheurMode == AfficheurMode.Tension)
+                            if (appareils[i] is DeviceAdamMBus || ((DeviceNornerenMBus)appareils[i]).AfficheurMode == AfficheurMode.Tension)
                             {
                                 // Each item carries the device number, which is later used to find
                                 // the matching Slave.
@@ -231,8 +229,7 @@ namespace InterfaceConfigurateur
                 // The device being configured must be a DeviceNornerenMBus, or this cast throws.
                 DeviceNornerenMBus appareillage = (DeviceNornerenMBus)appareil;
 
-                // Once any deported link exists, entries 0, 1 and 2 are all read, so the list must
-                // hold at least three.
+                // Entries 0, 1 and 2 are each restored when the list holds them.
                 if (appareillage.DeportedChannels.Count > 0)
                 {
                     SlaveLink liaison = appareillage.DeportedChannels[0];
@@ -297,8 +294,8 @@ namespace InterfaceConfigurateur
                             break;
                     }
 
-                    liaison = appareillage.DeportedChannels[1];
-                    switch (liaison.TypeLink)
+                    liaison = appareillage.DeportedChannels.Count > 1 ? appareillage.DeportedChannels[1] : null;
+                    switch (liaison?.TypeLink)
                     {
                         case SlaveLink.eTypeLink.VoieCalculee:
                             CMB_unitV2.SelectedIndex = CMB_unitV2.Items.Count - 2;
@@ -343,8 +340,8 @@ namespace InterfaceConfigurateur
                             break;
                     }
 
-                    liaison = appareillage.DeportedChannels[2];
-                    switch (liaison.TypeLink)
+                    liaison = appareillage.DeportedChannels.Count > 2 ? appareillage.DeportedChannels[2] : null;
+                    switch (liaison?.TypeLink)
                     {
                         case SlaveLink.eTypeLink.VoieCalculee:
                             CMB_unitV3.SelectedIndex = CMB_unitV3.Items.Count - 2;

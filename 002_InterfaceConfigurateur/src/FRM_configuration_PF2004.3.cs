@@ -3,19 +3,13 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using SOFT_BUSINESS.Configuration;
 using SOFT_BUSINESS.Classes;
 using SOFT_BUSINESS.Classes.Devices;
 using SOFT_BUSINESS;
 using Appareils;
-using Appareils.Synchronisation;
-using Appareils.Poste_fixe_2004;
+using static Appareils.Poste_fixe_2004;
 using SOFT_UTILS;
 using System.ComponentModel.Design;
-using SOFT_CHARTS.UI.Analysis;
-using SOFT_CHARTS.Utils;
-using SOFT_CHARTS.UI;
-using SOFT_CHARTS.Logic;
 using System.Xml.Serialization;
 
 

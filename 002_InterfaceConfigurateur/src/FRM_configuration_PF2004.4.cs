@@ -3,8 +3,6 @@
 using System;
 using System.Windows.Forms;
 using Appareils;
-using SOFT_BUSINESS.Classes.Devices;
-using EVBEBEX.ClassesIU;
 
 #endregion
 
@@ -13,44 +11,6 @@ namespace InterfaceConfigurateur {
   ///   PF 2004
   /// </summary>
   public partial class FRM_configuration_PF2004 : Form {
-    #region Control
-
-    private NumericUpDown numericUpDown5;
-    private NumericUpDown NUD_pressAbsolue;
-    private NumericUpDown NUD_temperature;
-    private NumericUpDown NUD_interPurge;
-    private NumericUpDown NUD_tempoPurge;
-    private NumericUpDown NUD_tempPurge;
-    private NumericUpDown numericUpDown47;
-    private NumericUpDown numericUpDown46;
-    private NumericUpDown numericUpDown8;
-    private NumericUpDown numericUpDown7;
-    private NumericUpDown numericUpDown6;
-    internal Label label98;
-    internal Label label97;
-    internal RadioButton RB_ONValNorma;
-    internal Label label99;
-    internal Label label100;
-    internal Label label22;
-    internal RadioButton RB_ONPurge;
-    internal Label label21;
-    internal Label label20;
-    internal Label label17;
-    internal Label label18;
-    internal Label label19;
-    internal RadioButton RDB_analogOFF;
-    private TextBox TXB_nomAkiV1;
-    private TextBox TXB_nomAkiV2;
-    private TextBox TXB_nomAkiV3;
-    private TextBox TXB_nomAkiV4;
-
-    #endregion
-
-    private FRM_chargementShadow chargement;
-    private Poste_fixe_2004 apparConnecte;
-    private Form oblevo;
-    private Slave appareil;
-
     private void numericUpDown5_ValueChanged( object sender, EventArgs e ) {
       // The divisor 1.8 is built as 18 with scale 1, so Fahrenheit = 1.8 × Celsius + 32, rounded
       // to a whole degree (e.g. 21 °C gives 69.8, which becomes 70). Decimal Math.Round rounds

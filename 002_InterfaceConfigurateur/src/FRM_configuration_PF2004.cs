@@ -12,6 +12,7 @@ namespace InterfaceConfigurateur
     using EVBEBEX.Panel;
     using EVBEBEX.PictureBox;
     using SOFT_UTILS;
+    using Configuration = global::Configuration;
 
     public partial class FRM_configuration_PF2004 : Form
     {

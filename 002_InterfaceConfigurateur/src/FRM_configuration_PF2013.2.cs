@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
 using System.Collections.Generic;
-using EVBEBEX.DesignModule;
 
 namespace InterfaceConfigurateur
 {

@@ -607,7 +607,7 @@ namespace InterfaceConfigurateur
             this.radioButton5.Name = "radioButton5";
             this.radioButton5.Size = new System.Drawing.Size(48, 19);
             this.radioButton5.TabIndex = 8;
-            this.radioButton5.Tag = "selectV1";
+            this.radioButton5.Tag = "selectV2";
             this.radioButton5.Text = "OFF";
             this.radioButton5.UseVisualStyleBackColor = true;
             this.radioButton5.Visible = false;
@@ -623,7 +623,7 @@ namespace InterfaceConfigurateur
             this.radioButton6.Size = new System.Drawing.Size(43, 19);
             this.radioButton6.TabIndex = 7;
             this.radioButton6.TabStop = true;
-            this.radioButton6.Tag = "selectV1";
+            this.radioButton6.Tag = "selectV2";
             this.radioButton6.Text = "ON";
             this.radioButton6.UseVisualStyleBackColor = true;
             this.radioButton6.Visible = false;
@@ -636,7 +636,7 @@ namespace InterfaceConfigurateur
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(125, 15);
             this.label46.TabIndex = 6;
-            this.label46.Tag = "selectV1";
+            this.label46.Tag = "selectV2";
             this.label46.Text = "Sélectionner :";
             this.label46.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label46.Visible = false;
@@ -845,7 +845,7 @@ namespace InterfaceConfigurateur
             this.radioButton7.Name = "radioButton7";
             this.radioButton7.Size = new System.Drawing.Size(48, 19);
             this.radioButton7.TabIndex = 8;
-            this.radioButton7.Tag = "selectV1";
+            this.radioButton7.Tag = "selectV3";
             this.radioButton7.Text = "OFF";
             this.radioButton7.UseVisualStyleBackColor = true;
             this.radioButton7.Visible = false;
@@ -861,7 +861,7 @@ namespace InterfaceConfigurateur
             this.radioButton8.Size = new System.Drawing.Size(43, 19);
             this.radioButton8.TabIndex = 7;
             this.radioButton8.TabStop = true;
-            this.radioButton8.Tag = "selectV1";
+            this.radioButton8.Tag = "selectV3";
             this.radioButton8.Text = "ON";
             this.radioButton8.UseVisualStyleBackColor = true;
             this.radioButton8.Visible = false;
@@ -874,7 +874,7 @@ namespace InterfaceConfigurateur
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(125, 15);
             this.label49.TabIndex = 6;
-            this.label49.Tag = "selectV1";
+            this.label49.Tag = "selectV3";
             this.label49.Text = "Sélectionner :";
             this.label49.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.label49.Visible = false;

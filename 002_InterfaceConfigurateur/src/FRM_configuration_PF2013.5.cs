@@ -460,7 +460,7 @@ namespace InterfaceConfigurateur
             // The connection test and the question to the user happen only in standalone use.
             if (!Global.Oblevo)
             {
-                apparConnecte = new Poste_fixe_2013(Global.portName, this.cheminBDD, false, 0, false, "", vitesse);
+                apparConnecte = NouvelAppareil();
                 if (apparConnecte.VerifCommunication())
                 {
                     if (MessageBox.Show(SOFT_UTILS.Traduction.GetTraduction("QUESTION_LireCapteurConnect"), SOFT_UTILS.Traduction.GetTraduction("GENERALITES_Confirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -470,8 +470,8 @@ namespace InterfaceConfigurateur
                 }
                 UCC_mesure.Graphique.ChartSeries.Clear();
                 // There is one row and one chart series per channel. Rows are labelled 1 to 4 and
-                // series are numbered 0 to 3.
-                DGV_mesure.Rows.Add(4);
+                // series are numbered 0 to 3. The read above (Finalisation) may have added the rows.
+                if (DGV_mesure.Rows.Count == 0) DGV_mesure.Rows.Add(4);
                 for (int i = 0; i < 4; i++)
                 {
                     DGV_mesure.Rows[i].Cells[0].Value = (i + 1).ToString();

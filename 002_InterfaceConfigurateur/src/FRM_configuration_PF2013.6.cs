@@ -403,9 +403,8 @@ namespace InterfaceConfigurateur
 
             for (int i = 1; i <= 4; i++) MajUnite(i);
 
-            // Four rows are added on each call, so calling this again adds four more rows to the
-            // grid.
-            DGV_mesure.Rows.Add(4);
+            // One row per channel, added once (the standalone Load already adds them).
+            if (DGV_mesure.Rows.Count == 0) DGV_mesure.Rows.Add(4);
             PNL_Generalite.BringToFront();
 
             PNL_accueil.Visible = false;

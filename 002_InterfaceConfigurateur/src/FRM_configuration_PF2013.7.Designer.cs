@@ -248,7 +248,7 @@ namespace InterfaceConfigurateur
             this.NUD_inter.Name = "NUD_inter";
             this.NUD_inter.Size = new System.Drawing.Size(81, 21);
             this.NUD_inter.TabIndex = 37;
-            this.NUD_inter.Tag = "integrationMesPreintegrationMesPre_Module";
+            this.NUD_inter.Tag = "integrationMesPre_Module";
             this.NUD_inter.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.NUD_inter.Visible = false;
             this.PNL_integrSonde1Pression.Controls.Add(this.LBL_integrationPressionSonde1);

@@ -182,8 +182,8 @@ namespace InterfaceConfigurateur
                         NUD_maxV3.Maximum = Convert.ToDecimal(99999 * Math.Pow(10, nbDecimaleV3 * (-1)));
 
 
-                        NUD_minV3.Minimum = Convert.ToDecimal(-9999 * Math.Pow(10, nbDecimaleV4 * (-1)));
-                        NUD_minV3.Maximum = Convert.ToDecimal(99999 * Math.Pow(10, nbDecimaleV4 * (-1)));
+                        NUD_minV4.Minimum = Convert.ToDecimal(-9999 * Math.Pow(10, nbDecimaleV4 * (-1)));
+                        NUD_minV4.Maximum = Convert.ToDecimal(99999 * Math.Pow(10, nbDecimaleV4 * (-1)));
                         NUD_maxV4.Minimum = Convert.ToDecimal(-9999 * Math.Pow(10, nbDecimaleV4 * (-1)));
                         NUD_maxV4.Maximum = Convert.ToDecimal(99999 * Math.Pow(10, nbDecimaleV4 * (-1)));
 
@@ -248,12 +248,15 @@ namespace InterfaceConfigurateur
             // The progress window must exist before the device is built and loaded, because
             // Avancement writes into it during loading.
             chargement = new FRM_chargementShadow();
+            chargement.Owner = oblevo;
+            chargement.Show();
 
             // A new device object replaces the previous one on each load. The old one's option
             // controls were hidden just above.
-            apparConnecte = new Poste_fixe_2013(Global.portName,cheminBDD, false, 0, false, "", vitesse);
-            // When loading fails, nothing below runs except closing the progress window.
-            if (apparConnecte.ChargerConfiguration(fichier))
+            apparConnecte = NouvelAppareil();
+            // When loading fails, nothing below runs except closing the progress window. Without a
+            // file (DetecterAppareil) the values are read from the device.
+            if (fichier == null ? apparConnecte.Identifier(Avancement) : apparConnecte.ChargerConfiguration(fichier))
             {
                 //Chargement de l'appareil
                 Initialisation();
@@ -363,8 +366,13 @@ namespace InterfaceConfigurateur
 
                                     // This custom control is matched by its full type name, like
                                     // the standard ones.
-                                    case "SoftUtils.IPAddressControl":
+                                    case "EVBEBEX.ControlIPAdress.CTRL_IPAddress":
                                         ctrl.Text = opt.valeur.ToString();
+                                        break;
+
+                                    // One display holds four digits, one option each (indice 1 to 4).
+                                    case "InterfaceConfigurateur.Afficheur_digital_2013":
+                                        (ctrl as Afficheur_digital_2013).SetDigitsValue(Convert.ToUInt16(opt.valeur), opt.indice - 1);
                                         break;
                                 }
                             }
@@ -382,7 +390,7 @@ namespace InterfaceConfigurateur
                 {
                     // Any failure while binding options is reported as a read error. The options
                     // processed before the failure keep their values.
-                    Avancement(-1, progressState.ErreurLecture);
+                    Avancement(-1, progressState.erreur_chargement);
                 }
             }
             chargement.Close();
@@ -397,19 +405,19 @@ namespace InterfaceConfigurateur
             {
                 switch (etat)
                 {
-                    case Appareil.progressState.ErreurAppareil:
+                    case Appareil.progressState.erreur_numSerie:
                         MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisAppareil"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case Appareil.progressState.ErreurLecture:
+                    case Appareil.progressState.erreur_chargement:
                         MessageBox.Show(Traduction.GetTraduction("ERREUR_Chargement"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case Appareil.progressState.ErreurCommunication:
+                    case Appareil.progressState.erreur_communication:
                         MessageBox.Show(Traduction.GetTraduction("ERREUR_Communication"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case Appareil.progressState.ErreurEcriture:
+                    case Appareil.progressState.erreur_ecriture:
                         MessageBox.Show(Traduction.GetTraduction("ERREUR_Ecriture"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
-                    case Appareil.progressState.ErreurChargement:
+                    case Appareil.progressState.erreur_typeAppareil:
                         MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisType"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         break;
                 }
@@ -432,22 +440,22 @@ namespace InterfaceConfigurateur
             {
                 switch (etat)
                 {
-                    case Appareil.progressState.Increment:
-                        // Increment adds to the current value, while Update sets it outright.
-                        // Maximum should be sent before either so the value stays in range.
+                    case Appareil.progressState.incremente:
+                        // incremente adds to the current value, while affectation sets it outright.
+                        // maximum should be sent before either so the value stays in range.
                         chargement.Value += progression;
                         break;
-                    case Appareil.progressState.Update:
+                    case Appareil.progressState.affectation:
                         chargement.Value = progression;
                         break;
-                    case Appareil.progressState.Maximum:
+                    case Appareil.progressState.maximum:
                         chargement.Maximum = progression;
                         break;
-                    case Appareil.progressState.BoucleInfinite:
+                    case Appareil.progressState.boucle_on:
                         chargement.Boucle = true;
                         chargement.Message = Traduction.GetTraduction("CHARGEMENT_Init");
                         break;
-                    case Appareil.progressState.Finalisation:
+                    case Appareil.progressState.boucle_off:
                         chargement.Boucle = false;
                         chargement.Message = Traduction.GetTraduction("CHARGEMENT_ChargementEnCours");
                         break;

@@ -1,6 +1,3 @@
-using Appareil;
-using CONFIG;
-using CONFIG.Options_PF2013;
 using ElvaLia;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;

@@ -165,6 +165,8 @@ namespace InterfaceConfigurateur
         }
 
         private Poste_fixe_2013 appareil = null;
+        // Channel index (0-based) of each listed entry
+        private System.Collections.Generic.List<int> voies = new System.Collections.Generic.List<int>();
 
         public FRM_correctionClient(Poste_fixe_2013 appareil)
         {
@@ -178,7 +180,10 @@ namespace InterfaceConfigurateur
             foreach (byte indiceUnite in appareil.UniteRef)
             {
                 if (indiceUnite > 0)
+                {
                     CMB_domaine.Items.Add("V" + indice.ToString() + " : " + SOFT_UTILS.Traduction.GetTraduction(appareil.RecupDomaine(indiceUnite)));
+                    voies.Add(indice - 1);
+                }
                 indice += 1;
             }
             // With nothing listed the selection stays at -1, so Valider is disabled and
@@ -193,7 +198,7 @@ namespace InterfaceConfigurateur
         {
             // The dialog closes only after a successful write; on failure it stays open for
             // another try.
-            if (appareil.EcrireOffset(CMB_domaine.SelectedIndex, (float)NUD_offset.Value))
+            if (appareil.EcrireOffset(voies[CMB_domaine.SelectedIndex], (float)NUD_offset.Value))
             {
                 MessageBox.Show("Correction enregistrer avec succès.", "Correction", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -217,7 +222,7 @@ namespace InterfaceConfigurateur
             {
                 // Reading Offset can fail for a missing entry, and setting Value throws outside
                 // -999 to 9999; either way the field shows 0.
-                NUD_offset.Value = (decimal)appareil.Offset[CMB_domaine.SelectedIndex];
+                NUD_offset.Value = (decimal)appareil.Offset[voies[CMB_domaine.SelectedIndex]];
             }
             catch (Exception)
             {
@@ -226,7 +231,7 @@ namespace InterfaceConfigurateur
             // With no matching unit the label keeps its previous text.
             foreach (SOFT_BUSINESS.Classes.Unite u in appareil.Unites)
             {
-                if (u.Indice == appareil.UniteRef[CMB_domaine.SelectedIndex])
+                if (u.Indice == appareil.UniteRef[voies[CMB_domaine.SelectedIndex]])
                 {
                     LBL_unite.Text = u.UniteLabel;
                     break;

@@ -5,7 +5,7 @@ using SOFT_BUSINESS.Classes.Devices;
 using EVBEBEX;
 using SOFT_BUSINESS;
 using System.Windows;
-using ElvaLia.GraphicModule;
+using static ElvaLia.GraphicModule;
 using InterfaceConfigurateur.Ressources;
 using ElvaLia;
 using System.Data;
@@ -135,6 +135,12 @@ namespace InterfaceConfigurateur
         }
         private void BTN_configurer_Click(object sender, EventArgs e)
         {
+            // An ADAM module has its own screen, as in Load.
+            if (_appareil is DeviceAdamMBus)
+            {
+                new FRM_configuration_Module_ADAM(_cheminBDD, (int)_appareil.Number, _numPort, _appareil, _appareils, _voiesCalculer, _bus, vitesse).ShowDialog();
+                return;
+            }
             FRM_configuration_PF2004 frm_etat_PF = new FRM_configuration_PF2004(this._appareil.Serialnumber,_cheminBDD, (int)_appareil.Number, _numPort, _handle, _appareils, _voiesCalculer, _appareil, vitesse);
             frm_etat_PF.ShowDialog();
         }
@@ -159,13 +165,13 @@ namespace InterfaceConfigurateur
             // types stay on this form.
             if (_config)
             {
-                if (_appareil is DeviceAdamMBus)
+                if (_appareil is DeviceNornerenMBus)
                 {
                     FRM_configuration_PF2004 frm = new FRM_configuration_PF2004(this._appareil.Serialnumber,_cheminBDD, (int)_appareil.Number, _numPort, _handle, _appareils, _voiesCalculer, _appareil, vitesse);
                     frm.Show();
                     this.Close();
                 }
-                else if (_appareil is DeviceNornerenMBus)
+                else if (_appareil is DeviceAdamMBus)
                 {
                     FRM_configuration_Module_ADAM frm = new FRM_configuration_Module_ADAM(_cheminBDD, (int)_appareil.Number, _numPort, _appareil, _appareils, _voiesCalculer, _bus, vitesse);
                     frm.Show();

@@ -65,18 +65,6 @@ namespace InterfaceConfigurateur
 			nouveauMDP = Convert.ToInt32(NUD_nouveau1.Value.ToString()+NUD_nouveau2.Value.ToString()+NUD_nouveau3.Value.ToString()+NUD_nouveau4.Value.ToString());
 		}
 		#endregion
-
-		void BTN_valider_Click_1(object sender, EventArgs e)
-		{
-			DialogResult = DialogResult.OK;
-			Close();		
-		}
-		
-		void BTN_annuler_Click_1(object sender, EventArgs e)
-		{
-			DialogResult = DialogResult.Cancel;
-			Close();
-		}
 	
 	
 	}

@@ -71,7 +71,7 @@ namespace InterfaceConfigurateur
 			this.BTN_valider.Text = "Valider";
 			this.BTN_valider.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.BTN_valider.UseVisualStyleBackColor = false;
-			this.BTN_valider.Click += new System.EventHandler(this.BTN_valider_Click_1);
+			this.BTN_valider.Click += new System.EventHandler(this.BTN_valider_Click);
 			// 
 			// BTN_annuler
 			// 
@@ -85,7 +85,7 @@ namespace InterfaceConfigurateur
 			this.BTN_annuler.Text = "Annuler";
 			this.BTN_annuler.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.BTN_annuler.UseVisualStyleBackColor = false;
-			this.BTN_annuler.Click += new System.EventHandler(this.BTN_annuler_Click_1);
+			this.BTN_annuler.Click += new System.EventHandler(this.BTN_annuler_Click);
 			// 
 			// label1
 			// 

@@ -132,9 +132,9 @@ namespace InterfaceConfigurateur
             if (CMB_options.SelectedItem != null && CMB_options.SelectedItem is KeyValuePair<Options_PF2013.Options, string>)
             {
                 KeyValuePair<Options_PF2013.Options, string> itemSelectionne = (KeyValuePair<Options_PF2013.Options, string>)CMB_options.SelectedItem;
-                // The key must be exactly 4 characters. It is then checked against the option code
-                // read at load and the chosen option.
-                if (TXB_cle.Text.Length == 4 && Options_PF2013.Options_PF2013.CheckCode(Configurations.Global.portName, codeOpt, TXB_cle.Text, itemSelectionne.Key))
+                // The key must fill the length allowed for the class (4 APV, 8 Debitmetre). It is
+                // then checked against the option code read at load and the chosen option.
+                if (TXB_cle.Text.Length == TXB_cle.MaxLength && Options_PF2013.Options_PF2013.CheckCode(Configurations.Global.portName, codeOpt, TXB_cle.Text, itemSelectionne.Key))
                 {
                     // on active l'option
                     if (Options_PF2013.Options_PF2013.SetOption(Configurations.Global.portName, itemSelectionne.Key, true))

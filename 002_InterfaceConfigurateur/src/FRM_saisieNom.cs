@@ -21,7 +21,7 @@ namespace InterfaceConfigurateur
 			InitializeComponent();
             // Must stay after InitializeComponent, which creates the controls handed to the
             // translation.
-            SOFT_UTILS.Traduction.Traduire(this);
+            Traduction.Traduire(this);
 		}
 
         /// <summary>

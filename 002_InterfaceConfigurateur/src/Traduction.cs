@@ -4,6 +4,20 @@ namespace InterfaceConfigurateur
 {
     static class Traduction
     {
+        /// <summary>
+        /// The translations live in SOFT_UTILS.Traduction; these two members hand on to it, so a
+        /// language loaded here reaches every screen and every library.
+        /// </summary>
+        public static System.Resources.ResourceManager ressourceTraduction
+        {
+            get { return SOFT_UTILS.Traduction.ressourceTraduction; }
+            set { SOFT_UTILS.Traduction.ressourceTraduction = value; }
+        }
+
+        public static string GetTraduction(string codeTraduction)
+        {
+            return SOFT_UTILS.Traduction.GetTraduction(codeTraduction);
+        }
 
         /// <summary>
         /// Fills every fixed text of the PF2004 form from translation keys, so it can run again
@@ -646,8 +660,27 @@ namespace InterfaceConfigurateur
 
         public static void Traduire(FRM_configuration_KISTOCK_RF frm)
         {
-            
-           
+            frm.BTN_generalite.Text = frm.PNL_Generalite.Title = SOFT_UTILS.Traduction.GetTraduction("ONGLET_Generalites");
+            frm.BTN_voiesKistock.Text = frm.PNL_voieKistock.Title = SOFT_UTILS.Traduction.GetTraduction("ONGLET_Voies");
+            frm.BTN_enregistrement.Text = frm.PNL_enregistrement.Title = SOFT_UTILS.Traduction.GetTraduction("ONGLET_Enregistrement");
+            frm.BTN_recapitulatif.Text = frm.PNL_recapitulatif.Title = SOFT_UTILS.Traduction.GetTraduction("ONGLET_Recapitulatif");
+            frm.LBL_fixeNumSerie.Text = SOFT_UTILS.Traduction.GetTraduction("GENERALITES_NumSerie") + " :";
+            frm.LBL_fixeVsoft.Text = SOFT_UTILS.Traduction.GetTraduction("GENERALITES_VersionLogiciel") + " :";
+
+            // VALEURS DE SELECTIONS
+            // Mode : la position i est le type d'enregistrement i + 1 (Kistock_RF écrit SelectedIndex + 1).
+            frm.CMB_modeEnregistrement.Items.Clear();
+            frm.CMB_modeEnregistrement.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_EnrInst"));
+            frm.CMB_modeEnregistrement.Items.Add(SOFT_UTILS.Traduction.GetTraduction("ES_Minimum"));
+            frm.CMB_modeEnregistrement.Items.Add(SOFT_UTILS.Traduction.GetTraduction("ES_Maximum"));
+            frm.CMB_modeEnregistrement.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_enrMoy"));
+            frm.CMB_modeEnregistrement.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_enrSurv"));
+            // Départ : la position est le type de départ (date, bouton, PC, en ligne).
+            frm.CMB_typeDepart.Items.Clear();
+            frm.CMB_typeDepart.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_TypeDepartDate"));
+            frm.CMB_typeDepart.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_TypeDepartBouton"));
+            frm.CMB_typeDepart.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_TypeDepartPC"));
+            frm.CMB_typeDepart.Items.Add(SOFT_UTILS.Traduction.GetTraduction("KISTOCK_TypeDepartOnline"));
         }
 
 
@@ -661,13 +694,6 @@ namespace InterfaceConfigurateur
 
         
             
-        //////////////////////// Etat kistock /////////////////////
-        public static void Traduire(FRM_etatKistock frm)
-        {
-             
-
-        }
-
         //////////////////////// FRM_aPropos /////////////////////
         public static void Traduire(FRM_aPropos frm)
         {
@@ -731,21 +757,6 @@ namespace InterfaceConfigurateur
         }
 
 
-        //////////////////////// FRM_config /////////////////////
-
-        public static void Traduire(FRM_config frm)
-        {
-            frm.TexteTitre = SOFT_UTILS.Traduction.GetTraduction("VOIES_Configuration");
-            frm.LBL_designation.Text = SOFT_UTILS.Traduction.GetTraduction("GENERALITES_Designation");
-            frm.LBL_FixeDerniereModif.Text = SOFT_UTILS.Traduction.GetTraduction("CONFIG_DerniereModif");
-            frm.label_Titre.Text = SOFT_UTILS.Traduction.GetTraduction("CONFIG_Chargement");
-            frm.LBL_fixeNumSerie.Text = SOFT_UTILS.Traduction.GetTraduction("ENTETE_NumSerie");
-            frm.LBL_fixeOptions.Text = SOFT_UTILS.Traduction.GetTraduction("CONFIG_Options");
-            frm.BTN_ouvrir.Text = SOFT_UTILS.Traduction.GetTraduction("CONFIG_Ouvrir");
-            frm.BTN_supprimer.Text = SOFT_UTILS.Traduction.GetTraduction("CONFIG_Supprimer");
-            frm.BTN_annuler.Text = SOFT_UTILS.Traduction.GetTraduction("FORM_Annuler");
-
-        }
         ////////////// FRM_ajustageSorties ///////////////
         public static void Traduire(FRM_ajustageSorties frm)
         {
@@ -808,21 +819,6 @@ namespace InterfaceConfigurateur
             frm.LBL_Offset.Text = SOFT_UTILS.Traduction.GetTraduction("CORRECTION_Offset") + " : ";
             frm.LBL_domaine.Text = SOFT_UTILS.Traduction.GetTraduction("CORRECTION_Domaine") + " : ";
 
-        }
-        public static void Traduire(FRM_correctionClient_C300 frm)
-        {
-            frm.BTN_annuler.Text = SOFT_UTILS.Traduction.GetTraduction("FORM_Annuler");
-            frm.BTN_valider.Text = SOFT_UTILS.Traduction.GetTraduction("FORM_Valider");
-            frm.Text = SOFT_UTILS.Traduction.GetTraduction("CORRECTION_CorrectionMes");
-            frm.TexteTitre = SOFT_UTILS.Traduction.GetTraduction("CORRECTION_CorrectionMes");
-            // The label name is spelled as declared on the form. Its key is CORRECTIONS_Coeff,
-            // with an S, while the neighbouring keys use CORRECTION_.
-            frm.LBL_coeeficient.Text =  SOFT_UTILS.Traduction.GetTraduction("CORRECTIONS_Coeff") + " : ";
-            frm.LBL_Offset.Text = SOFT_UTILS.Traduction.GetTraduction("CORRECTION_Offset") + " : ";
-            frm.LBL_domaine.Text = SOFT_UTILS.Traduction.GetTraduction("CORRECTION_Domaine") + " : ";
-            // Reuses the speed and flow unit key, followed by " : ".
-            frm.label1.Text = SOFT_UTILS.Traduction.GetTraduction("VITDEB_Unite") + " : ";
-            
         }
 
         public static void Traduire(FRM_optionsPF2013 frm)

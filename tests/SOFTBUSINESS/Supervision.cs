@@ -26,6 +26,8 @@ namespace Tests.SOFTBUSINESS
                 Environment.SetEnvironmentVariable("PGPASSFILE", Path.Combine(Environment.GetEnvironmentVariable("HOME"), ".pgpass"));
             Psql("postgres", "-c", "DROP DATABASE IF EXISTS \"MESURE\" WITH (FORCE)", "-c", "CREATE DATABASE \"MESURE\"");
             Psql("MESURE", "-f", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sql", "MESURE.sql"), "-c", "SELECT public.fc_mesure_WeekSchemaCreate(current_date)");
+            // The pooled connections of an earlier Business were ended by the DROP: a new one must not reuse them.
+            Npgsql.NpgsqlConnection.ClearAllPools();
 
             string application = "LCCS_TEST_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Dossier = SOFT_UTILS.Directories.GetSharedFilePath(application).Replace('\\', Path.DirectorySeparatorChar);

@@ -1,0 +1,128 @@
+// Exemple : la part du programme de supervision (absent du dépôt) qui ouvre les écrans de l'InterfaceConfigurateur.
+// Il construit AppConfiguration → Business → l'appareil (Business.OpenDialog / NewDevice / DeviceIdentification, comme
+// SOFT_BUSINESS le fait) et ouvre l'écran nommé sur la ligne de commande :
+//   mono Exemple.exe <écran> <n° du port COM> <n° d'esclave>
+// La base MESURE (PostgreSQL en boucle locale, Sql/MESURE.sql) doit exister ; GLOBAL.sdf est copiée dans le dossier BASE.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using InterfaceConfigurateur;
+using SOFT_ACTIONS.MBUS.IDENTIFICATION;
+using SOFT_BUSINESS;
+using SOFT_BUSINESS.Classes;
+using SOFT_BUSINESS.Classes.Devices;
+using SOFT_BUSINESS.Protocoles;
+using SOFT_DIALOG;
+using SOFT_UTILS.CONFIGURATION;
+
+namespace Exemple
+{
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            if (args.Length == 1 && (args[0] == "mailconfig" || args[0] == "alarmemail")) return Messagerie.Lancer(args[0]); // Messagerie.cs
+            if (args.Length < 3)
+            {
+                Console.Error.WriteLine("Exemple.exe <etat|pf2004|adam|kistock|configdevice|paramcom> <n° du port COM (configdevice : support)> <n° d'esclave (Kistock : n° radio)>");
+                Console.Error.WriteLine("Exemple.exe <mailconfig|alarmemail>");
+                return 2;
+            }
+            List<ConfigurationElement> reglages = new List<ConfigurationElement>();
+            foreach (string[] r in new[] {
+                new[] { "SQL_DatabaseType", "2" }, new[] { "SQL_Port", Environment.GetEnvironmentVariable("PGPORT") ?? "5432" },
+                new[] { "SQL Database Address", "127.0.0.1" }, new[] { "Remote SQL Database", "False" }, new[] { "Remote SQL Database Address", "" } })
+                reglages.Add(new ConfigurationElement(eConfigurationElementType.StringElement, r[0], r[1]));
+            AppConfiguration configuration = new AppConfiguration(new[] { "DATAS", "BASE" }, "LCCS_EXEMPLE", reglages, true);
+            // FRM_ConfigDevice ouvre la base par les réglages de la supervision, OBLEVO2
+            if (args[0] == "configdevice") new AppConfiguration(new[] { "DATAS" }, "OBLEVO2", reglages, true);
+            string cheminBDD = Path.Combine(configuration.BaseSoftRoot, "BASE", "GLOBAL.SDF");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Base", "GLOBAL.sdf"), cheminBDD, true);
+            using (Business business = new Business(configuration))
+            {
+                Application.Run(Ecran(business, cheminBDD, args[0], int.Parse(args[1]), int.Parse(args[2])));
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// L'écran nommé, pour l'appareil de l'esclave donné sur le port COM donné (cheminBDD : la base GLOBAL).
+        /// </summary>
+        public static Form Ecran(Business business, string cheminBDD, string ecran, int port, int esclave)
+        {
+            Slave appareil;
+            switch (ecran)
+            {
+                case "etat": // FRM_etat_Appareil : état et historique ; Configurer ouvre l'écran de configuration de l'appareil
+                    appareil = Appareil(business, new DeviceNornerenMBus(), port, esclave);
+                    return new FRM_etat_Appareil(cheminBDD, appareil, port, IntPtr.Zero, new List<Slave> { appareil }, new List<ComputedFunction>(), Historique(business, appareil), false, business, 9600);
+                case "pf2004": // FRM_configuration_PF2004 : station 2004
+                    appareil = Appareil(business, new DeviceNornerenMBus(), port, esclave);
+                    return new FRM_configuration_PF2004(appareil.Serialnumber, cheminBDD, (int)appareil.Number, port, IntPtr.Zero, new List<Slave> { appareil }, new List<ComputedFunction>(), appareil, 9600);
+                case "kistock": // FRM_configuration_KISTOCK_RF : enregistreur Kistock RF de ce numéro radio, par la base USB
+                    DeviceNornerenKistockUsbRf kistock = Kistock(business, esclave);
+                    return new FRM_configuration_KISTOCK_RF(kistock.Serialnumber, cheminBDD, (byte)esclave, IntPtr.Zero, kistock, true);
+                case "configdevice": // FRM_ConfigDevice : paramètres IP de la passerelle Ethernet de l'enregistreur (lus seulement par la base USB)
+                    return new FRM_ConfigDevice(Kistock(business, esclave), (Module_ProtocolesUSbRf.SupportsComm)port, cheminBDD);
+                case "adam": // FRM_configuration_Module_ADAM : module ADAM (une voie par onglet, lue et écrite par Module_ADAM)
+                    appareil = Appareil(business, new DeviceAdamMBus(), port, esclave);
+                    return new FRM_configuration_Module_ADAM(cheminBDD, (int)appareil.Number, port, appareil, new List<Slave> { appareil }, new List<ComputedFunction>(), business, 9600);
+                case "paramcom": // FRM_ParamCom : premier réglage de la communication d'un appareil sur ce port COM
+                    return new FRM_ParamCom(port, cheminBDD);
+                default:
+                    throw new ArgumentException("écran inconnu : " + ecran);
+            }
+        }
+
+        /// <summary>
+        /// Identifie l'appareil Modbus de cet esclave (modele : un objet du type de pilote voulu).
+        /// </summary>
+        public static Slave Appareil(Business business, Slave modele, int port, int esclave)
+        {
+            business.OpenDialog("MODBUS", new IdentificationProperties { numPortCom = port, speedCom = 9600 });
+            try
+            {
+                Slave appareil = (Slave)business.NewDevice(Dialog.eDialogType.modbus, modele);
+                object retour = null;
+                if (!appareil.DeviceIdentification(esclave, ref retour)) throw new ApplicationException("appareil non identifié : esclave " + esclave);
+                return appareil;
+            }
+            finally
+            {
+                business.CloseDialog();
+            }
+        }
+
+        /// <summary>
+        /// Identifie l'enregistreur Kistock de ce numéro radio par la base USB
+        /// </summary>
+        public static DeviceNornerenKistockUsbRf Kistock(Business business, int numeroRF)
+        {
+            business.OpenDialog("RADIO FREQUENCE", null);
+            try
+            {
+                DeviceNornerenKistockUsbRf appareil = (DeviceNornerenKistockUsbRf)business.NewDevice(Dialog.eDialogType.radiofrequence, null);
+                object retour = null;
+                if (!appareil.DeviceIdentification(numeroRF, ref retour)) throw new ApplicationException("enregistreur non identifié : n° radio " + numeroRF);
+                return appareil;
+            }
+            finally
+            {
+                business.CloseDialog();
+            }
+        }
+
+        /// <summary>
+        /// Mesures des dernières 24 heures de chaque voie de l'appareil, une ligne par date et une colonne par voie.
+        /// </summary>
+        public static DataTable Historique(Business business, Slave appareil)
+        {
+            string voies = "";
+            foreach (Channel voie in appareil.Channels) voies += string.Format("{0}#{1}.{2}_{3};", appareil.Number, appareil.Code, voie.Number, voie.Unite);
+            return business.SearchMesures(Search.eType.tableau, voies, DateTime.Now.AddDays(-1), DateTime.Now, null, null, false)[0];
+        }
+    }
+}
