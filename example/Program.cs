@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using InterfaceConfigurateur;
 using SOFT_ACTIONS.MBUS.IDENTIFICATION;
@@ -27,7 +28,7 @@ namespace Exemple
             if (args.Length == 1 && (args[0] == "mailconfig" || args[0] == "alarmemail")) return Messagerie.Lancer(args[0]); // Messagerie.cs
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("Exemple.exe <etat|pf2004|adam|kistock|configdevice|paramcom> <n° du port COM (configdevice : support)> <n° d'esclave (Kistock : n° radio)>");
+                Console.Error.WriteLine("Exemple.exe <etat|pf2004|adam|kistock|configdevice|paramcom|relais|pf2013> <n° du port COM (configdevice : support)> <n° d'esclave (Kistock : n° radio)> [autres esclaves (relais, pf2013)]");
                 Console.Error.WriteLine("Exemple.exe <mailconfig|alarmemail>");
                 return 2;
             }
@@ -43,15 +44,16 @@ namespace Exemple
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Base", "GLOBAL.sdf"), cheminBDD, true);
             using (Business business = new Business(configuration))
             {
-                Application.Run(Ecran(business, cheminBDD, args[0], int.Parse(args[1]), int.Parse(args[2])));
+                Application.Run(Ecran(business, cheminBDD, args[0], int.Parse(args[1]), int.Parse(args[2]), args.Skip(3).Select(int.Parse).ToArray()));
             }
             return 0;
         }
 
         /// <summary>
-        /// L'écran nommé, pour l'appareil de l'esclave donné sur le port COM donné (cheminBDD : la base GLOBAL).
+        /// L'écran nommé, pour l'appareil de l'esclave donné sur le port COM donné (cheminBDD : la base GLOBAL ;
+        /// autres : les autres esclaves de la liaison que la supervision connaît).
         /// </summary>
-        public static Form Ecran(Business business, string cheminBDD, string ecran, int port, int esclave)
+        public static Form Ecran(Business business, string cheminBDD, string ecran, int port, int esclave, params int[] autres)
         {
             Slave appareil;
             switch (ecran)
@@ -72,6 +74,19 @@ namespace Exemple
                     return new FRM_configuration_Module_ADAM(cheminBDD, (int)appareil.Number, port, appareil, new List<Slave> { appareil }, new List<ComputedFunction>(), business, 9600);
                 case "paramcom": // FRM_ParamCom : premier réglage de la communication d'un appareil sur ce port COM
                     return new FRM_ParamCom(port, cheminBDD);
+                case "relais": // CTRL_relais : conditions de la première alarme de l'appareil, choisies (FRM_conditionAlarme) parmi les voies des appareils et la fonction calculée
+                    appareil = Appareil(business, new DeviceNornerenMBus(), port, esclave);
+                    Form relais = new Form() { Text = appareil.FullName, ClientSize = new System.Drawing.Size(746, 336) };
+                    relais.Controls.Add(new CTRL_relais(Appareils(business, appareil, port, autres), FonctionsCalculees(), appareil.AlarmConfigList[0]) { Dock = DockStyle.Fill });
+                    return relais;
+                case "pf2013": // FRM_configuration_PF2013 (supervision) : station 2013 dont les afficheurs montrent la voie 1 du premier autre esclave, puis la fonction calculée
+                    DeviceNornerenMBus station = (DeviceNornerenMBus)Appareil(business, new DeviceNornerenMBus(), port, esclave);
+                    List<Slave> appareils = Appareils(business, station, port, autres);
+                    if (appareils.Count > 1)
+                        station.DeportedChannels.AddRange(new[] {
+                            new SlaveLink() { TypeLink = SlaveLink.eTypeLink.DEPORTED_TYPE_SLAVE, Number = appareils[1].Number, Code = appareils[1].Code, Channel = 1 },
+                            new SlaveLink() { TypeLink = SlaveLink.eTypeLink.DEPORTED_TYPE_VIRTUAL, Number = 0 } });
+                    return new FRM_configuration_PF2013(station.Serialnumber, cheminBDD, esclave, port, IntPtr.Zero, station, appareils, FonctionsCalculees(), false, 9600);
                 default:
                     throw new ArgumentException("écran inconnu : " + ecran);
             }
@@ -94,6 +109,22 @@ namespace Exemple
             {
                 business.CloseDialog();
             }
+        }
+
+        /// <summary>
+        /// Les appareils de la liaison que la supervision connaît : celui de l'écran, puis les stations Norneren des autres esclaves
+        /// </summary>
+        public static List<Slave> Appareils(Business business, Slave appareil, int port, int[] autres)
+        {
+            return new[] { appareil }.Concat(autres.Select(a => Appareil(business, new DeviceNornerenMBus(), port, a))).ToList();
+        }
+
+        /// <summary>
+        /// La fonction calculée de la configuration de la supervision (numéro 0, utilisable pour les alarmes et les afficheurs)
+        /// </summary>
+        public static List<ComputedFunction> FonctionsCalculees()
+        {
+            return new List<ComputedFunction> { new ComputedFunction() { IdFonction = 0, Name = "Moyenne des voies", Unite = "°C", UniteCode = "U1", DigitNumber = 1, ProtocoleFonction = "P0" } };
         }
 
         /// <summary>

@@ -818,7 +818,7 @@ namespace Appareils
                                 {
                                     valeur = ( optionDonnees.control as DateTimePicker ).Value;
                                 }
-                                else if ( optionDonnees.control is Label || optionDonnees.control is TextBox )
+                                else if ( optionDonnees.control is Label || optionDonnees.control is TextBox || optionDonnees.control is EVBEBEX.ControlIPAdress.CTRL_IPAddress )
                                 {
                                     valeur = optionDonnees.control.Text;
                                 }

@@ -20,7 +20,7 @@ namespace InterfaceConfigurateur {
     /// Edits the AlarmConfig passed in directly. Every change is written to it immediately, with no
     /// separate commit or cancel.
     /// </summary>
-    class CTRL_relais : UserControl {
+    public class CTRL_relais : UserControl {
         #region member
 
         /// <summary>

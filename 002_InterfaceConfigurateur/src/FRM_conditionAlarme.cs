@@ -86,10 +86,12 @@ namespace InterfaceConfigurateur
                 switch (acc.AlarmMode)
                 {
                     case Alarm.eAlarmMode.UP_EDGE:
-                    // TEST and INTERVAL_VALUE have no entry of their own and are shown as the
-                    // first mode. Validating then saves them as UP_EDGE.
+                    // TEST, INTERVAL_VALUE and the other modes (Aucun of a new condition) have no
+                    // entry of their own and are shown as the first mode. Validating then saves
+                    // them as UP_EDGE.
                     case SOFT_BUSINESS.Classes.Alarm.eAlarmMode.TEST:
                     case SOFT_BUSINESS.Classes.Alarm.eAlarmMode.INTERVAL_VALUE:
+                    default:
                         CMB_modeDeclenchement.SelectedIndex = 0;
                         break;
                     case Alarm.eAlarmMode.DOWN_EDGE:

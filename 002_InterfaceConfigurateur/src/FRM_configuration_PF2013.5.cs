@@ -329,13 +329,13 @@ namespace InterfaceConfigurateur
                 TXB_nomAkiV4.Text = appareil.Channels[3].Label;
 
             DeviceNornerenMBus app = (DeviceNornerenMBus)this.appareil;
-            // Only the first three remote links are read back here. The fourth device list keeps
-            // no selection in this branch.
+            // Only the first three remote links are read back here; one the list does not hold reads
+            // as no link. The fourth device list keeps no selection in this branch.
             if (app.DeportedChannels.Count > 0)
             {
                 SlaveLink voie1 = app.DeportedChannels[0];
-                SlaveLink voie2 = app.DeportedChannels[1];
-                SlaveLink voie3 = app.DeportedChannels[2];
+                SlaveLink voie2 = app.DeportedChannels.Count > 1 ? app.DeportedChannels[1] : null;
+                SlaveLink voie3 = app.DeportedChannels.Count > 2 ? app.DeportedChannels[2] : null;
                 switch (voie1.TypeLink)
                 {
                     case SlaveLink.eTypeLink.DEPORTED_TYPE_VIRTUAL:
@@ -357,7 +357,7 @@ namespace InterfaceConfigurateur
                             {
                                 for (int j = 0; j < CMB_appareilsV1.Items.Count; j++)
                                 {
-                                    if (((AppareilComboBox)CMB_appareilsV1.Items[j]).appareil.Number == voie1.Number)
+                                    if (((AppareilComboBox)CMB_appareilsV1.Items[j]).appareil?.Number == voie1.Number)
                                     {
                                         CMB_appareilsV1.SelectedItem = CMB_appareilsV1.Items[j];
                                         break;
@@ -377,7 +377,7 @@ namespace InterfaceConfigurateur
                         break;
                 }
 
-                switch (voie2.TypeLink)
+                switch (voie2?.TypeLink ?? SlaveLink.eTypeLink.NONE)
                 {
                     case SlaveLink.eTypeLink.DEPORTED_TYPE_VIRTUAL:
                         CMB_appareilsV2.SelectedIndex = CMB_appareilsV2.Items.Count - 2;
@@ -390,7 +390,7 @@ namespace InterfaceConfigurateur
                             {
                                 for (int j = 0; j < CMB_appareilsV2.Items.Count; j++)
                                 {
-                                    if (((AppareilComboBox)CMB_appareilsV2.Items[j]).appareil.Number == voie2.Number)
+                                    if (((AppareilComboBox)CMB_appareilsV2.Items[j]).appareil?.Number == voie2.Number)
                                     {
                                         CMB_appareilsV2.SelectedItem = CMB_appareilsV2.Items[j];
                                         break;
@@ -408,7 +408,7 @@ namespace InterfaceConfigurateur
                         break;
                 }
 
-                switch (voie3.TypeLink)
+                switch (voie3?.TypeLink ?? SlaveLink.eTypeLink.NONE)
                 {
                     case SlaveLink.eTypeLink.DEPORTED_TYPE_VIRTUAL:
                         CMB_appareilsV3.SelectedIndex = CMB_appareilsV3.Items.Count - 2;
@@ -421,7 +421,7 @@ namespace InterfaceConfigurateur
                             {
                                 for (int j = 0; j < CMB_appareilsV3.Items.Count; j++)
                                 {
-                                    if (((AppareilComboBox)CMB_appareilsV3.Items[j]).appareil.Number == voie3.Number)
+                                    if (((AppareilComboBox)CMB_appareilsV3.Items[j]).appareil?.Number == voie3.Number)
                                     {
                                         CMB_appareilsV3.SelectedItem = CMB_appareilsV3.Items[j];
                                         break;
@@ -453,6 +453,37 @@ namespace InterfaceConfigurateur
             // In this mode the station is read right away. The Load handler skips its own
             // connection step when Global.Oblevo is set.
             DetecterAppareil();
+        }
+
+        //Sources des afficheurs rendues à l'appareil de la supervision, à l'inverse de la relecture ci-dessus
+        private void majVoiesDeportees()
+        {
+            DeviceNornerenMBus app = this.appareil as DeviceNornerenMBus;
+            if (app == null || !RDB_numeriqueON.Checked) return;
+            ComboBox[] sources = { CMB_appareilsV1, CMB_appareilsV2, CMB_appareilsV3 };
+            ComboBox[] voies = { CMB_voieV1, CMB_voieV2, CMB_voieV3 };
+            for (int n = 0; n < sources.Length; n++)
+            {
+                if (app.DeportedChannels.Count <= n) app.DeportedChannels.Add(new SlaveLink());
+                SlaveLink voie = app.DeportedChannels[n];
+                AppareilComboBox choix = sources[n].SelectedItem as AppareilComboBox;
+                if (choix == null || choix.aucun || voies[n].SelectedItem == null)
+                {
+                    voie.TypeLink = SlaveLink.eTypeLink.NONE;
+                }
+                else if (choix.appareil == null)
+                {
+                    voie.TypeLink = SlaveLink.eTypeLink.DEPORTED_TYPE_VIRTUAL;
+                    voie.Number = voies[n].SelectedIndex;
+                }
+                else
+                {
+                    voie.TypeLink = SlaveLink.eTypeLink.DEPORTED_TYPE_SLAVE;
+                    voie.Number = choix.appareil.Number;
+                    voie.Code = choix.appareil.Code;
+                    voie.Channel = ((Channel)voies[n].SelectedItem).Number;
+                }
+            }
         }
 
         private void FRM_configuration_PF2013_Load(object sender, EventArgs e)

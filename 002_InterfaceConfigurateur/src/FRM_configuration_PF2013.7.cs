@@ -330,7 +330,8 @@ namespace InterfaceConfigurateur
                                         {
                                             foreach (Global.ListItem li in (ctrl as ComboBox).Items)
                                             {
-                                                if (li.Constant == Convert.ToInt32(opt.valeur))
+                                                // A configuration file gives back the ListItem itself
+                                                if (li.Constant == (opt.valeur is Global.ListItem ? ((Global.ListItem)opt.valeur).Constant : Convert.ToInt32(opt.valeur)))
                                                 {
                                                     (ctrl as ComboBox).SelectedItem = li;
                                                     break;
@@ -549,10 +550,13 @@ namespace InterfaceConfigurateur
 
         private void aProposToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            FRM_aPropos fApropos = new FRM_aPropos();
-            fApropos.StartPosition = FormStartPosition.CenterParent;
-            fApropos.SetOwner(this);
-            fApropos.ShowDialog();
+            // Disposed here: under Mono an owned form left to the finalizer crashes the program.
+            using (FRM_aPropos fApropos = new FRM_aPropos())
+            {
+                fApropos.StartPosition = FormStartPosition.CenterParent;
+                fApropos.SetOwner(this);
+                fApropos.ShowDialog();
+            }
         }
         #endregion
 

@@ -43,6 +43,8 @@ namespace InterfaceConfigurateur
         //Remise à zéro des listes et des décimales avant de recevoir les options d'un appareil
         private void Initialisation()
         {
+            // Tous les onglets de l'appareil ; Finalisation cache ceux que le modèle n'a pas
+            foreach (Control bouton in PNL_onglet.Controls) bouton.Visible = true;
             LB_options.Items.Clear();
             for (int i = 1; i <= 4; i++)
             {
@@ -51,6 +53,8 @@ namespace InterfaceConfigurateur
                 // Une unité sert à sa voie (1 à 4), ou à toutes quand elle ne nomme pas de voie
                 foreach (SOFT_BUSINESS.Classes.Unite u in apparConnecte.Unites)
                     if (u.Info_NumChannel == i || u.Info_NumChannel < 1 || u.Info_NumChannel > 4) unite.Items.Add(new Global.ListItem(u.UniteLabel, u.Indice));
+                // Sans sonde choisie : l'option capteurVi choisit la sonde et remplit les unités (UnitesSonde)
+                ((ComboBox)Controle("CMB_sondeV" + i)).SelectedIndex = -1;
                 (Controle("NUD_minV" + i) as NumericUpDown).DecimalPlaces = 0;
                 (Controle("NUD_maxV" + i) as NumericUpDown).DecimalPlaces = 0;
                 (Controle("NUD_seuil1Alarme" + i) as NumericUpDown).DecimalPlaces = 0;
@@ -85,6 +89,7 @@ namespace InterfaceConfigurateur
                 {
                     TextBox[] noms = { TXB_nomAkiV1, TXB_nomAkiV2, TXB_nomAkiV3, TXB_nomAkiV4 };
                     for (int i = 0; i < Math.Min(4, appareil.Channels.Count); i++) appareil.Channels[i].Label = noms[i].Text;
+                    majVoiesDeportees();
                 }
             }
             if (chargement != null) chargement.Close();
@@ -321,10 +326,18 @@ namespace InterfaceConfigurateur
             return code.valeur != null && int.TryParse(code.valeur.ToString(), out valeur) ? valeur : 0;
         }
 
-        private void CMB_sondeV1_SelectedIndexChanged(object sender, EventArgs e) { codeSonde1 = CodeSonde(CMB_sondeV1); }
-        private void CMB_sondeV2_SelectedIndexChanged(object sender, EventArgs e) { codeSonde2 = CodeSonde(CMB_sondeV2); }
-        private void CMB_sondeV3_SelectedIndexChanged(object sender, EventArgs e) { codeSonde3 = CodeSonde(CMB_sondeV3); }
-        private void CMB_sondeV4_SelectedIndexChanged(object sender, EventArgs e) { codeSonde4 = CodeSonde(CMB_sondeV4); }
+        private void CMB_sondeV1_SelectedIndexChanged(object sender, EventArgs e) { codeSonde1 = CodeSonde(CMB_sondeV1); UnitesSonde(CMB_unitV1, codeSonde1); }
+        private void CMB_sondeV2_SelectedIndexChanged(object sender, EventArgs e) { codeSonde2 = CodeSonde(CMB_sondeV2); UnitesSonde(CMB_unitV2, codeSonde2); }
+        private void CMB_sondeV3_SelectedIndexChanged(object sender, EventArgs e) { codeSonde3 = CodeSonde(CMB_sondeV3); UnitesSonde(CMB_unitV3, codeSonde3); }
+        private void CMB_sondeV4_SelectedIndexChanged(object sender, EventArgs e) { codeSonde4 = CodeSonde(CMB_sondeV4); UnitesSonde(CMB_unitV4, codeSonde4); }
+
+        //Stations à sondes (sf001) : les unités d'une voie sont celles de la sonde choisie (Id : octet d'unité de l'appareil)
+        private void UnitesSonde(ComboBox unite, int code)
+        {
+            if (apparConnecte == null || apparConnecte.Type != Poste_fixe_2013.Classe.sf001) return;
+            unite.Items.Clear();
+            foreach (SOFT_BUSINESS.Classes.Unite u in apparConnecte.RecupUnites(0, code)) unite.Items.Add(new Global.ListItem(u.UniteLabel, (int)u.Id));
+        }
 
         //Nom des sondes et du module dans les listes de sondes des voies
         private void TXB_nomSondeModule_TextChanged(object sender, EventArgs e)

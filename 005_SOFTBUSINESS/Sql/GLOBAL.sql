@@ -200,6 +200,8 @@ INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PR_COMMENTAIRE, PROPRIETESPR_
 INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PR_COMMENTAIRE, PROPRIETESPR_KEY, APPAREILSAP_CODE) VALUES ('GAMME_PF2013_1093895776_1', 'Voie 1', '0/100', '1', 'GAMME_PF2013', '1093895776');
 INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PR_COMMENTAIRE, PROPRIETESPR_KEY, APPAREILSAP_CODE) VALUES ('GAMME_PF2013_1093895776_2', 'Voie 2', '-20/80', '2', 'GAMME_PF2013', '1093895776');
 INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PR_COMMENTAIRE, PROPRIETESPR_KEY, APPAREILSAP_CODE) VALUES ('GAMME_PF2013_1093895776_3', 'Voie 3', '0/2000', '3', 'GAMME_PF2013', '1093895776');
+-- Sondes du CA310 (Poste_fixe_2013.RecupSondes, RecupUnites) : 'V99:<code de la sonde>[<U + 256 + unité>(libellé|format)#...]'
+INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PROPRIETESPR_KEY, APPAREILSAP_CODE) VALUES ('SONDES_1093895776_1', 'Sonde température', 'V99:1096826880[272(°C|0,0)#273(°F|0,0)]', 'SONDES_PF2013', '1093895776');
 
 -- Types d'entrée des modules ADAM (Module_ADAM.RecupBDDTypeEntree : PR_VALUE LIKE 'V99:<code>%') ; libellés de labelTypeCode
 INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PROPRIETESPR_KEY) VALUES ('ADAM_TYPECODE_7', '4-20 mA', 'V99:7', 'ADAM_TYPECODE');
@@ -535,6 +537,36 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme2', 'seuil2Alarme2', 'seu
 INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme2', 'seuil2Alarme2', 'seuil2Alarme2', '4130', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '414', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '4140', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+-- communication des PF2013 (IdentifierInit en Modbus : NumSerie, vSoft, vitesseCom, NumEsclave ; IdentifierInitTCP en natif :
+-- NumEsclave) : numéro de série et version près du code produit (1020) ; esclave et vitesse (indice de la liste 2400..115200) :
+-- registres choisis, libres dans Poste_fixe_2013 (163 et 164)
+INSERT INTO OPTIONS VALUES ('1091593760', 'NumSerie', 'NumSerie', 'NumSerie', '1000', '', 'NumSerie', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1091593760', 'vSoft', 'vSoft', 'vSoft', '1010', '', 'System.Single', 'P0', 'Norneren', '', '0.00', '', '');
+INSERT INTO OPTIONS VALUES ('1091593760', 'NumEsclave', 'NumEsclave', 'NumEsclave', '163', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1091593760', 'NumEsclave', 'NumEsclave', 'NumEsclave', '1630', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1091593760', 'vitesseCom', 'vitesseCom', 'vitesseCom', '164', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1091593760', 'vitesseCom', 'vitesseCom', 'vitesseCom', '1640', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'NumSerie', 'NumSerie', 'NumSerie', '1000', '', 'NumSerie', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'vSoft', 'vSoft', 'vSoft', '1010', '', 'System.Single', 'P0', 'Norneren', '', '0.00', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'NumEsclave', 'NumEsclave', 'NumEsclave', '163', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'NumEsclave', 'NumEsclave', 'NumEsclave', '1630', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'vitesseCom', 'vitesseCom', 'vitesseCom', '164', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'vitesseCom', 'vitesseCom', 'vitesseCom', '1640', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+-- options des PF2013 (Poste_fixe_2013.decodeOption : SQR, Modbus, sortie, Ethernet...) : registre 170 ; sondes du CA310
+-- (classe 300) : code de la sonde 1 (Code_S1, 600) et sonde de chaque voie (capteurV1..3, 525, 535, 545 : 1 sonde 1,
+-- 2 sonde 2, 3 module), dont les unités sont les lignes SONDES_ de PROPRIETES (Poste_fixe_2013.RecupUnites)
+INSERT INTO OPTIONS VALUES ('1091593760', 'Options', 'Options', 'Options', '170', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1091593760', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'Options', 'Options', 'Options', '170', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'Code_S1', 'Code_S1', 'Code_S1', '600', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'Code_S1', 'Code_S1', 'Code_S1', '6000', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV1', 'capteurV1', 'capteurV1', '525', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV1', 'capteurV1', 'capteurV1', '5250', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV2', 'capteurV2', 'capteurV2', '535', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV2', 'capteurV2', 'capteurV2', '5350', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV3', 'capteurV3', 'capteurV3', '545', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV3', 'capteurV3', 'capteurV3', '5450', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 
 -- Modules ADAM (clé Module_ADAM.Type_Appareil, P0) : type d'entrée de chaque voie (un registre par voie à partir de 40201,
 -- liste de Module_ADAM.RecupListeTypeCode)

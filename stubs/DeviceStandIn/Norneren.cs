@@ -16,7 +16,8 @@ namespace DeviceStandIn
     /// 'A' block 0 the output adjustment counts (count, Int32...) read by EA, block 1+16*output+point the
     /// value written by EB;
     /// 'B' block 0 the bootloader information (F6 reply data); F2 synchronises, F3 erases, F5 writes the
-    /// firmware bytes to table 'W' (one cell per address), F1 (restart) gets no reply.
+    /// firmware bytes to table 'W' (one cell per address; not past the end of the flash) and F4 reads them back,
+    /// F1 (restart) gets no reply.
     /// Other functions get error reply 0xFF with code 3 (unknown command). Addresses the map does not hold
     /// get no reply.
     /// </summary>
@@ -73,9 +74,22 @@ namespace DeviceStandIn
                 case 0xF2:
                 case 0xF3: donnees = new byte[] { 0 }; break;
                 case 0xF5:
-                    int debut = recus[5] << 24 | recus[6] << 16 | recus[7] << 8 | recus[8];
-                    for (int i = 0; i < Math.Min(recus[9] << 8 | recus[10], taille - 13); i++) carte.Ecrire(adresse, 'W', debut + i, recus[11 + i]);
+                    int debut = recus[5] << 24 | recus[6] << 16 | recus[7] << 8 | recus[8], nombre = Math.Min(recus[9] << 8 | recus[10], taille - 13);
+                    // A write past the end of the flash (bootloader information bytes 36 to 39) is refused (code 0x9B).
+                    bloc = Lire(carte, adresse, 'B', 0);
+                    if (bloc.Length >= 40 && debut + nombre - 1 > (bloc[36] << 24 | bloc[37] << 16 | bloc[38] << 8 | bloc[39]))
+                    {
+                        donnees = new byte[] { 0x9B };
+                        fonction = 0xFF;
+                        break;
+                    }
+                    for (int i = 0; i < nombre; i++) carte.Ecrire(adresse, 'W', debut + i, recus[11 + i]);
                     donnees = new byte[] { 0 };
+                    break;
+                case 0xF4:
+                    debut = recus[5] << 24 | recus[6] << 16 | recus[7] << 8 | recus[8];
+                    donnees = new byte[Math.Min(recus[9] << 24 | recus[10] << 16 | recus[11] << 8 | recus[12], TAILLE_MAX - 7)];
+                    for (int i = 0; i < donnees.Length; i++) donnees[i] = (byte)carte.Lire(adresse, 'W', debut + i);
                     break;
                 default:
                     donnees = new byte[] { 3 };

@@ -177,7 +177,7 @@ namespace Tests.APPAREILS
             }
         }
 
-        // Module ADAM en mode INIT à l'adresse 0 : nom "4017P", réglages TT 08, CC 06, FF 00.
+        // Module ADAM en mode INIT (il répond à l'adresse 0) : nom "4017P", réglages TT 08, CC 06, FF 00 ; adresse gardée 00.
         private const string ADAM_INIT = "0 S 0 5 0x34 0x30 0x31 0x37 0x50\n0 P 0 8 6 0\n";
 
         [Fact]
@@ -189,7 +189,7 @@ namespace Tests.APPAREILS
                 Assert.Equal("4017P", module.LectureNomModeINIT());
                 Assert.Equal("00080600", module.LectureParametreActuelModeINIT());
                 Assert.Equal("!05", module.EcrireCodeModeINIT("%0005080704\r"));
-                Assert.Equal("00080704", module.LectureParametreActuelModeINIT());
+                Assert.Equal("05080704", module.LectureParametreActuelModeINIT());
             }
         }
 

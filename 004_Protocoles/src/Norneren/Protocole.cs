@@ -2522,7 +2522,10 @@ namespace Protocoles.Norneren
                                 }
                             }
                             //ON DEMMARRE L'APPAREIL SI IL EST EN MODE BOOTMODE
+                            // The restart sets _result to Ok once sent, so the update's result is kept across it.
+                            Module.ResultatsComm resultatMaj = _result;
                             BootloaderInit(0, destinataire);
+                            _result = resultatMaj;
                         }
                     }
                     // The reader and stream are released on both the success and the failure paths

@@ -33,9 +33,10 @@ namespace SOFT_BUSINESS.Classes
             Technique = 5,
             FrontMontantHysteresis = 6,
             FrontDescendantHysteresis = 7,
-            // Noms des écrans du configurateur (un seul seuil : fronts ; deux seuils : surveillance, régulation)
+            // Noms des écrans du configurateur (un seul seuil : fronts ; deux seuils : régulation, surveillance,
+            // dans l'ordre des libellés de FRM_conditionAlarme)
             UP_EDGE = FrontMontant, DiscretHaut = FrontMontant, DOWN_EDGE = FrontDescendant, DiscretBas = FrontDescendant,
-            OUT_INTERVAL_VALUE = Surveillance, THRESHOLD1 = Regulation, TEST = Technique,
+            OUT_INTERVAL_VALUE = Regulation, THRESHOLD1 = Surveillance, TEST = Technique,
             /// <summary>
             /// Valeur dans l'intervalle, et fenêtre basse/haute des Kistock : TestCondtition ne les évalue pas
             /// </summary>

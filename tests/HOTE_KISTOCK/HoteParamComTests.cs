@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tests.SOFTBUSINESS;
+using Tests.SOFTDIALOG;
+using static Tests.HOTE_KISTOCK.Utilisateur;
+using Xunit;
+
+namespace Tests.HOTE_KISTOCK
+{
+    /// <summary>
+    /// The device stand-in for the first set-up wizards: on the USB base, the Kistock RF logger 5 (KT60 RF IN) plugged on
+    /// the base's cable ("0 U 0 5"); on the serial link, the 2004 station slave 1 (TH300: code 0x1010 in 4, serial number
+    /// 12345 in 12, slave number in 16, speed index in 18), the ADAM module in INIT* mode that answers at 00 (name 4017P,
+    /// settings TT 08, CC 06 = 9600, FF 00, address 3 kept in its memory) and the 2013 station slave 2 (CA310: code in 1020,
+    /// serial number "0A 12.05.00042" in 1000, version 2.5 in 1010, slave number in 1630, speed index in 1640; register 4
+    /// of the 2004 probe reads 0xFFFF, no 2004 station).
+    /// </summary>
+    public class BancParamCom : IDisposable
+    {
+        public readonly BancAppareil Banc = new BancAppareil(
+            "5 K 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0 80 90\n5 V 0 1 65 162 0 0 1 3\n5 H 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0\n0 U 0 5\n" +
+            "1 R 4 0x1010 0\n1 R 12 12345 0\n1 R 16 1 0\n" +
+            "0 S 0 5 0x34 0x30 0x31 0x37 0x50\n0 P 0 8 6 0\n0 E 0 3\n" +
+            "2 R 4 0xFFFF 0\n2 R 1000 0x4130 12 0x2A05 0\n2 R 1010 0 0x4020\n2 R 1020 0x8660 0x4133\n2 R 1630 2\n2 R 1640 3\n");
+
+        public void Dispose()
+        {
+            Banc.Dispose();
+        }
+    }
+
+    public class HoteParamComTests : IClassFixture<Supervision>, IClassFixture<BancParamCom>
+    {
+        private readonly Supervision s;
+        private readonly BancAppareil banc;
+        private readonly string bdd;
+
+        public HoteParamComTests(Supervision supervision, BancParamCom appareils)
+        {
+            s = supervision;
+            banc = appareils.Banc;
+            bdd = Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF");
+        }
+
+        /// <summary>
+        /// Closes each message box shown until disposed, noting its caption (a wizard step that fails shows one and stays).
+        /// </summary>
+        private static Timer Fermer(List<string> legendes)
+        {
+            Timer minuterie = new Timer() { Interval = 50 };
+            minuterie.Tick += (o, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    legendes.Add(m.Text);
+                    m.Close();
+                }
+            };
+            minuterie.Start();
+            return minuterie;
+        }
+
+        /// <summary>
+        /// FRM_ParamCom opens the radio wizard: the logger on the base's cable is identified and paired under a new
+        /// radio number, to which it then answers; FRM_ParamCom closes behind the wizard.
+        /// </summary>
+        [Fact]
+        public void H6_kistock_appaire_sous_un_nouveau_numero_radio()
+        {
+            string message = null, numero = null, nom = null;
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", 1, 0))
+            {
+                ecran.Show();
+                Controle<RadioButton>(ecran, "RB_kistock").Checked = true;
+                Piloter("FRM_InitKistock", f =>
+                {
+                    Cliquer(f, "BTN_suivant");
+                    numero = Controle<Label>(f, "LBL_numRF").Text;
+                    nom = Controle<Label>(f, "LBL_nom").Text;
+                    Controle<NumericUpDown>(f, "CMB_numEsclave2").Value = 7;
+                    Piloter("MessageBoxForm", m => { message = m.Text; m.Close(); });
+                    Cliquer(f, "BTN_suivant");
+                });
+                Cliquer(ecran, "BTN_valider");
+                Assert.False(ecran.Visible);
+            }
+            Assert.Equal(new[] { "5", "KT60 RF IN", "Configuration" }, new[] { numero, nom, message });
+            Assert.Equal(7L, Exemple.Program.Kistock(s.Business, 7).Number);
+        }
+
+        /// <summary>
+        /// FRM_ParamCom opens the serial wizard on its COM port: the 2004 station is identified at its slave number and
+        /// its new speed (list index) is written.
+        /// </summary>
+        [Fact]
+        public void H6_station_2004_reglee_a_une_nouvelle_vitesse()
+        {
+            string message = null, numSerie = null;
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", banc.NumCom, 0))
+            {
+                ecran.Show();
+                Controle<RadioButton>(ecran, "RB_Capteurs").Checked = true;
+                Piloter("FRM_InitCapteur", f =>
+                {
+                    Controle<NumericUpDown>(f, "NUD_numEsclave").Value = 1;
+                    Cliquer(f, "BTN_suivant");
+                    numSerie = Controle<Label>(f, "LBL_numSerie").Text;
+                    Controle<ComboBox>(f, "CMB_vitesse2").SelectedIndex = 1;
+                    Piloter("MessageBoxForm", m => { message = m.Text; m.Close(); });
+                    Cliquer(f, "BTN_suivant");
+                });
+                Cliquer(ecran, "BTN_valider");
+            }
+            Assert.Equal(new[] { "12345", "Configuration" }, new[] { numSerie, message });
+            Appareils.Poste_fixe_2004 relu = new Appareils.Poste_fixe_2004("COM" + banc.NumCom, 1, bdd, 19200);
+            Assert.True(relu.IdentifierInit());
+            Assert.Equal("1", relu.Configurations.Single(o => o.nom == "vitesseCom").valeur);
+        }
+
+        /// <summary>
+        /// FRM_ParamCom opens the 2004/2013 serial wizard: no 2004 station answers at slave 2, the 2013 station does over
+        /// Modbus; its new speed (list index) is written.
+        /// </summary>
+        [Fact]
+        public void H6_station_2013_reglee_a_une_nouvelle_vitesse()
+        {
+            string nom = null, numSerie = null;
+            List<string> messages = new List<string>();
+            using (Fermer(messages))
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", banc.NumCom, 0))
+            {
+                ecran.Show();
+                Controle<RadioButton>(ecran, "RB_Capteurs").Checked = true;
+                Piloter("FRM_InitCapteur", f =>
+                {
+                    Controle<NumericUpDown>(f, "NUD_numEsclave").Value = 2;
+                    Cliquer(f, "BTN_suivant");
+                    nom = Controle<Label>(f, "LBL_nom").Text;
+                    numSerie = Controle<Label>(f, "LBL_numSerie").Text;
+                    Controle<ComboBox>(f, "CMB_vitesse2").SelectedIndex = 5;
+                    Cliquer(f, "BTN_suivant");
+                    f.Close();
+                });
+                Cliquer(ecran, "BTN_valider");
+            }
+            Assert.Equal(new[] { "CA310", "0A 12.05.00042", "Configuration" }, new[] { nom, numSerie }.Concat(messages));
+            Appareils.Poste_fixe_2013 relu = new Appareils.Poste_fixe_2013("COM" + banc.NumCom, bdd, true, 2, false, "", 19200);
+            Assert.True(relu.IdentifierInit());
+            Assert.Equal((byte)5, relu.Configurations.Single(o => o.nom == "vitesseCom").valeur);
+        }
+
+        /// <summary>
+        /// FRM_ParamCom opens the ADAM wizard: the module in INIT* mode, asked at 00, shows its name and the address and speed
+        /// it keeps; the new address and speed are written (checksum on).
+        /// </summary>
+        [Fact]
+        public void H6_module_adam_en_mode_init_readresse()
+        {
+            string module = null, vitesse = null;
+            decimal adresse = 0;
+            List<string> messages = new List<string>();
+            using (Fermer(messages))
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", banc.NumCom, 0))
+            {
+                ecran.Show();
+                Controle<RadioButton>(ecran, "RB_module").Checked = true;
+                Piloter("FRM_InitADAM", f =>
+                {
+                    Cliquer(f, "BTN_suivant");
+                    Cliquer(f, "BTN_suivant");
+                    module = Controle<Label>(f, "LBL_module").Text;
+                    adresse = Controle<NumericUpDown>(f, "NUD_numEsclave").Value;
+                    vitesse = Controle<ComboBox>(f, "CMB_vitesseCommunication").Text;
+                    Controle<NumericUpDown>(f, "NUD_numEsclave").Value = 5;
+                    Controle<ComboBox>(f, "CMB_vitesseCommunication").SelectedIndex = 3;
+                    Cliquer(f, "BTN_suivant");
+                    Cliquer(f, "BTN_suivant");
+                    f.Close();
+                });
+                Cliquer(ecran, "BTN_valider");
+            }
+            Assert.Equal(new object[] { "MD100", 3m, "9600", 0 }, new object[] { module, adresse, vitesse, messages.Count });
+            Assert.Equal("05080704", new Appareils.Module_ADAM("COM" + banc.NumCom, 9600, 0, "", null).LectureParametreActuelModeINIT());
+        }
+
+        /// <summary>
+        /// FRM_ParamCom opens the Ethernet wizard: the 2013 station at the address typed (its port 65432, loopback) shows its
+        /// network settings; the new IP address is written and read back.
+        /// </summary>
+        [Fact]
+        public void H6_station_ethernet_recoit_une_nouvelle_adresse_IP()
+        {
+            // station at address 0 (native protocol): CA310; registers 160 to 162 (IP address, mask, gateway), 163 (slave number)
+            string dossier = Path.Combine(Path.GetTempPath(), "tcp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dossier);
+            File.WriteAllText(Path.Combine(dossier, "donnees.txt"), "0 I 0 15 0x41 0x33 0x86 0x60 1 2 0 3 0x40 0x20 0 0 0 5 0\n" +
+                "0 N 40960 5 13 10 0 0 5\n0 N 41216 5 13 255 255 255 0\n0 N 41472 5 13 10 0 0 1\n0 N 41728 2 1 4\n");
+            Process station = Process.Start(new ProcessStartInfo("mono", $"\"{typeof(DeviceStandIn.Program).Assembly.Location}\" --data \"{dossier}/donnees.txt\" --tcp 65432")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Assert.Equal("pret", station.StandardOutput.ReadLine());
+                string nom = null, masque = null;
+                decimal esclave = 0;
+                List<string> messages = new List<string>();
+                using (Fermer(messages))
+                using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", banc.NumCom, 0))
+                {
+                    ecran.Show();
+                    Controle<RadioButton>(ecran, "RB_ethernet").Checked = true;
+                    Piloter("FRM_InitEthernet", f =>
+                    {
+                        Controle<Control>(f, "TXB_adresseIP").Text = "127.0.0.1";
+                        Cliquer(f, "BTN_suivant");
+                        nom = Controle<Label>(f, "LBL_nom").Text;
+                        masque = Controle<Control>(f, "TXB_newMasque").Text;
+                        esclave = Controle<NumericUpDown>(f, "NUD_modbus").Value;
+                        Controle<Control>(f, "TXB_NewAdresseIP").Text = "10.0.0.9";
+                        Cliquer(f, "BTN_suivant");
+                        f.Close();
+                    });
+                    Cliquer(ecran, "BTN_valider");
+                }
+                Assert.Equal(new object[] { "CA310", "255.255.255.0", 4m, "Configuration" }, new object[] { nom, masque, esclave }.Concat(messages));
+                Appareils.Poste_fixe_2013 relu = new Appareils.Poste_fixe_2013("", bdd, false, 0, true, "127.0.0.1", 0);
+                Assert.True(relu.IdentifierInitTCP());
+                Assert.Equal("10.0.0.9", relu.Configurations.Single(o => o.nom == "AdresseIP").valeur.ToString());
+            }
+            finally
+            {
+                station.Kill();
+                station.WaitForExit(2000);
+                Directory.Delete(dossier, true);
+            }
+        }
+    }
+}

@@ -1,0 +1,343 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Appareils;
+using InterfaceConfigurateur;
+using Xunit;
+using static Tests.LCCS.BancStation;
+using N = Protocoles.Norneren;
+
+namespace Tests.LCCS
+{
+    /// <summary>
+    /// The jobs of LCC S (JOBS.md L1–L14), through its screen started on the 2013 station stand-in; modal windows are
+    /// answered by the bench (BancStation.Dialogue) or opened by the handler the screen wires to its menu.
+    /// </summary>
+    public class LccsTests
+    {
+        private static NumericUpDown Contraste(Form ecran)
+        {
+            return (NumericUpDown)SOFT_UTILS.FormUtils.FindControlByTag(ecran, "Contraste").First(c => c is NumericUpDown);
+        }
+
+        private static Poste_fixe_2013 Station(Form ecran)
+        {
+            return Champ<Poste_fixe_2013>(ecran, "apparConnecte");
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void L1_LitLaStationAuDemarrage(bool ethernet)
+        {
+            using (BancStation banc = new BancStation(ethernet))
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
+                Assert.Equal(2, Contraste(ecran).Value);
+                // Options of the other tabs: communication (IP address) and channels (unit of channel 2, from its probe)
+                Assert.Equal("127.0.0.2", Champ<Control>(ecran, "TXB_adresseIP").Text);
+                Assert.Equal("°F", Champ<ComboBox>(ecran, "CMB_unitV2").Text);
+                Assert.Single(banc.Messages);
+            }
+        }
+
+        [Fact]
+        public void L2_EcritLaConfiguration()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Contraste(ecran).Value = 3;
+                Champ<Control>(ecran, "TXB_adresseIP").Text = "127.0.0.3";
+                Champ<Button>(ecran, "BTN_ecrire").PerformClick();
+
+                Poste_fixe_2013 relu = new Poste_fixe_2013(banc.Com, Bdd, false, 0, false, "", 19200);
+                Assert.True(relu.Identifier((p, e) => { }));
+                Assert.Equal((byte)3, relu.Configurations.First(o => o.nom == "Contraste").valeur);
+                Assert.Equal("127.0.0.3", relu.Configurations.First(o => o.nom == "AdresseIP").valeur.ToString());
+            }
+        }
+
+        // Also: the grid keeps one row per channel however many times a configuration is loaded.
+        [Fact]
+        public void L3_EnregistreEtRechargeUnFichierDeConfiguration()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                string fichier = Path.GetTempFileName();
+                try
+                {
+                    Assert.True(Station(ecran).EnregistrerConfiguration(fichier));
+                    Contraste(ecran).Value = 3;
+                    Appeler(ecran, "ChargerAppareil", fichier);
+                    Assert.Equal(2, Contraste(ecran).Value);
+                    Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
+                    Assert.Equal(4, Champ<DataGridView>(ecran, "DGV_mesure").Rows.Count);
+                }
+                finally { File.Delete(fichier); }
+            }
+        }
+
+        // A loaded configuration also sets the digits of the 2013 digital displays (one option per digit).
+        [Fact]
+        public void LesAfficheursNumeriquesRecoiventLeursChiffres()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                string fichier = Path.GetTempFileName();
+                try
+                {
+                    Assert.True(Station(ecran).EnregistrerConfiguration(fichier));
+                    System.Data.DataSet configuration = new System.Data.DataSet();
+                    configuration.ReadXml(fichier, System.Data.XmlReadMode.ReadSchema);
+                    configuration.Tables["Configuration"].Rows.Add("afficheurV1_2", 0, "InterfaceConfigurateur.Afficheur_digital_2013", "", 2, 6);
+                    configuration.WriteXml(fichier, System.Data.XmlWriteMode.WriteSchema);
+                    Appeler(ecran, "ChargerAppareil", fichier);
+                    Assert.Equal("0|6|0|0", Champ<Control>(ecran, "AD_1").ToString());
+                }
+                finally { File.Delete(fichier); }
+            }
+        }
+
+        [Fact]
+        public void L4_AfficheLesMesuresEnDirect()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                DataGridView grille = Champ<DataGridView>(ecran, "DGV_mesure");
+                Appeler(ecran, "BTN_start_Click", null, EventArgs.Empty);
+                Assert.True(Attendre(() => grille.Rows[0].Cells[1].Value != null));
+                Appeler(ecran, "BTN_stop_Click", null, EventArgs.Empty);
+                Assert.Equal("22 °C", grille.Rows[0].Cells[1].Value);
+                Assert.Equal(21.5f, Champ<ElvaLia.UserChartControl>(ecran, "UCC_mesure").Graphique.ChartSeries[0].pointsEnregistres.Single().p);
+            }
+        }
+
+        [Fact]
+        public void L5_TesteUnRelaisEtUneSortie()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Champ<Button>(ecran, "BTN_testRelais1").PerformClick();
+                Assert.Equal(1, Lire(p => { N.Module.InfosComposant c; p.LectureComposant(0, N.Module.Destinations.Appareil_classe_x, 0, out c); return c.etat; }));
+                Champ<Button>(ecran, "BTN_testRelais1").PerformClick();
+                Assert.Equal(0, Lire(p => { N.Module.InfosComposant c; p.LectureComposant(0, N.Module.Destinations.Appareil_classe_x, 0, out c); return c.etat; }));
+
+                banc.Dialogue = f => { Champ<Button>(f, "BTN_3").PerformClick(); f.DialogResult = DialogResult.OK; };
+                Appeler(ecran, "BTN_test_Click", Champ<Button>(ecran, "BTN_testV2"), EventArgs.Empty);
+                object valeur = Lire(p => { object v; N.Module.Formats format; p.LectureRegistre(0, N.Module.Destinations.Appareil_classe_x, 311, out v, out format); return v; });
+                Assert.Equal((int)Poste_fixe_2013.Type_Emission_Sortie.CENT, Convert.ToInt32(valeur));
+            }
+        }
+
+        [Fact]
+        public void L6_AjusteLaSortieAnalogique()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                banc.Dialogue = f =>
+                {
+                    Champ<RadioButton>(f, "RB_sortie1").Checked = true;
+                    Champ<RadioButton>(f, "RB_courant").Checked = true;
+                    Champ<Button>(f, "BTN_demarer").PerformClick();
+                    f.DialogResult = DialogResult.Cancel;
+                };
+                Appeler(ecran, "ajustageSortiesAnalogiquesToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(1000f, Lire(p => { N.Module.InfosComposant c; p.LectureComposant(0, N.Module.Destinations.Appareil_classe_x, 1, out c); return c.valeur; }));
+            }
+        }
+
+        // The offset goes to the channel shown, also when a channel before it has no reference unit (UniteRef 0).
+        [Fact]
+        public void L7_EcritLaCorrectionDeLaVoieChoisie()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Station(ecran).UniteRef = new byte[] { 1, 0, 1, 0 };
+                banc.Dialogue = f =>
+                {
+                    Champ<ComboBox>(f, "CMB_domaine").SelectedIndex = 1;
+                    Champ<NumericUpDown>(f, "NUD_offset").Value = 1.5m;
+                    Champ<Button>(f, "BTN_valider").PerformClick();
+                };
+                Appeler(ecran, "correctionsCmeToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(1.5f, Station(ecran).LireOffset(2));
+                Assert.NotEqual(1.5f, Station(ecran).LireOffset(1));
+            }
+        }
+
+        // The station's option code and options are shown; a key is refused (no key algorithm: purchase check).
+        [Fact]
+        public void L8_MontreLesOptionsEtRefuseLaCle()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Station(ecran).Type = Poste_fixe_2013.Classe.APV;
+                string code = null;
+                int options = 0;
+                banc.Dialogue = f =>
+                {
+                    code = Champ<Label>(f, "LBL_codeAppareil").Text;
+                    ComboBox liste = Champ<ComboBox>(f, "CMB_options");
+                    options = liste.Items.Count;
+                    liste.SelectedIndex = 1;
+                    Champ<TextBox>(f, "TXB_cle").Text = "ABCD";
+                    Champ<Button>(f, "BTN_valider").PerformClick();
+                    f.DialogResult = DialogResult.Cancel;
+                };
+                Champ<ToolStripMenuItem>(ecran, "commandesToolStripMenuItem").DropDownItems[9].PerformClick();
+                Assert.Equal("145", code);
+                Assert.Equal(7, options);
+                Assert.Equal(145, Convert.ToInt32(Lire(p => { object v; N.Module.Formats format; p.LectureRegistre(0, N.Module.Destinations.Appareil_classe_x, 170, out v, out format); return v; })));
+            }
+        }
+
+        // Mono lists /dev/ttyS*, /dev/ttyUSB* and /dev/ttyACM* (never COMn): the station's pty is linked as /dev/ttyUSBn.
+        // Detection finds it from another port, and the screen then reads the station through the chosen port.
+        [Fact]
+        public void L9_DetecteEtChoisitLePortDeLaStation()
+        {
+            using (BancStation banc = new BancStation(com: "/dev/ttyUSB" + System.Diagnostics.Process.GetCurrentProcess().Id))
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Configurations.Global.portName = "COM1";
+                banc.Dialogue = f => { Champ<Button>(f, "BTN_detection").PerformClick(); Champ<Button>(f, "BTN_valider").PerformClick(); };
+                Champ<ToolStripMenuItem>(ecran, "communicationToolStripMenuItem").PerformClick();
+                Assert.Equal(2, banc.Messages.Count);
+                Assert.Equal(banc.Com, Configuration.GetConfigSetting("Port"));
+                Contraste(ecran).Value = 3;
+                Champ<ToolStripMenuItem>(ecran, "lireConfigurationToolStripMenuItem").PerformClick();
+                Assert.Equal(2, Contraste(ecran).Value);
+            }
+        }
+
+        // (The language switch is checked by Tests.INTERFACE.DemarrageTests.) The help menu opens
+        // Documentation\<language>\NT_LCCS.pdf next to the program, for each language it offers.
+        [Fact]
+        public void L10_OuvreLaBoiteAProposEtTrouveLAide()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                Form ouverte = null;
+                banc.Dialogue = f => { ouverte = f; f.DialogResult = DialogResult.OK; };
+                Champ<ToolStripMenuItem>(ecran, "aProposToolStripMenuItem").PerformClick();
+                Assert.Equal("FRM_aPropos", ouverte.GetType().Name);
+                foreach (string langue in new[] { "fr", "en" })
+                    Assert.StartsWith("%PDF-", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentation", langue, "NT_LCCS.pdf")));
+            }
+        }
+
+        // A .bin firmware (raw image, in packets of the bootloader buffer less 32 bytes) sent to the station over its
+        // COM link lands at the start of its flash.
+        [Fact]
+        public void L11_MetAJourLeMicrologicielDeLaStation()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                byte[] micrologiciel = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+                string fichier = Path.ChangeExtension(Path.GetTempFileName(), ".bin");
+                File.WriteAllBytes(fichier, micrologiciel);
+                try
+                {
+                    banc.Dialogue = f =>
+                    {
+                        Champ<TextBox>(f, "TXB_fichier").Text = fichier;
+                        Champ<Button>(f, "BTN_envoyer").PerformClick();
+                        Champ<Button>(f, "BTN_quitter").PerformClick();
+                    };
+                    Appeler(ecran, "bootloaderToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.Single(banc.Messages);
+                    Assert.Equal(micrologiciel, Lire(p => { byte[] v; p.BootloaderLecture(0, N.Module.Destinations.Appareil_classe_x, 0x1000, 300, out v); return v; }));
+                }
+                finally { File.Delete(fichier); }
+            }
+        }
+
+        // A firmware larger than the flash fails at its last packet, and the update says so (not the restart sent after it).
+        [Fact]
+        public void UnMicrologicielTropGrandEstRefuse()
+        {
+            using (new BancStation())
+            {
+                string fichier = Path.GetTempFileName();
+                File.WriteAllBytes(fichier, new byte[4097]);
+                try { Assert.Equal(N.Module.ResultatsComm.Erreur_Mauvaise_Adresse_Bootloader, Lire(p => p.SimplifierMiseAJourAppareil(0, N.Module.Destinations.Appareil_classe_x, fichier, (v, max) => { }, 3, 1024, 0, 1000))); }
+                finally { File.Delete(fichier); }
+            }
+        }
+
+        [Fact]
+        public void L12_ChoisitLaBaseDeReference()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                banc.Dialogue = f => { Champ<TextBox>(f, "TXB_bdd").Text = "/tmp/autre.sdf"; Champ<Button>(f, "BTN_valider").PerformClick(); };
+                Appeler(ecran, "optionToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("/tmp/autre.sdf", Configuration.GetConfigSetting("BDD"));
+                Assert.Equal("/tmp/autre.sdf", Champ<string>(ecran, "cheminBDD"));
+            }
+        }
+
+        [Fact]
+        public void L13_ChangeLeCodeClavierALEcriture()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                banc.Dialogue = f => { Champ<NumericUpDown>(f, "NUD_nouveau4").Value = 8; f.DialogResult = DialogResult.OK; };
+                Appeler(ecran, "BTN_mdp_Click", null, EventArgs.Empty);
+                Assert.Equal(1234, Station(ecran).LireCode());
+                Champ<Button>(ecran, "BTN_ecrire").PerformClick();
+                Assert.Equal(8, Station(ecran).LireCode());
+            }
+        }
+
+        [Fact]
+        public void L14_ModifieLesConditionsDAlarme()
+        {
+            using (BancStation banc = new BancStation())
+            {
+                FRM_configuration_PF2013 ecran = banc.Demarrer();
+                banc.Dialogue = f =>
+                {
+                    CheckedListBox conditions = Champ<CheckedListBox>(f, "CLB_conditions");
+                    conditions.SetItemChecked(0, true);
+                    conditions.SetItemChecked(2, true);
+                    Champ<Button>(f, "BTN_valider").PerformClick();
+                };
+                Appeler(ecran, "BTN_modifierConditions1_Click", null, EventArgs.Empty);
+                Assert.Equal(5, Champ<NumericUpDown>(ecran, "NUD_ConditionsAlarme1").Value);
+            }
+        }
+
+        // The gauges and switches draw on the Graphics the framework lends them and leave it usable.
+        [Fact]
+        public void LesControlesDessinentSansFermerLeGraphicsPrete()
+        {
+            foreach (string nom in new[] { "CTRL_Batterie", "CTRL_Signal", "CTRL_Switch", "CTRL_SwitchComplet" })
+            {
+                using (Control controle = (Control)Activator.CreateInstance(typeof(FRM_configuration_PF2013).Assembly.GetType("InterfaceConfigurateur." + nom), true))
+                using (Bitmap image = new Bitmap(100, 50))
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    controle.Size = image.Size;
+                    Appeler(controle, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, image.Size)));
+                    g.FillRectangle(Brushes.Black, 0, 0, 1, 1);
+                }
+            }
+        }
+    }
+}
