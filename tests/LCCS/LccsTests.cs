@@ -52,12 +52,15 @@ namespace Tests.LCCS
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 Contraste(ecran).Value = 3;
                 Champ<Control>(ecran, "TXB_adresseIP").Text = "127.0.0.3";
+                Champ<ComboBox>(ecran, "CMB_unitV2").SelectedIndex = 0;
                 Champ<Button>(ecran, "BTN_ecrire").PerformClick();
+                Assert.Single(banc.Messages);
 
                 Poste_fixe_2013 relu = new Poste_fixe_2013(banc.Com, Bdd, false, 0, false, "", 19200);
                 Assert.True(relu.Identifier((p, e) => { }));
                 Assert.Equal((byte)3, relu.Configurations.First(o => o.nom == "Contraste").valeur);
                 Assert.Equal("127.0.0.3", relu.Configurations.First(o => o.nom == "AdresseIP").valeur.ToString());
+                Assert.Equal((byte)0x10, relu.Configurations.First(o => o.nom == "uniteV2").valeur);
             }
         }
 
