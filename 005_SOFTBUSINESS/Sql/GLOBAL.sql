@@ -567,6 +567,9 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV2', 'capteurV2', 'capteurV2',
 INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV2', 'capteurV2', 'capteurV2', '5350', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV3', 'capteurV3', 'capteurV3', '545', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV3', 'capteurV3', 'capteurV3', '5450', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+-- type d'entrée du CA310 (typeEntree, que lit sa Finalisation) : analogique (0) ou numérique (1) ; registre choisi, libre (165)
+INSERT INTO OPTIONS VALUES ('1093895776', 'typeEntree', 'typeEntree', 'typeEntree', '165', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'typeEntree', 'typeEntree', 'typeEntree', '1650', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 
 -- Modules ADAM (clé Module_ADAM.Type_Appareil, P0) : type d'entrée de chaque voie (un registre par voie à partir de 40201,
 -- liste de Module_ADAM.RecupListeTypeCode)

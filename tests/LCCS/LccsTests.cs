@@ -37,9 +37,14 @@ namespace Tests.LCCS
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
                 Assert.Equal(2, Contraste(ecran).Value);
-                // Options of the other tabs: communication (IP address) and channels (unit of channel 2, from its probe)
+                // Options of the other tabs: communication (IP address) and channels: on the Voies tab, the unit list of
+                // channel 2 is the control shown at its place, usable, with the unit of its probe
                 Assert.Equal("127.0.0.2", Champ<Control>(ecran, "TXB_adresseIP").Text);
-                Assert.Equal("°F", Champ<ComboBox>(ecran, "CMB_unitV2").Text);
+                Champ<Button>(ecran, "BTN_voies").PerformClick();
+                ComboBox unite = Champ<ComboBox>(ecran, "CMB_unitV2");
+                Assert.Same(unite, unite.Parent.GetChildAtPoint(new Point(unite.Left + 5, unite.Top + 5), GetChildAtPointSkip.Invisible));
+                Assert.True(unite.Enabled);
+                Assert.Equal("°F", unite.Text);
                 Assert.Single(banc.Messages);
             }
         }
