@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
+using Appareils;
 
 #endregion
 
@@ -102,6 +103,35 @@ namespace InterfaceConfigurateur
         #endregion
         //========================================================
         #region Propriétés
+
+        /// <summary>
+        /// Suit l'avancement qu'un appareil rapporte pendant sa lecture ou son écriture
+        /// </summary>
+        internal void Avancer(int progression, Appareil.progressState etat)
+        {
+            switch (etat)
+            {
+                case Appareil.progressState.incremente:
+                    // incremente adds to the current value, while affectation sets it outright.
+                    // maximum should be sent before either so the value stays in range.
+                    Value += progression;
+                    break;
+                case Appareil.progressState.affectation:
+                    Value = progression;
+                    break;
+                case Appareil.progressState.maximum:
+                    Maximum = progression;
+                    break;
+                case Appareil.progressState.boucle_on:
+                    Boucle = true;
+                    Message = Traduction.GetTraduction("CHARGEMENT_Init");
+                    break;
+                case Appareil.progressState.boucle_off:
+                    Boucle = false;
+                    Message = Traduction.GetTraduction("CHARGEMENT_ChargementEnCours");
+                    break;
+            }
+        }
 
         internal bool Boucle
         {

@@ -104,18 +104,7 @@ namespace InterfaceConfigurateur
 
         private void Avancement(int progression, Appareil.progressState etat)
         {
-            switch (etat)
-            {
-                case Appareil.progressState.incremente:
-                    chargement.Value += progression;
-                    break;
-                case Appareil.progressState.affectation:
-                    chargement.Value = progression;
-                    break;
-                case Appareil.progressState.maximum:
-                    chargement.Maximum = progression;
-                    break;
-            }
+            chargement.Avancer(progression, etat);
         }
 
         private void BTN_lire_Click(object sender, EventArgs e)

@@ -339,28 +339,7 @@ namespace InterfaceConfigurateur
                 if (chargement != null) chargement.Close();
             }
             else
-            {
-                switch (etat)
-                {
-                    case Appareil.progressState.incremente:
-                        chargement.Value += progression;
-                        break;
-                    case Appareil.progressState.affectation:
-                        chargement.Value = progression;
-                        break;
-                    case Appareil.progressState.maximum:
-                        chargement.Maximum = progression;
-                        break;
-                    case Appareil.progressState.boucle_on:
-                        chargement.Boucle = true;
-                        chargement.Message = Traduction.GetTraduction("CHARGEMENT_Init");
-                        break;
-                    case Appareil.progressState.boucle_off:
-                        chargement.Boucle = false;
-                        chargement.Message = Traduction.GetTraduction("CHARGEMENT_ChargementEnCours");
-                        break;
-                }
-            }
+                chargement.Avancer(progression, etat);
             // The station is read and written on the UI thread: let the progress window repaint.
             if (chargement != null) chargement.Refresh();
             Application.DoEvents();

@@ -439,28 +439,7 @@ namespace InterfaceConfigurateur
             }
             else
             {
-                switch (etat)
-                {
-                    case Appareil.progressState.incremente:
-                        // incremente adds to the current value, while affectation sets it outright.
-                        // maximum should be sent before either so the value stays in range.
-                        chargement.Value += progression;
-                        break;
-                    case Appareil.progressState.affectation:
-                        chargement.Value = progression;
-                        break;
-                    case Appareil.progressState.maximum:
-                        chargement.Maximum = progression;
-                        break;
-                    case Appareil.progressState.boucle_on:
-                        chargement.Boucle = true;
-                        chargement.Message = Traduction.GetTraduction("CHARGEMENT_Init");
-                        break;
-                    case Appareil.progressState.boucle_off:
-                        chargement.Boucle = false;
-                        chargement.Message = Traduction.GetTraduction("CHARGEMENT_ChargementEnCours");
-                        break;
-                }
+                chargement.Avancer(progression, etat);
             }
             // Refresh and DoEvents let the progress window repaint while loading runs on the UI
             // thread. DoEvents also lets menu clicks run in the middle of a load.
