@@ -477,10 +477,11 @@ namespace InterfaceConfigurateur
             langue = Configuration.GetConfigSetting("Langue");
             Traduction.ressourceTraduction = ResourceManager.CreateFileBasedResourceManager(Application.StartupPath + @"\Langues\LCCS." + langue, ".", null);
 
-            string manuelLang = Application.StartupPath + @"\Documentation\" + langue + @"\NT_LCCS.pdf";
-            // Process.Start opens the PDF with the shell's default handler. It throws if the file
-            // for that language is absent.
-            Process.Start(manuelLang);
+            string manuelLang = System.IO.Path.Combine(Application.StartupPath, "Documentation", langue, "NT_LCCS.pdf");
+            // Process.Start opens the PDF with the shell's default handler. Mono's shell execute never hands a
+            // document to xdg-open, so on Unix xdg-open is started by name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + manuelLang + "\"");
+            else Process.Start(manuelLang);
         }
 
         private void retourAccueilToolStripMenuItem_Click(object sender, EventArgs e)

@@ -230,19 +230,43 @@ namespace Tests.LCCS
         }
 
         // (The language switch is checked by Tests.INTERFACE.DemarrageTests.) The help menu opens
-        // Documentation\<language>\NT_LCCS.pdf next to the program, for each language it offers.
+        // Documentation/<language>/NT_LCCS.pdf next to the program in the desktop's PDF viewer.
         [Fact]
-        public void L10_OuvreLaBoiteAProposEtTrouveLAide()
+        public void L10_OuvreLaBoiteAProposEtLAide()
         {
-            using (BancStation banc = new BancStation())
+            string documentation = Path.Combine(Application.StartupPath, "Documentation"), source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentation");
+            bool copie = !Directory.Exists(documentation);
+            if (copie)
+                foreach (string f in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(documentation + f.Substring(source.Length)));
+                    File.Copy(f, documentation + f.Substring(source.Length));
+                }
+            try
             {
-                FRM_configuration_PF2013 ecran = banc.Demarrer();
-                Form ouverte = null;
-                banc.Dialogue = f => { ouverte = f; f.DialogResult = DialogResult.OK; };
-                Champ<ToolStripMenuItem>(ecran, "aProposToolStripMenuItem").PerformClick();
-                Assert.Equal("FRM_aPropos", ouverte.GetType().Name);
-                foreach (string langue in new[] { "fr", "en" })
-                    Assert.StartsWith("%PDF-", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentation", langue, "NT_LCCS.pdf")));
+                using (BancStation banc = new BancStation())
+                {
+                    FRM_configuration_PF2013 ecran = banc.Demarrer();
+                    Form ouverte = null;
+                    banc.Dialogue = f => { ouverte = f; f.DialogResult = DialogResult.OK; };
+                    Champ<ToolStripMenuItem>(ecran, "aProposToolStripMenuItem").PerformClick();
+                    Assert.Equal("FRM_aPropos", ouverte.GetType().Name);
+
+                    Champ<ToolStripMenuItem>(ecran, "toolStripMenuItem1").DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Name == "").PerformClick(); // Help, added before the database options
+                    string pdf = Path.Combine(documentation, "fr", "NT_LCCS.pdf");
+                    // The viewer's process (not xdg-open's own) holds the document's path on its command line
+                    Func<int[]> lecteurs = () => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(d => d.All(char.IsDigit)).Where(d =>
+                    {
+                        try { string ligne = File.ReadAllText("/proc/" + d + "/cmdline"); return ligne.Contains(pdf) && !ligne.Contains("xdg-open"); }
+                        catch (IOException) { return false; }
+                    }).Select(int.Parse).ToArray();
+                    Assert.True(Attendre(() => lecteurs().Length > 0));
+                    foreach (int pid in lecteurs()) System.Diagnostics.Process.GetProcessById(pid).Kill();
+                }
+            }
+            finally
+            {
+                if (copie) Directory.Delete(documentation, true);
             }
         }
 
