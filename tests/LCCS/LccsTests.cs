@@ -254,10 +254,10 @@ namespace Tests.LCCS
 
                     Champ<ToolStripMenuItem>(ecran, "toolStripMenuItem1").DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Name == "").PerformClick(); // Help, added before the database options
                     string pdf = Path.Combine(documentation, "fr", "NT_LCCS.pdf");
-                    // The viewer's process (not the shell scripts xdg-open and mupdf that start it) holds the document's path
+                    // The viewer CI installs, mupdf (its program, not the scripts and file-type helpers before it), holds the document's path
                     Func<int[]> lecteurs = () => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(d => d.All(char.IsDigit)).Where(d =>
                     {
-                        try { string ligne = File.ReadAllText("/proc/" + d + "/cmdline"); return ligne.Contains(pdf) && !ligne.StartsWith("/bin/sh"); }
+                        try { string ligne = File.ReadAllText("/proc/" + d + "/cmdline"); return ligne.Contains(pdf) && ligne.StartsWith("/usr/lib/mupdf/"); }
                         catch (IOException) { return false; }
                     }).Select(int.Parse).ToArray();
                     Assert.True(Attendre(() => lecteurs().Length > 0));
