@@ -125,8 +125,8 @@ namespace InterfaceConfigurateur
 
         private void bootloaderToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Sans appareil lu, la fenêtre de mise à jour choisit elle-même sa liaison
-            FRM_bootloader fBoot = apparConnecte != null ? new FRM_bootloader(apparConnecte) : new FRM_bootloader();
+            // Sans appareil lu sur un port COM (Ethernet), la fenêtre de mise à jour choisit elle-même son port
+            FRM_bootloader fBoot = apparConnecte != null && Global.portName.StartsWith("COM") ? new FRM_bootloader(apparConnecte) : new FRM_bootloader();
             fBoot.ShowDialog();
         }
 

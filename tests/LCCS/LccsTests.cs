@@ -271,11 +271,13 @@ namespace Tests.LCCS
         }
 
         // A .bin firmware (raw image, in packets of the bootloader buffer less 32 bytes) sent to the station over its
-        // COM link lands at the start of its flash.
-        [Fact]
-        public void L11_MetAJourLeMicrologicielDeLaStation()
+        // COM link lands at the start of its flash, also when LCC S reads the station over Ethernet.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void L11_MetAJourLeMicrologicielDeLaStation(bool ethernet)
         {
-            using (BancStation banc = new BancStation())
+            using (BancStation banc = new BancStation(ethernet))
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 byte[] micrologiciel = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
@@ -285,6 +287,7 @@ namespace Tests.LCCS
                 {
                     banc.Dialogue = f =>
                     {
+                        Champ<NumericUpDown>(f, "NUD_portCOM").Value = int.Parse(banc.Com.Substring(3));
                         Champ<TextBox>(f, "TXB_fichier").Text = fichier;
                         Champ<Button>(f, "BTN_envoyer").PerformClick();
                         Champ<Button>(f, "BTN_quitter").PerformClick();
