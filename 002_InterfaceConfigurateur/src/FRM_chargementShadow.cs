@@ -105,6 +105,31 @@ namespace InterfaceConfigurateur
         #region Propriétés
 
         /// <summary>
+        /// Message d'erreur d'une lecture ou d'une écriture (progression -1) : etat choisit le message
+        /// </summary>
+        internal static void MontrerErreur(Appareil.progressState etat)
+        {
+            switch (etat)
+            {
+                case Appareil.progressState.erreur_numSerie:
+                    MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisAppareil"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                case Appareil.progressState.erreur_chargement:
+                    MessageBox.Show(Traduction.GetTraduction("ERREUR_Chargement"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                case Appareil.progressState.erreur_communication:
+                    MessageBox.Show(Traduction.GetTraduction("ERREUR_Communication"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                case Appareil.progressState.erreur_ecriture:
+                    MessageBox.Show(Traduction.GetTraduction("ERREUR_Ecriture"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                case Appareil.progressState.erreur_typeAppareil:
+                    MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisType"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Suit l'avancement qu'un appareil rapporte pendant sa lecture ou son écriture
         /// </summary>
         internal void Avancer(int progression, Appareil.progressState etat)

@@ -312,24 +312,7 @@ namespace InterfaceConfigurateur
             // A progression of -1 means an error: etat selects the message.
             if (progression == -1)
             {
-                switch (etat)
-                {
-                    case Appareil.progressState.erreur_numSerie:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisAppareil"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_chargement:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_Chargement"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_communication:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_Communication"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_ecriture:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_Ecriture"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_typeAppareil:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisType"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                }
+                FRM_chargementShadow.MontrerErreur(etat);
                 // Opened from the supervision, a failed load leaves nothing to edit.
                 if (Oblevo)
                 {

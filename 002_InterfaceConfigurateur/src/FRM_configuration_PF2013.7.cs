@@ -404,24 +404,7 @@ namespace InterfaceConfigurateur
             // progress fields are left untouched.
             if (progression == -1)
             {
-                switch (etat)
-                {
-                    case Appareil.progressState.erreur_numSerie:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisAppareil"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_chargement:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_Chargement"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_communication:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_Communication"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_ecriture:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_Ecriture"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    case Appareil.progressState.erreur_typeAppareil:
-                        MessageBox.Show(Traduction.GetTraduction("ERREUR_MauvaisType"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                }
+                FRM_chargementShadow.MontrerErreur(etat);
                 // With Global.Oblevo set, an error also disables the main panels, so the user
                 // cannot edit a configuration that failed to load.
                 if(Global.Oblevo)
