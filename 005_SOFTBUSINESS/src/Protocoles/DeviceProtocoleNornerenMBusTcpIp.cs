@@ -196,12 +196,7 @@ namespace SOFT_BUSINESS.Protocoles
                 wi.bytes = TrameLectureCapteur;
                 if ((bool)dialog.Write(wi).retObject)
                 {
-                    Dialog.DialogReadInStruct ri = new Dialog.DialogReadInStruct();
-                    ri.mode = Dialog.eDialogMode.READ_TCPIP;
-                    ri.adresse = adresseRegistre;
-                    ri.numslave = numeroEsclave;
-                    ri.withclose = ReadCapteurWithClose;
-                    Dialog.DialogOutStruct out2 = dialog.Read(ri);
+                    Dialog.DialogOutStruct out2 = LireReponse(numeroEsclave, adresseRegistre);
                     if ((bool)out2.retObject)
                     {
                         Module_ProtocolesNornerenMBus.ResultatComm check = CheckTrame(out2.bytes, Commandes.Lecture_Registres);
@@ -238,6 +233,17 @@ namespace SOFT_BUSINESS.Protocoles
                 }
             }
             return ret;
+        }
+
+        // Réponse de l'appareil à la trame qui vient de partir (lecture ou écriture de registres)
+        private Dialog.DialogOutStruct LireReponse(byte numeroEsclave, int adresseRegistre)
+        {
+            Dialog.DialogReadInStruct ri = new Dialog.DialogReadInStruct();
+            ri.mode = Dialog.eDialogMode.READ_TCPIP;
+            ri.adresse = adresseRegistre;
+            ri.numslave = numeroEsclave;
+            ri.withclose = ReadCapteurWithClose;
+            return dialog.Read(ri);
         }
 
         public Module_ProtocolesNornerenMBus.ResultatComm ReadCapteurU8(byte numeroEsclave, int adresseRegistre, ref int Val)
@@ -321,12 +327,7 @@ namespace SOFT_BUSINESS.Protocoles
             if (ret.retObject != null && Convert.ToBoolean(ret.retObject))
             {
                 // The device answers the write: its reply is read here, not by the next read.
-                Dialog.DialogReadInStruct ri = new Dialog.DialogReadInStruct();
-                ri.mode = Dialog.eDialogMode.READ_TCPIP;
-                ri.adresse = adresseRegistre;
-                ri.numslave = numeroEsclave;
-                ri.withclose = ReadCapteurWithClose;
-                Dialog.DialogOutStruct out2 = dialog.Read(ri);
+                Dialog.DialogOutStruct out2 = LireReponse(numeroEsclave, adresseRegistre);
                 if ((bool)out2.retObject && CheckTrame(out2.bytes, Commandes.Ecriture_Registres) == Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK)
                     retour = Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK;
             }
