@@ -17,16 +17,13 @@ namespace Tests.HOTE_KISTOCK
     /// its campaign header (same code, serial and version; channel 1: internal NTC probe in 124, °C in 64) and its Ethernet
     /// gateway settings (10.0.0.5 port 8080, mask 255.255.255.0, gateway 10.0.0.1); the base (slave 0) has it on its cable.
     /// </summary>
-    public class BancKistock : IDisposable
+    public class BancKistock : BancDonnees
     {
-        public readonly BancAppareil Banc = new BancAppareil(
+        public BancKistock() : base(
             "5 K 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0 80 90\n5 V 0 1 65 162 0 0 1 3\n" +
             "5 H 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0\n5 H 64 7\n5 H 124 2\n" +
-            "5 I 0 10 0 0 5 0x1F 0x90 255 255 255 0 10 0 0 1\n0 U 0 5\n");
-
-        public void Dispose()
+            "5 I 0 10 0 0 5 0x1F 0x90 255 255 255 0 10 0 0 1\n0 U 0 5\n")
         {
-            Banc.Dispose();
         }
     }
 
@@ -62,17 +59,10 @@ namespace Tests.HOTE_KISTOCK
         }
     }
 
-    public class HoteKistockTests : IClassFixture<Supervision>, IClassFixture<BancKistock>
+    public class HoteKistockTests : TestsHote<BancKistock>, IClassFixture<Supervision>, IClassFixture<BancKistock>
     {
-        private readonly Supervision s;
-        private readonly BancAppareil banc;
-        private readonly string bdd;
-
-        public HoteKistockTests(Supervision supervision, BancKistock kistock)
+        public HoteKistockTests(Supervision supervision, BancKistock kistock) : base(supervision, kistock)
         {
-            s = supervision;
-            banc = kistock.Banc;
-            bdd = Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF");
         }
 
         /// <summary>

@@ -19,31 +19,21 @@ namespace Tests.HOTE_KISTOCK
     /// serial number "0A 12.05.00042" in 1000, version 2.5 in 1010, slave number in 1630, speed index in 1640; register 4
     /// of the 2004 probe reads 0xFFFF, no 2004 station).
     /// </summary>
-    public class BancParamCom : IDisposable
+    public class BancParamCom : BancDonnees
     {
-        public readonly BancAppareil Banc = new BancAppareil(
+        public BancParamCom() : base(
             "5 K 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0 80 90\n5 V 0 1 65 162 0 0 1 3\n5 H 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0\n0 U 0 5\n" +
             "1 R 4 0x1010 0\n1 R 12 12345 0\n1 R 16 1 0\n" +
             "0 S 0 5 0x34 0x30 0x31 0x37 0x50\n0 P 0 8 6 0\n0 E 0 3\n" +
-            "2 R 4 0xFFFF 0\n2 R 1000 0x4130 12 0x2A05 0\n2 R 1010 0 0x4020\n2 R 1020 0x8660 0x4133\n2 R 1630 2\n2 R 1640 3\n");
-
-        public void Dispose()
+            "2 R 4 0xFFFF 0\n2 R 1000 0x4130 12 0x2A05 0\n2 R 1010 0 0x4020\n2 R 1020 0x8660 0x4133\n2 R 1630 2\n2 R 1640 3\n")
         {
-            Banc.Dispose();
         }
     }
 
-    public class HoteParamComTests : IClassFixture<Supervision>, IClassFixture<BancParamCom>
+    public class HoteParamComTests : TestsHote<BancParamCom>, IClassFixture<Supervision>, IClassFixture<BancParamCom>
     {
-        private readonly Supervision s;
-        private readonly BancAppareil banc;
-        private readonly string bdd;
-
-        public HoteParamComTests(Supervision supervision, BancParamCom appareils)
+        public HoteParamComTests(Supervision supervision, BancParamCom appareils) : base(supervision, appareils)
         {
-            s = supervision;
-            banc = appareils.Banc;
-            bdd = Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF");
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using SOFT_UTILS;
 using Tests.SOFTBUSINESS;
 using Tests.SOFTDIALOG;
 using Xunit;
+using static Tests.HOTE_KISTOCK.Utilisateur;
 
 namespace Tests.HOTE_PF2004
 {
@@ -19,36 +20,21 @@ namespace Tests.HOTE_PF2004
     /// 320/328, 804..834) and Appareils (code 0x1010 in 4, serial number 12345678 in 12, slave in 16, units in 512/514) read it,
     /// and ATT300 slave 2 (code 0x1080, digital input: typeEntree 1 in 20).
     /// </summary>
-    public class BancPF2004 : IDisposable
+    public class BancPF2004 : BancDonnees
     {
-        public readonly BancAppareil Banc = new BancAppareil(
+        public BancPF2004() : base(
             "1 R 0 1 1 0x11 215\n1 R 40 0x614E 0x00BC\n1 R 200 0 0 0x0101 0 0 0 0x0103 0\n1 R 300 1 0 235 0 0 0 456 0\n1 R 320 1 0\n1 R 328 2 0\n" +
             "1 R 804 1 0\n1 R 814 2 0\n1 R 824 1 0\n1 R 834 2 0\n" +
             "1 R 4 0x1010 0\n1 R 12 0x614E 0x00BC\n1 R 16 1 0\n" +
-            "2 R 4 0x1080 0\n2 R 12 777 0\n2 R 16 2 0\n2 R 20 1 0\n");
-
-        public void Dispose()
+            "2 R 4 0x1080 0\n2 R 12 777 0\n2 R 16 2 0\n2 R 20 1 0\n")
         {
-            Banc.Dispose();
         }
     }
 
-    public class HotePF2004Tests : IClassFixture<Supervision>, IClassFixture<BancPF2004>
+    public class HotePF2004Tests : TestsHote<BancPF2004>, IClassFixture<Supervision>, IClassFixture<BancPF2004>
     {
-        private readonly Supervision s;
-        private readonly BancAppareil banc;
-        private readonly string bdd;
-
-        public HotePF2004Tests(Supervision supervision, BancPF2004 stations)
+        public HotePF2004Tests(Supervision supervision, BancPF2004 stations) : base(supervision, stations)
         {
-            s = supervision;
-            banc = stations.Banc;
-            bdd = Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF");
-        }
-
-        private static T Controle<T>(Control racine, string nom) where T : Control
-        {
-            return (T)FormUtils.FindControlByName(racine, nom);
         }
 
         /// <summary>

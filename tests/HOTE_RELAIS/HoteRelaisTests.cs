@@ -10,6 +10,7 @@ using SOFT_BUSINESS.Classes.Devices;
 using Tests.SOFTBUSINESS;
 using Tests.SOFTDIALOG;
 using Xunit;
+using static Tests.HOTE_KISTOCK.Utilisateur;
 using static Tests.LCCS.BancStation;
 
 namespace Tests.HOTE_RELAIS
@@ -18,32 +19,17 @@ namespace Tests.HOTE_RELAIS
     /// The device stand-in with the memory of example/pf2013.txt: the 2004 station TH300 (Modbus slave 1) and a 2013
     /// display station CA310, Modbus slave 4 for the supervision and address 0 of the native protocol for LCC S.
     /// </summary>
-    public class BancRelais : IDisposable
+    public class BancRelais : BancDonnees
     {
-        public readonly BancAppareil Banc = new BancAppareil(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "example", "pf2013.txt")));
-
-        public void Dispose()
+        public BancRelais() : base(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "example", "pf2013.txt")))
         {
-            Banc.Dispose();
         }
     }
 
-    public class HoteRelaisTests : IClassFixture<Supervision>, IClassFixture<BancRelais>
+    public class HoteRelaisTests : TestsHote<BancRelais>, IClassFixture<Supervision>, IClassFixture<BancRelais>
     {
-        private readonly Supervision s;
-        private readonly BancAppareil banc;
-        private readonly string bdd;
-
-        public HoteRelaisTests(Supervision supervision, BancRelais stations)
+        public HoteRelaisTests(Supervision supervision, BancRelais stations) : base(supervision, stations)
         {
-            s = supervision;
-            banc = stations.Banc;
-            bdd = Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF");
-        }
-
-        private static T Controle<T>(Control racine, string nom) where T : Control
-        {
-            return (T)SOFT_UTILS.FormUtils.FindControlByName(racine, nom);
         }
 
         private static AlarmConfig Alarme(Form ecran)

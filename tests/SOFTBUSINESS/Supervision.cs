@@ -5,6 +5,7 @@ using System.IO;
 using SOFT_BUSINESS;
 using SOFT_UTILS.CONFIGURATION;
 using SOFT_UTILS.RESSOURCES;
+using Tests.SOFTDIALOG;
 using Xunit;
 
 namespace Tests.SOFTBUSINESS
@@ -62,6 +63,24 @@ namespace Tests.SOFTBUSINESS
         {
             Business.Dispose();
             Directory.Delete(Dossier, true);
+        }
+    }
+
+    /// <summary>
+    /// Tests of the screens the supervision opens: its folders and GLOBAL base (s, bdd) and the class's stand-in (banc), the
+    /// class fixtures its test classes name.
+    /// </summary>
+    public abstract class TestsHote<TBanc> where TBanc : BancDonnees
+    {
+        protected readonly Supervision s;
+        protected readonly BancAppareil banc;
+        protected readonly string bdd;
+
+        protected TestsHote(Supervision supervision, TBanc appareils)
+        {
+            s = supervision;
+            banc = appareils.Banc;
+            bdd = Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF");
         }
     }
 }

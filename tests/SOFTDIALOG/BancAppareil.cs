@@ -56,4 +56,22 @@ namespace Tests.SOFTDIALOG
             Directory.Delete(dossier, true);
         }
     }
+
+    /// <summary>
+    /// The stand-in of a test class, loaded with its data for the whole class (xunit class fixture).
+    /// </summary>
+    public abstract class BancDonnees : IDisposable
+    {
+        public readonly BancAppareil Banc;
+
+        protected BancDonnees(string donnees)
+        {
+            Banc = new BancAppareil(donnees);
+        }
+
+        public void Dispose()
+        {
+            Banc.Dispose();
+        }
+    }
 }
