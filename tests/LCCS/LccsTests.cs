@@ -358,20 +358,24 @@ namespace Tests.LCCS
             }
         }
 
-        // The gauges and switches draw on the Graphics the framework lends them and leave it usable.
-        [Fact]
-        public void LesControlesDessinentSansFermerLeGraphicsPrete()
+        // C7: the gauges no screen hosts draw their level (battery 50 %: orange fill over half its body; signal 30 %: two
+        // orange bars of five) on the Graphics the framework lends them, and leave it usable.
+        [Theory]
+        [InlineData("CTRL_Batterie", "NiveauPile", 10, 60)]
+        [InlineData("CTRL_Signal", "ForceSignal", 25, 40)]
+        public void C7_LesJaugesDessinentLeurNiveau(string nom, string niveau, int xRempli, int xVide)
         {
-            foreach (string nom in new[] { "CTRL_Batterie", "CTRL_Signal", "CTRL_Switch", "CTRL_SwitchComplet" })
+            using (Control controle = (Control)Activator.CreateInstance(typeof(FRM_configuration_PF2013).Assembly.GetType("InterfaceConfigurateur." + nom), true))
+            using (Bitmap image = new Bitmap(81, 60))
+            using (Graphics g = Graphics.FromImage(image))
             {
-                using (Control controle = (Control)Activator.CreateInstance(typeof(FRM_configuration_PF2013).Assembly.GetType("InterfaceConfigurateur." + nom), true))
-                using (Bitmap image = new Bitmap(100, 50))
-                using (Graphics g = Graphics.FromImage(image))
-                {
-                    controle.Size = image.Size;
-                    Appeler(controle, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, image.Size)));
-                    g.FillRectangle(Brushes.Black, 0, 0, 1, 1);
-                }
+                controle.Size = image.Size;
+                controle.GetType().GetProperty(niveau).SetValue(controle, nom == "CTRL_Batterie" ? 50 : 30);
+                Appeler(controle, "OnPaint", new PaintEventArgs(g, new Rectangle(Point.Empty, image.Size)));
+                g.FillRectangle(Brushes.Black, 0, 0, 1, 1);
+                Color rempli = image.GetPixel(xRempli, 36), vide = image.GetPixel(xVide, 36);
+                Assert.True(rempli.R > 150 && rempli.G < rempli.R && rempli.B < 50, rempli.ToString());
+                Assert.False(vide.R > 150 && vide.G < vide.R && vide.B < 50, vide.ToString());
             }
         }
     }

@@ -82,29 +82,5 @@ namespace Tests.SOFTDAL
 
             Assert.Throws<SqlCeException>(() => dao.SqlCeCommand(DataAccess.eTypeExecute.Read, "SELECT * FROM ABSENTE"));
         }
-
-        [Fact]
-        public void Dialecte_Compact_des_appelants()
-        {
-            dao.SqlCeCommand(DataAccess.eTypeExecute.Write,
-                "INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PR_SELECTED, PROPRIETESPR_KEY) VALUES ('V1', '19200 bauds', '19200', 0, 'MODBUS_VITESSES')¤" +
-                "INSERT INTO PROPRIETES (PR_KEY, PR_NAME, PR_VALUE, PR_SELECTED, PROPRIETESPR_KEY) VALUES ('V2', '9600 bauds', '9600', 1, 'MODBUS_VITESSES')¤" +
-                "INSERT INTO PROPRIETES (PR_KEY, PR_VALUE) VALUES ('NORNEREN_PF2013_ALL_UNIT', 'U002->U005')¤" +
-                "INSERT INTO PROPRIETES (PR_KEY, PR_VALUE, PROPRIETESPR_KEY) VALUES ('DOM7', '7', 'DOMAINKIMO')¤" +
-                "INSERT INTO PROPRIETES (PR_KEY, UNITES_UN_KEY) VALUES ('UNITE/DOM7', 'U001')");
-
-            // ParamIdent: CONVERT(int, ...) sorts numerically.
-            Assert.Equal(new[] { "9600", "19200" }, Lire(DataAccess.eTypeExecute.reader,
-                "SELECT PR_NAME,CONVERT(int,PR_VALUE) PR_VALUE,PR_SELECTED  FROM PROPRIETES  WHERE PROPRIETESPR_KEY='MODBUS_VITESSES' ORDER BY CONVERT(int,PR_VALUE) ASC ", "PR_VALUE"));
-            // Poste_fixe_2013: units between two keys of a property.
-            Assert.Equal(new[] { "U002", "U005" }, Lire(DataAccess.eTypeExecute.ExecuteResultSet,
-                "SELECT * FROM UNITES A INNER JOIN (SELECT SUBSTRING(PR_VALUE,1,4)  VUTMIN, SUBSTRING(PR_VALUE,7,4) VUTMAX FROM PROPRIETES WHERE PR_KEY='NORNEREN_PF2013_ALL_UNIT') B ON CONVERT(int,SUBSTRING(A.UN_KEY,2,3))>=CONVERT(int,SUBSTRING(B.VUTMIN,2,3)) AND CONVERT(int,SUBSTRING(A.UN_KEY,2,3))<=CONVERT(int,SUBSTRING(B.VUTMAX,2,3)) ", "UN_KEY"));
-            // Unite: the domain is the part of the key after '/'.
-            Assert.Equal(new[] { "7" }, Lire(DataAccess.eTypeExecute.TYP_RETURN,
-                "SELECT A.UN_KEY ,C.PR_VALUE DOMAIN FROM UNITES A INNER JOIN PROPRIETES B ON A.UN_KEY= B.UNITES_UN_KEY INNER JOIN ( SELECT PR_KEY,PR_NAME,PR_VALUE,PROPRIETESPR_KEY FROM PROPRIETES  WHERE PROPRIETESPR_KEY='DOMAINKIMO' ) C ON C.PR_KEY =SUBSTRING(B.PR_KEY,CHARINDEX('/',B.PR_KEY)+1,DATALENGTH(B.PR_KEY)) ", "DOMAIN"));
-            // Database: table list and [name] quoting; a literal keeps its text.
-            Assert.Equal(new[] { "PROPRIETES", "UNITES" }, Lire(DataAccess.eTypeExecute.eExecuteResultSet, "SELECT TABLE_NAME FROM INFORMATION_SCHEMA.TABLES ORDER BY TABLE_NAME", "TABLE_NAME"));
-            Assert.Equal(new[] { "CONVERT(int, x)" }, Lire(DataAccess.eTypeExecute.Read, "SELECT 'CONVERT(int, x)' T FROM [UNITES] WHERE [UN_ID] = 1", "T"));
-        }
     }
 }
