@@ -142,6 +142,7 @@ namespace Tests.SOFTBUSINESS_MAIL
                 using (new Pilote(typeof(MessageMail_Form), f =>
                 {
                     texteAffiche = Controle<TextBox>(f, "textBox_MessageAuto").Text;
+                    Controle<Button>(f, "Button_OK").PerformClick();   // sans destinataire : averti, reste ouvert
                     Controle<Button>(f, "button_DestA").PerformClick();
                     Controle<Button>(f, "Button_OK").PerformClick();
                 }))
@@ -192,13 +193,16 @@ namespace Tests.SOFTBUSINESS_MAIL
                 };
                 Action<int[]> choisir = lignes => { carnet.SelectedIndices.Clear(); foreach (int l in lignes) carnet.SelectedIndices.Add(l); };
 
-                // deux contacts (une adresse en .info), une liste des deux
-                using (Pilote pilote = new Pilote(typeof(ContactMail_Form), saisir("Alice", "alice@exemple.info"), saisir("Bob", "bob@exemple.com")))
+                // deux contacts (une adresse en .info, d'abord mal saisie : averti, le dialogue n'a pas de résultat), une liste des deux
+                DialogResult apresErreur = DialogResult.OK;
+                using (Pilote pilote = new Pilote(typeof(ContactMail_Form), f => { saisir("Alice", "alice.exemple.info")(f); apresErreur = f.DialogResult; saisir("Alice", "alice@exemple.info")(f); },
+                    saisir("Bob", "bob@exemple.com")))
                 {
                     Controle<Button>(form, "button_NouveauContact").PerformClick();
                     Controle<Button>(form, "button_NouveauContact").PerformClick();
-                    Assert.Null(pilote.Message);
+                    Assert.Equal("Messagerie.", pilote.Message);
                 }
+                Assert.Equal(DialogResult.None, apresErreur);
                 choisir(new[] { 0, 1 });
                 Controle<TextBox>(form, "textBox_NomListe").Text = "Equipe";
                 Controle<Button>(form, "button_NouvelleListe").PerformClick();

@@ -13,9 +13,8 @@ namespace SOFT_BUSINESS.Mail.Messagerie
         #region variables
 
         /// <summary>
-        /// When OK finds an invalid entry it sets this to false, which makes the next FormClosing
-        /// cancel the close. Because Button_OK has DialogResult.OK, the dialog tries to close right
-        /// after its Click handler runs.
+        /// When OK finds an invalid entry it sets this to false, and the dialog's result is left
+        /// unset, so the dialog stays open.
         /// </summary>
         private bool validerContact = true;
         private SOFT_UTILS.RESSOURCES.Ressources ressources = null;
@@ -75,17 +74,7 @@ namespace SOFT_BUSINESS.Mail.Messagerie
                     MessageBox.Show(ressources.GetString("Msg_FormatAdresseMailIncorrect").ToString(), ressources.GetString("Txt_Messagerie").ToString() + ".", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-        }
-
-        private void ContactMail_Form_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (this.validerContact == false)
-            {
-                e.Cancel = true;
-                // The flag is reset after a cancelled close. This lets Cancel or the window's
-                // close button shut the dialog next time, without having to click OK again.
-                this.validerContact = true;
-            }
+            if (validerContact) this.DialogResult = DialogResult.OK;
         }
 
         #endregion
@@ -183,7 +172,6 @@ namespace SOFT_BUSINESS.Mail.Messagerie
             // 
             // Button_OK
             // 
-            this.Button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Button_OK.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.Button_OK.Location = new System.Drawing.Point(298, 67);
             this.Button_OK.Name = "Button_OK";
@@ -211,7 +199,6 @@ namespace SOFT_BUSINESS.Mail.Messagerie
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "ContactMail_Form";
             this.Load += new System.EventHandler(this.ContactMail_Form_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ContactMail_Form_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -215,25 +215,14 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 			{
 				//Aucune adresse mail sélectionnée
 				MessageBox.Show(ressources.GetString("Msg_SelectionnerUneAdresseMail"), ressources.GetString("Txt_Messagerie"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				// Button_OK has DialogResult.OK and would close the form. This flag makes
-				// FormClosing cancel that close.
+				// The dialog's result is set only for a valid message, so the form stays open.
 				validerMessage = false;
 			}
 			else
 			{
 				validerMessage = true;
 			}
-		}
-
-		private void MessageMail_Form_FormClosing(object sender, FormClosingEventArgs e)
-		{
-			if (!validerMessage)
-			{
-				e.Cancel = true;
-				// The flag is reset so the next close goes through. This includes Cancel, which
-				// has no click handler of its own.
-				validerMessage = true;
-			}
+			if (validerMessage) this.DialogResult = DialogResult.OK;
 		}
 
 		#region Code généré par le Concepteur Windows Form
@@ -275,7 +264,6 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 			// Button_OK
 			// 
 			this.Button_OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.Button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Button_OK.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.Button_OK.Location = new System.Drawing.Point(570, 308);
 			this.Button_OK.Name = "Button_OK";
@@ -434,7 +422,6 @@ namespace SOFT_BUSINESS.Mail.Messagerie
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "MessageMail_Form";
 			this.Load += new System.EventHandler(this.MessageMail_Form_Load);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MessageMail_Form_FormClosing);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
