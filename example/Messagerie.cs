@@ -19,7 +19,9 @@ namespace Exemple
     {
         public static int Lancer(string ecran)
         {
-            Application.Run(Ecran(new AppConfiguration(new[] { "DATAS", "BASE" }, "LCCS_EXEMPLE", new List<ConfigurationElement>(), true), ecran));
+            // la supervision les montre en dialogues
+            using (Form dialogue = Ecran(new AppConfiguration(new[] { "DATAS", "BASE" }, "LCCS_EXEMPLE", new List<ConfigurationElement>(), true), ecran))
+                dialogue.ShowDialog();
             return 0;
         }
 
