@@ -146,22 +146,21 @@ namespace Tests.SOFTBUSINESS_DEVICES
         [Fact]
         public void H9_choix_des_protocoles_de_la_base_protocole_actif_verrouille()
         {
-            // "Tous" checked then unchecked: the form keeps the device's active protocol (P2) checked, the others go.
+            // "Tous" checked then unchecked: the device's active protocol (P2) stays checked; with MODBUS (P0) checked, OK returns both.
             int nombre = 0;
-            List<string> gardes = new List<string>();
             Piloter<ChooseDeviceType_Form>(f =>
             {
                 ListView liste = f.Controls.Find("lvwDeviceTypeList", true).OfType<ListView>().Single();
                 nombre = liste.Items.Count;
-                liste.ItemCheck += (o, e) => { if (e.CurrentValue == CheckState.Checked && e.NewValue == CheckState.Checked) gardes.Add(((Protocole)liste.Items[e.Index].Tag).Key); };
                 CheckBox tous = f.Controls.Find("chkSelectAll", true).OfType<CheckBox>().Single();
                 tous.Checked = true;
                 tous.Checked = false;
-                f.Controls.Find("btnCancel", true).OfType<Button>().Single().PerformClick();
+                liste.Items[0].Checked = true;
+                f.Controls.Find("btnOk", true).OfType<Button>().Single().PerformClick();
             });
-            s.Business.DoAction("PF;0;P2;1", ExecActions.eActions.ChoixProtocolForm, null);
+            List<Protocole> choisis = (List<Protocole>)s.Business.DoAction("PF;0;P2;1", ExecActions.eActions.ChoixProtocolForm, null);
             Assert.Equal(3, nombre);
-            Assert.Equal(new[] { "P2" }, gardes);
+            Assert.Equal(new[] { "P0", "P2" }, choisis.Select(p => p.Key));
         }
 
         [Fact]

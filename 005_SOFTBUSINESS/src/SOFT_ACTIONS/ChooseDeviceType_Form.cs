@@ -213,21 +213,28 @@ namespace SOFT_ACTIONS
 
         /// <summary>
         /// ItemChecked fires after the change. In single-select mode, a second checked item is
-        /// unchecked again, so at most one stays checked. That unchecking raises ItemCheck once
-        /// more.
+        /// unchecked again, so at most one stays checked, unless it is a locked type. That unchecking
+        /// raises ItemCheck once more. A locked type unchecked anyway (Mono ignores the NewValue that
+        /// ItemCheck forces) is checked again.
         /// </summary>
         private void lvwDeviceTypeList_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (lvwDeviceTypeList.CheckedItems.Count > 1 && !multiselect)
+            bool verrouille = lockedProtocols.Exists(l => l.Key == ((Protocole)e.Item.Tag).Key);
+            if (lvwDeviceTypeList.CheckedItems.Count > 1 && !multiselect && !verrouille)
             {
                 e.Item.Checked = false;
+            }
+            else if (!e.Item.Checked && verrouille)
+            {
+                e.Item.Checked = true;
             }
         }
 
         /// <summary>
         /// ItemCheck fires before the state changes, so forcing NewValue back to Checked keeps a
-        /// locked type checked. The check runs only when lockedProtocols is non-empty, and matches
-        /// Protocole keys (the form builds its own instances from the base).
+        /// locked type checked under .NET (under Mono, ItemChecked checks it again). The check runs
+        /// only when lockedProtocols is non-empty, and matches Protocole keys (the form builds its
+        /// own instances from the base).
         /// </summary>
         private void lvwDeviceTypeList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
@@ -281,11 +288,19 @@ namespace SOFT_ACTIONS
             // 
             // imageList2
             // 
+            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList2.Images.SetKeyName(0, "typedevice");
+            this.imageList2.Images.SetKeyName(1, "PROTOCOLE_P0");
+            this.imageList2.Images.SetKeyName(2, "PROTOCOLE_P1");
+            this.imageList2.Images.SetKeyName(3, "PROTOCOLE_P3");
             // 
             // imageList1
             // 
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageList1.Images.SetKeyName(0, "up");
+            this.imageList1.Images.SetKeyName(1, "down");
             // 
             // graphicPanel1
             // 
