@@ -40,6 +40,8 @@ namespace Exemple
             AppConfiguration configuration = new AppConfiguration(new[] { "DATAS", "BASE" }, "LCCS_EXEMPLE", reglages, true);
             // FRM_ConfigDevice ouvre la base par les réglages de la supervision, OBLEVO2
             if (args[0] == "configdevice") new AppConfiguration(new[] { "DATAS" }, "OBLEVO2", reglages, true);
+            // le journal des changements d'un appareil (Appareils.LogOblevo) ouvre la base par les réglages de la supervision, OBLEVO3
+            new AppConfiguration(new[] { "DATAS" }, "OBLEVO3", reglages, true);
             string cheminBDD = Path.Combine(configuration.BaseSoftRoot, "BASE", "GLOBAL.SDF");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Base", "GLOBAL.sdf"), cheminBDD, true);
             using (Business business = new Business(configuration))
