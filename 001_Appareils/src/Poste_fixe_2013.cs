@@ -2324,15 +2324,15 @@ namespace Appareils
         }
 
         /// <summary>
-        /// Firmware update. An adresse of 0 targets the unit itself, and any other value a slave
-        /// behind it. The read timeout is raised to 5 s for the update and restored afterwards.
+        /// Firmware update. An adresse of 0 targets the unit itself, and any other value the probe,
+        /// module or display driver behind it (destination Sonde_Module). The read timeout is raised to 5 s for the update and restored afterwards.
         /// Progress is forced to 100 at the end.
         /// </summary>
         public bool MettreAJourAppareil(string fichier, Avancement progression, byte adresse)
         {
             bool upgradeOk = false;
             Destinations destination = Destinations.Appareil_classe_x;
-            if (adresse > 0) destination = Destinations.Appareil_classe_x;
+            if (adresse > 0) destination = Destinations.Sonde_Module;
             TempProgression = progression;
             
             if (_communication.Ouvrir())

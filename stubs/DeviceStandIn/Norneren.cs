@@ -16,8 +16,9 @@ namespace DeviceStandIn
     /// 'A' block 0 the output adjustment counts (count, Int32...) read by EA, block 1+16*output+point the
     /// value written by EB;
     /// 'B' block 0 the bootloader information (F6 reply data); F2 synchronises, F3 erases, F5 writes the
-    /// firmware bytes to table 'W' (one cell per address; not past the end of the flash) and F4 reads them back,
-    /// F1 (restart) gets no reply.
+    /// firmware bytes to the flash of the frame's destination, table 'W' (one cell per address; not past the end
+    /// of the flash), or 'S' for the probe, module or display behind the device (Sonde_Module, 0x80), and F4
+    /// reads them back; F1 (restart) gets no reply.
     /// Other functions get error reply 0xFF with code 3 (unknown command). Addresses the map does not hold
     /// get no reply.
     /// </summary>
@@ -37,6 +38,7 @@ namespace DeviceStandIn
             if (!carte.Existe(adresse)) return taille;
             byte[] donnees, bloc;
             byte fonction = recus[3];
+            char flash = recus[2] == 0x80 ? 'S' : 'W';
             switch (fonction)
             {
                 case 0xC0: donnees = Lire(carte, adresse, 'I', 0); break;
@@ -83,13 +85,13 @@ namespace DeviceStandIn
                         fonction = 0xFF;
                         break;
                     }
-                    for (int i = 0; i < nombre; i++) carte.Ecrire(adresse, 'W', debut + i, recus[11 + i]);
+                    for (int i = 0; i < nombre; i++) carte.Ecrire(adresse, flash, debut + i, recus[11 + i]);
                     donnees = new byte[] { 0 };
                     break;
                 case 0xF4:
                     debut = recus[5] << 24 | recus[6] << 16 | recus[7] << 8 | recus[8];
                     donnees = new byte[Math.Min(recus[9] << 24 | recus[10] << 16 | recus[11] << 8 | recus[12], TAILLE_MAX - 7)];
-                    for (int i = 0; i < donnees.Length; i++) donnees[i] = (byte)carte.Lire(adresse, 'W', debut + i);
+                    for (int i = 0; i < donnees.Length; i++) donnees[i] = (byte)carte.Lire(adresse, flash, debut + i);
                     break;
                 default:
                     donnees = new byte[] { 3 };

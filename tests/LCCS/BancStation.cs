@@ -20,9 +20,8 @@ namespace Tests.LCCS
     public sealed class BancStation : IDisposable
     {
         // The station LCC S's start script serves (002_InterfaceConfigurateur/station.txt: CA310, its option registers,
-        // measure, relay 1, analog output 1, adjustment counts), plus bootloader 1.0: flash 0x1000 to 0x1FFF, buffer 128 bytes.
-        public static readonly string Station = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "station.txt")) +
-            "0 B 0 42 0x3F 0x80 0 0 0x43 0x41 0x33 0x31 0x30 0 0 0 0 0 0 0 0 0 0 0 0 0 0 0 0 0 0 4 0 0 4 0 0 0 0x10 0 0 0 0x1F 0xFF 0 0x80\n";
+        // measure, relay 1, analog output 1, adjustment counts, bootloaders of the station and its probe 1: flash 0x1000 to 0x1FFF).
+        public static readonly string Station = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "station.txt"));
         public static readonly string Bdd = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Base", "GLOBAL.sdf");
 
         public readonly string Com;

@@ -270,12 +270,12 @@ namespace Tests.LCCS
             }
         }
 
-        // A .bin firmware (raw image, in packets of the bootloader buffer less 32 bytes) sent to the station over its
-        // COM link lands at the start of its flash, also when LCC S reads the station over Ethernet.
+        // A .bin firmware (raw image, in packets of the bootloader buffer less 32 bytes) sent over the COM link to the station
+        // or to its probe 1 lands at the start of that one's flash, also when LCC S reads the station over Ethernet.
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void L11_MetAJourLeMicrologicielDeLaStation(bool ethernet)
+        [InlineData(false, 0, N.Module.Destinations.Appareil_classe_x)]
+        [InlineData(true, 1, N.Module.Destinations.Sonde_Module)]
+        public void L11_MetAJourLeMicrologicielDeLaStationOuDeSaSonde(bool ethernet, byte adresse, N.Module.Destinations destination)
         {
             using (BancStation banc = new BancStation(ethernet))
             {
@@ -288,13 +288,14 @@ namespace Tests.LCCS
                     banc.Dialogue = f =>
                     {
                         Champ<NumericUpDown>(f, "NUD_portCOM").Value = int.Parse(banc.Com.Substring(3));
+                        Champ<RadioButton>(f, adresse > 0 ? "RB_sonde1" : "RB_appareil").PerformClick();
                         Champ<TextBox>(f, "TXB_fichier").Text = fichier;
                         Champ<Button>(f, "BTN_envoyer").PerformClick();
                         Champ<Button>(f, "BTN_quitter").PerformClick();
                     };
-                    Appeler(ecran, "bootloaderToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Champ<ToolStripMenuItem>(ecran, "bootloaderToolStripMenuItem").PerformClick();
                     Assert.Single(banc.Messages);
-                    Assert.Equal(micrologiciel, Lire(p => { byte[] v; p.BootloaderLecture(0, N.Module.Destinations.Appareil_classe_x, 0x1000, 300, out v); return v; }));
+                    Assert.Equal(micrologiciel, Lire(p => { byte[] v; p.BootloaderLecture(adresse, destination, 0x1000, 300, out v); return v; }));
                 }
                 finally { File.Delete(fichier); }
             }
