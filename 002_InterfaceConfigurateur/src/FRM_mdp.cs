@@ -48,6 +48,11 @@ namespace InterfaceConfigurateur
 		
 		void BTN_valider_Click(object sender, EventArgs e)
 		{
+			// Mono takes a typed digit into Value only when the box validates: the code is what the boxes show,
+			// kept within their bounds as that validation does.
+			decimal chiffre;
+			foreach (NumericUpDown nud in new[] { NUD_nouveau1, NUD_nouveau2, NUD_nouveau3, NUD_nouveau4 })
+				if (decimal.TryParse(nud.Text, out chiffre)) nud.Value = Math.Max(nud.Minimum, Math.Min(nud.Maximum, chiffre));
 			DialogResult = DialogResult.OK;
 			this.Close();
 		}

@@ -466,6 +466,16 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'heure', 'heure', 'heure', '131', '', 
 INSERT INTO OPTIONS VALUES ('1093895776', 'heure', 'heure', 'heure', '1310', '', 'System.DateTime', 'P0', 'Norneren', '', 'HH:mm:ss', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Contraste', 'Contraste', 'Contraste', '150', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Contraste', 'Contraste', 'Contraste', '1500', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+-- clavier du CA310 (GB_clavier, que Finalisation montre avec l'afficheur) : code clavier (codeSecurite, 141, que lisent
+-- LireCode et EcrireCode), bip des touches, verrouillage et numéro de télécommande : registres choisis, libres (142 à 144)
+INSERT INTO OPTIONS VALUES ('1093895776', 'codeSecurite', 'codeSecurite', 'codeSecurite', '141', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'codeSecurite', 'codeSecurite', 'codeSecurite', '1410', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BipTouche', 'BipTouche', 'BipTouche', '142', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BipTouche', 'BipTouche', 'BipTouche', '1420', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BlocageClavier', 'BlocageClavier', 'BlocageClavier', '143', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BlocageClavier', 'BlocageClavier', 'BlocageClavier', '1430', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'numTelecommande', 'numTelecommande', 'numTelecommande', '144', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'numTelecommande', 'numTelecommande', 'numTelecommande', '1440', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'AdresseIP', 'AdresseIP', 'AdresseIP', '160', '', 'AdresseIP', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'AdresseIP', 'AdresseIP', 'AdresseIP', '1600', '', 'AdresseIP', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Masque', 'Masque', 'Masque', '161', '', 'AdresseIP', 'P2', 'Norneren', '', '', '', '');
@@ -527,6 +537,9 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme1', 'seuil2Alarme1', 'seu
 INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme1', 'seuil2Alarme1', 'seuil2Alarme1', '4030', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme1', 'tempo1Alarme1', 'tempo1Alarme1', '404', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme1', 'tempo1Alarme1', 'tempo1Alarme1', '4040', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+-- conditions de l'alarme (bits, FRM_conditionsAlarme) : registre choisi, à la suite des réglages de l'alarme
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme1', 'ConditionsAlarme1', 'ConditionsAlarme1', '405', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme1', 'ConditionsAlarme1', 'ConditionsAlarme1', '4050', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'voieAlarme2', 'voieAlarme2', 'voieAlarme2', '410', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'voieAlarme2', 'voieAlarme2', 'voieAlarme2', '4100', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'modeAlarme2', 'modeAlarme2', 'modeAlarme2', '411', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
@@ -537,6 +550,8 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme2', 'seuil2Alarme2', 'seu
 INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme2', 'seuil2Alarme2', 'seuil2Alarme2', '4130', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '414', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '4140', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme2', 'ConditionsAlarme2', 'ConditionsAlarme2', '415', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme2', 'ConditionsAlarme2', 'ConditionsAlarme2', '4150', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 -- communication des PF2013 (IdentifierInit en Modbus : NumSerie, vSoft, vitesseCom, NumEsclave ; IdentifierInitTCP en natif :
 -- NumEsclave) : numéro de série et version près du code produit (1020) ; esclave et vitesse (indice de la liste 2400..115200) :
 -- registres choisis, libres dans Poste_fixe_2013 (163 et 164)

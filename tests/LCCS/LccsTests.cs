@@ -333,8 +333,9 @@ namespace Tests.LCCS
             using (BancStation banc = new BancStation())
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
-                banc.Dialogue = f => { Champ<NumericUpDown>(f, "NUD_nouveau4").Value = 8; f.DialogResult = DialogResult.OK; };
-                Appeler(ecran, "BTN_mdp_Click", null, EventArgs.Empty);
+                // A digit typed in a box (Text, not Value) is taken by Valider
+                banc.Dialogue = f => { Champ<NumericUpDown>(f, "NUD_nouveau4").Text = "8"; Champ<Button>(f, "BTN_valider").PerformClick(); };
+                Champ<Button>(ecran, "BTN_mdp").PerformClick();
                 Assert.Equal(1234, Station(ecran).LireCode());
                 Champ<Button>(ecran, "BTN_ecrire").PerformClick();
                 Assert.Equal(8, Station(ecran).LireCode());
@@ -354,7 +355,7 @@ namespace Tests.LCCS
                     conditions.SetItemChecked(2, true);
                     Champ<Button>(f, "BTN_valider").PerformClick();
                 };
-                Appeler(ecran, "BTN_modifierConditions1_Click", null, EventArgs.Empty);
+                Champ<Button>(ecran, "BTN_modifierConditions1").PerformClick();
                 Assert.Equal(5, Champ<NumericUpDown>(ecran, "NUD_ConditionsAlarme1").Value);
             }
         }
