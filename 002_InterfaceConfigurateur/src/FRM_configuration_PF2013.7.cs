@@ -254,8 +254,9 @@ namespace InterfaceConfigurateur
             // A new device object replaces the previous one on each load. The old one's option
             // controls were hidden just above.
             apparConnecte = NouvelAppareil();
-            // When loading fails, nothing below runs except closing the progress window. Without a
-            // file (DetecterAppareil) the values are read from the device.
+            // When loading fails, nothing below runs except closing the progress window, and a read
+            // from the device that fails is reported. Without a file (DetecterAppareil) the values
+            // are read from the device.
             if (fichier == null ? apparConnecte.Identifier(Avancement) : apparConnecte.ChargerConfiguration(fichier))
             {
                 //Chargement de l'appareil
@@ -310,10 +311,10 @@ namespace InterfaceConfigurateur
 
                                     case "System.Windows.Forms.RadioButton":
                                         // A radio button whose name contains "ON" stands for "1",
-                                        // and any other stands for "0". It is checked when the
-                                        // stored value matches.
+                                        // and any other stands for "0" (True and False in a saved
+                                        // configuration file). It is checked when the stored value matches.
                                         var optionValue = Convert.ToInt32(ctrl.Name.Contains("ON")).ToString();
-                                        (ctrl as RadioButton).Checked = (opt.valeur.ToString() == optionValue);
+                                        (ctrl as RadioButton).Checked = (opt.valeur.ToString() == optionValue || opt.valeur.ToString() == ctrl.Name.Contains("ON").ToString());
                                         break;
 
                                     case "System.Windows.Forms.Label":
@@ -394,6 +395,7 @@ namespace InterfaceConfigurateur
                     Avancement(-1, progressState.erreur_chargement);
                 }
             }
+            else if (fichier == null) Avancement(-1, progressState.erreur_communication);
             chargement.Close();
         }
 

@@ -46,6 +46,10 @@ namespace Tests.LCCS
                 Assert.True(unite.Enabled);
                 Assert.Equal("°F", unite.Text);
                 Assert.Single(banc.Messages);
+                // Read again on a port where no station is: the screen says so
+                Configurations.Global.portName = "COM1";
+                Champ<ToolStripMenuItem>(ecran, "lireConfigurationToolStripMenuItem").PerformClick();
+                Assert.Equal(2, banc.Messages.Count);
             }
         }
 
@@ -69,7 +73,8 @@ namespace Tests.LCCS
             }
         }
 
-        // Also: the grid keeps one row per channel however many times a configuration is loaded.
+        // Also: the grid keeps one row per channel however many times a configuration is loaded, and an ON/OFF option
+        // (Type entrée: Analogique) comes back checked.
         [Fact]
         public void L3_EnregistreEtRechargeUnFichierDeConfiguration()
         {
@@ -85,6 +90,7 @@ namespace Tests.LCCS
                     Assert.Equal(2, Contraste(ecran).Value);
                     Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
                     Assert.Equal(4, Champ<DataGridView>(ecran, "DGV_mesure").Rows.Count);
+                    Assert.True(Champ<RadioButton>(ecran, "RDB_analogOFF").Checked);
                 }
                 finally { File.Delete(fichier); }
             }
