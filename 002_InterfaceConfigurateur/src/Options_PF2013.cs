@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Net;
 using Communications;
 using Protocoles.Norneren;
 
@@ -21,7 +22,8 @@ namespace Options_PF2013
     }
 
     /// <summary>
-    /// Lecture et écriture des options du PF2013 par le protocole Norneren sur le port série
+    /// Lecture et écriture des options du PF2013 par le protocole Norneren sur le port série, ou sur Ethernet quand le
+    /// port est une adresse IP
     /// </summary>
     public static class Options_PF2013
     {
@@ -31,14 +33,22 @@ namespace Options_PF2013
         private const int REGISTRE_OPTIONS = 170;
 
         /// <summary>
-        /// Protocole Norneren sur le port série (19200 bauds), lien ouvert
+        /// Protocole Norneren sur le port série (19200 bauds), ou sur le port Ethernet de la station (65432) comme
+        /// Poste_fixe_2013 quand le port est une adresse IP, lien ouvert
         /// </summary>
         private static Protocole Ouvrir(string port)
         {
-            Serie serie = new Serie(port, 5000, 5000, 19200, true);
-            serie.LectureGenerique = false;
-            serie.Ouvrir();
-            ICommunication communication = serie;
+            IPAddress adresse;
+            ICommunication communication;
+            if (IPAddress.TryParse(port, out adresse))
+                communication = new TCP(port, 65432, 2000, 2000);
+            else
+            {
+                Serie serie = new Serie(port, 5000, 5000, 19200, true);
+                serie.LectureGenerique = false;
+                communication = serie;
+            }
+            communication.Ouvrir();
             return new Protocole(ref communication);
         }
 

@@ -189,6 +189,9 @@ INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KE
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1093895776', '1093895776', 'CA310', 0, 'P2', 0, 'CA310', 41);
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1093913184', '1093913184', 'ATE310', 0, 'P2', 0, 'ATE310', 42);
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1096010432', '1096010432', 'MODULE-CT', 0, 'P2', 0, 'MODULE_CT', 43);
+-- station de classe APV (7, Poste_fixe_2013.Classe), dont la fenêtre des options (FRM_optionsPF2013) montre le code option ;
+-- nom choisi, sans image (aucune source dans le dépôt) : 002_InterfaceConfigurateur/station_apv.txt
+INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1097892416', '1097892416', 'APV', 0, 'P2', 0, NULL, 44);
 -- Poste fixe 2004 : Poste_fixe_2004 cherche sa fiche par le code "NORNEREN_<désignation>" de DecodeCodeAppareil
 INSERT INTO APPAREILS VALUES ('NORNEREN_TH300_2004', 'NORNEREN_TH300', 'TH300', 0, 'P0', NULL, 10, 1, 1, 0, 2, 2, 2);
 -- unités du TH300 2004 (Poste_fixe_2004 : GetDeviceUnits("TH300", "OBLEVO")) : rang (INDICE) et format de chacune
@@ -574,6 +577,11 @@ INSERT INTO OPTIONS VALUES ('1091593760', 'Options', 'Options', 'Options', '170'
 INSERT INTO OPTIONS VALUES ('1091593760', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Options', 'Options', 'Options', '170', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
+-- la station APV : contraste de son afficheur et options
+INSERT INTO OPTIONS VALUES ('1097892416', 'Contraste', 'Contraste', 'Contraste', '150', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1097892416', 'Contraste', 'Contraste', 'Contraste', '1500', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1097892416', 'Options', 'Options', 'Options', '170', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1097892416', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Code_S1', 'Code_S1', 'Code_S1', '600', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Code_S1', 'Code_S1', 'Code_S1', '6000', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV1', 'capteurV1', 'capteurV1', '525', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');

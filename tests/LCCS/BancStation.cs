@@ -19,9 +19,6 @@ namespace Tests.LCCS
     /// </summary>
     public sealed class BancStation : IDisposable
     {
-        // The station LCC S's start script serves (002_InterfaceConfigurateur/station.txt: CA310, its option registers,
-        // measure, relay 1, analog output 1, adjustment counts, bootloaders of the station and its probe 1: flash 0x1000 to 0x1FFF).
-        public static readonly string Station = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "station.txt"));
         public static readonly string Bdd = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Base", "GLOBAL.sdf");
 
         public readonly string Com;
@@ -42,12 +39,15 @@ namespace Tests.LCCS
         public Action<Form> Dialogue;
 
         /// <param name="com">Where the pty is linked (default COMn in the working folder)</param>
-        public BancStation(bool ethernet = false, string com = null)
+        /// <param name="donnees">The station data file LCC S's start script serves (002_InterfaceConfigurateur/station.txt: CA310,
+        /// its option registers, measure, relay 1, analog output 1, adjustment counts, bootloaders of the station and its probe 1;
+        /// station_apv.txt: a station of class APV)</param>
+        public BancStation(bool ethernet = false, string com = null, string donnees = "station.txt")
         {
             Com = com ?? "COM" + (100 + Process.GetCurrentProcess().Id % 100);
             Directory.CreateDirectory(dossier);
             string dev = Path.Combine(dossier, "DEV");
-            File.WriteAllText(Path.Combine(dossier, "donnees.txt"), Station);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, donnees), Path.Combine(dossier, "donnees.txt"));
             socat = Process.Start(new ProcessStartInfo("socat", $"pty,link={Com},raw,echo=0 pty,link={dev},raw,echo=0") { UseShellExecute = false });
             for (int i = 0; i < 50 && !(File.Exists(Com) && File.Exists(dev)); i++) Thread.Sleep(100);
             // The station's Ethernet port is fixed (65432): while another run holds it, the stand-in stops and is started again.

@@ -189,14 +189,13 @@ namespace Tests.LCCS
             }
         }
 
-        // The station's option code and options are shown; a key is refused (no key algorithm: purchase check).
+        // The APV station's option code and options are shown, over Ethernet; a key is refused (no key algorithm: purchase check).
         [Fact]
         public void L8_MontreLesOptionsEtRefuseLaCle()
         {
-            using (BancStation banc = new BancStation())
+            using (BancStation banc = new BancStation(true, donnees: "station_apv.txt"))
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
-                Station(ecran).Type = Poste_fixe_2013.Classe.APV;
                 string code = null;
                 int options = 0;
                 banc.Dialogue = f =>
