@@ -125,9 +125,10 @@ namespace Tests.LCCS
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 DataGridView grille = Champ<DataGridView>(ecran, "DGV_mesure");
-                Appeler(ecran, "BTN_start_Click", null, EventArgs.Empty);
+                Champ<TabControl>(ecran, "TC_voie").SelectedIndex = 1; // the Mesure tab
+                Champ<Button>(ecran, "BTN_start").PerformClick();
                 Assert.True(Attendre(() => grille.Rows[0].Cells[1].Value != null));
-                Appeler(ecran, "BTN_stop_Click", null, EventArgs.Empty);
+                Champ<Button>(ecran, "BTN_stop").PerformClick();
                 Assert.Equal("22 °C", grille.Rows[0].Cells[1].Value);
                 Assert.Equal(21.5f, Champ<ElvaLia.UserChartControl>(ecran, "UCC_mesure").Graphique.ChartSeries[0].pointsEnregistres.Single().p);
             }
@@ -145,7 +146,7 @@ namespace Tests.LCCS
                 Assert.Equal(0, Lire(p => { N.Module.InfosComposant c; p.LectureComposant(0, N.Module.Destinations.Appareil_classe_x, 0, out c); return c.etat; }));
 
                 banc.Dialogue = f => { Champ<Button>(f, "BTN_3").PerformClick(); f.DialogResult = DialogResult.OK; };
-                Appeler(ecran, "BTN_test_Click", Champ<Button>(ecran, "BTN_testV2"), EventArgs.Empty);
+                Champ<Button>(ecran, "BTN_testV2").PerformClick();
                 object valeur = Lire(p => { object v; N.Module.Formats format; p.LectureRegistre(0, N.Module.Destinations.Appareil_classe_x, 311, out v, out format); return v; });
                 Assert.Equal((int)Poste_fixe_2013.Type_Emission_Sortie.CENT, Convert.ToInt32(valeur));
             }
@@ -183,7 +184,7 @@ namespace Tests.LCCS
                     Champ<NumericUpDown>(f, "NUD_offset").Value = 1.5m;
                     Champ<Button>(f, "BTN_valider").PerformClick();
                 };
-                Appeler(ecran, "correctionsCmeToolStripMenuItem_Click", null, EventArgs.Empty);
+                Champ<ToolStripMenuItem>(ecran, "correctionsCmeToolStripMenuItem").PerformClick();
                 Assert.Equal(1.5f, Station(ecran).LireOffset(2));
                 Assert.NotEqual(1.5f, Station(ecran).LireOffset(1));
             }
