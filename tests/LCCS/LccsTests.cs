@@ -81,12 +81,17 @@ namespace Tests.LCCS
             using (BancStation banc = new BancStation())
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
-                string fichier = Path.GetTempFileName();
+                string fichier = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+                // Mono's file dialog: the file name typed in its name box, then Save or Open
+                Action<Form> choisir = f => { f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fichier; ((Button)f.AcceptButton).PerformClick(); };
                 try
                 {
-                    Assert.True(Station(ecran).EnregistrerConfiguration(fichier));
+                    banc.Dialogue = choisir;
+                    Champ<ToolStripMenuItem>(ecran, "enregistrerConfigurationToolStripMenuItem").PerformClick();
                     Contraste(ecran).Value = 3;
-                    Appeler(ecran, "ChargerAppareil", fichier);
+                    Champ<RadioButton>(ecran, "RDB_numeriqueON").PerformClick();
+                    banc.Dialogue = choisir;
+                    Champ<ToolStripMenuItem>(ecran, "chargerConfigurationToolStripMenuItem").PerformClick();
                     Assert.Equal(2, Contraste(ecran).Value);
                     Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
                     Assert.Equal(4, Champ<DataGridView>(ecran, "DGV_mesure").Rows.Count);
