@@ -189,6 +189,9 @@ INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KE
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1093895776', '1093895776', 'CA310', 0, 'P2', 0, 'CA310', 41);
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1093913184', '1093913184', 'ATE310', 0, 'P2', 0, 'ATE310', 42);
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1096010432', '1096010432', 'MODULE-CT', 0, 'P2', 0, 'MODULE_CT', 43);
+-- station de classe APV (7, Poste_fixe_2013.Classe), dont la fenêtre des options (FRM_optionsPF2013) montre le code option ;
+-- nom choisi, sans image (aucune source dans le dépôt) : 002_InterfaceConfigurateur/station_apv.txt
+INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1097892416', '1097892416', 'APV', 0, 'P2', 0, NULL, 44);
 -- Poste fixe 2004 : Poste_fixe_2004 cherche sa fiche par le code "NORNEREN_<désignation>" de DecodeCodeAppareil
 INSERT INTO APPAREILS VALUES ('NORNEREN_TH300_2004', 'NORNEREN_TH300', 'TH300', 0, 'P0', NULL, 10, 1, 1, 0, 2, 2, 2);
 -- unités du TH300 2004 (Poste_fixe_2004 : GetDeviceUnits("TH300", "OBLEVO")) : rang (INDICE) et format de chacune
@@ -466,6 +469,16 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'heure', 'heure', 'heure', '131', '', 
 INSERT INTO OPTIONS VALUES ('1093895776', 'heure', 'heure', 'heure', '1310', '', 'System.DateTime', 'P0', 'Norneren', '', 'HH:mm:ss', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Contraste', 'Contraste', 'Contraste', '150', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Contraste', 'Contraste', 'Contraste', '1500', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+-- clavier du CA310 (GB_clavier, que Finalisation montre avec l'afficheur) : code clavier (codeSecurite, 141, que lisent
+-- LireCode et EcrireCode), bip des touches, verrouillage et numéro de télécommande : registres choisis, libres (142 à 144)
+INSERT INTO OPTIONS VALUES ('1093895776', 'codeSecurite', 'codeSecurite', 'codeSecurite', '141', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'codeSecurite', 'codeSecurite', 'codeSecurite', '1410', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BipTouche', 'BipTouche', 'BipTouche', '142', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BipTouche', 'BipTouche', 'BipTouche', '1420', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BlocageClavier', 'BlocageClavier', 'BlocageClavier', '143', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'BlocageClavier', 'BlocageClavier', 'BlocageClavier', '1430', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'numTelecommande', 'numTelecommande', 'numTelecommande', '144', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'numTelecommande', 'numTelecommande', 'numTelecommande', '1440', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'AdresseIP', 'AdresseIP', 'AdresseIP', '160', '', 'AdresseIP', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'AdresseIP', 'AdresseIP', 'AdresseIP', '1600', '', 'AdresseIP', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Masque', 'Masque', 'Masque', '161', '', 'AdresseIP', 'P2', 'Norneren', '', '', '', '');
@@ -527,6 +540,9 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme1', 'seuil2Alarme1', 'seu
 INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme1', 'seuil2Alarme1', 'seuil2Alarme1', '4030', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme1', 'tempo1Alarme1', 'tempo1Alarme1', '404', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme1', 'tempo1Alarme1', 'tempo1Alarme1', '4040', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+-- conditions de l'alarme (bits, FRM_conditionsAlarme) : registre choisi, à la suite des réglages de l'alarme
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme1', 'ConditionsAlarme1', 'ConditionsAlarme1', '405', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme1', 'ConditionsAlarme1', 'ConditionsAlarme1', '4050', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'voieAlarme2', 'voieAlarme2', 'voieAlarme2', '410', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'voieAlarme2', 'voieAlarme2', 'voieAlarme2', '4100', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'modeAlarme2', 'modeAlarme2', 'modeAlarme2', '411', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
@@ -537,6 +553,8 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme2', 'seuil2Alarme2', 'seu
 INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme2', 'seuil2Alarme2', 'seuil2Alarme2', '4130', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '414', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '4140', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme2', 'ConditionsAlarme2', 'ConditionsAlarme2', '415', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme2', 'ConditionsAlarme2', 'ConditionsAlarme2', '4150', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 -- communication des PF2013 (IdentifierInit en Modbus : NumSerie, vSoft, vitesseCom, NumEsclave ; IdentifierInitTCP en natif :
 -- NumEsclave) : numéro de série et version près du code produit (1020) ; esclave et vitesse (indice de la liste 2400..115200) :
 -- registres choisis, libres dans Poste_fixe_2013 (163 et 164)
@@ -559,6 +577,11 @@ INSERT INTO OPTIONS VALUES ('1091593760', 'Options', 'Options', 'Options', '170'
 INSERT INTO OPTIONS VALUES ('1091593760', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Options', 'Options', 'Options', '170', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
+-- la station APV : contraste de son afficheur et options
+INSERT INTO OPTIONS VALUES ('1097892416', 'Contraste', 'Contraste', 'Contraste', '150', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1097892416', 'Contraste', 'Contraste', 'Contraste', '1500', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1097892416', 'Options', 'Options', 'Options', '170', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1097892416', 'Options', 'Options', 'Options', '1700', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Code_S1', 'Code_S1', 'Code_S1', '600', '', 'System.Int32', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'Code_S1', 'Code_S1', 'Code_S1', '6000', '', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'capteurV1', 'capteurV1', 'capteurV1', '525', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');

@@ -46,6 +46,10 @@ namespace Tests.LCCS
                 Assert.True(unite.Enabled);
                 Assert.Equal("°F", unite.Text);
                 Assert.Single(banc.Messages);
+                // Read again on a port where no station is: the screen says so
+                Configurations.Global.portName = "COM1";
+                Champ<ToolStripMenuItem>(ecran, "lireConfigurationToolStripMenuItem").PerformClick();
+                Assert.Equal(2, banc.Messages.Count);
             }
         }
 
@@ -69,22 +73,29 @@ namespace Tests.LCCS
             }
         }
 
-        // Also: the grid keeps one row per channel however many times a configuration is loaded.
+        // Also: the grid keeps one row per channel however many times a configuration is loaded, and an ON/OFF option
+        // (Type entrée: Analogique) comes back checked.
         [Fact]
         public void L3_EnregistreEtRechargeUnFichierDeConfiguration()
         {
             using (BancStation banc = new BancStation())
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
-                string fichier = Path.GetTempFileName();
+                string fichier = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+                // Mono's file dialog: the file name typed in its name box, then Save or Open
+                Action<Form> choisir = f => { f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fichier; ((Button)f.AcceptButton).PerformClick(); };
                 try
                 {
-                    Assert.True(Station(ecran).EnregistrerConfiguration(fichier));
+                    banc.Dialogue = choisir;
+                    Champ<ToolStripMenuItem>(ecran, "enregistrerConfigurationToolStripMenuItem").PerformClick();
                     Contraste(ecran).Value = 3;
-                    Appeler(ecran, "ChargerAppareil", fichier);
+                    Champ<RadioButton>(ecran, "RDB_numeriqueON").PerformClick();
+                    banc.Dialogue = choisir;
+                    Champ<ToolStripMenuItem>(ecran, "chargerConfigurationToolStripMenuItem").PerformClick();
                     Assert.Equal(2, Contraste(ecran).Value);
                     Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
                     Assert.Equal(4, Champ<DataGridView>(ecran, "DGV_mesure").Rows.Count);
+                    Assert.True(Champ<RadioButton>(ecran, "RDB_analogOFF").Checked);
                 }
                 finally { File.Delete(fichier); }
             }
@@ -119,9 +130,10 @@ namespace Tests.LCCS
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 DataGridView grille = Champ<DataGridView>(ecran, "DGV_mesure");
-                Appeler(ecran, "BTN_start_Click", null, EventArgs.Empty);
+                Champ<TabControl>(ecran, "TC_voie").SelectedIndex = 1; // the Mesure tab
+                Champ<Button>(ecran, "BTN_start").PerformClick();
                 Assert.True(Attendre(() => grille.Rows[0].Cells[1].Value != null));
-                Appeler(ecran, "BTN_stop_Click", null, EventArgs.Empty);
+                Champ<Button>(ecran, "BTN_stop").PerformClick();
                 Assert.Equal("22 °C", grille.Rows[0].Cells[1].Value);
                 Assert.Equal(21.5f, Champ<ElvaLia.UserChartControl>(ecran, "UCC_mesure").Graphique.ChartSeries[0].pointsEnregistres.Single().p);
             }
@@ -139,7 +151,7 @@ namespace Tests.LCCS
                 Assert.Equal(0, Lire(p => { N.Module.InfosComposant c; p.LectureComposant(0, N.Module.Destinations.Appareil_classe_x, 0, out c); return c.etat; }));
 
                 banc.Dialogue = f => { Champ<Button>(f, "BTN_3").PerformClick(); f.DialogResult = DialogResult.OK; };
-                Appeler(ecran, "BTN_test_Click", Champ<Button>(ecran, "BTN_testV2"), EventArgs.Empty);
+                Champ<Button>(ecran, "BTN_testV2").PerformClick();
                 object valeur = Lire(p => { object v; N.Module.Formats format; p.LectureRegistre(0, N.Module.Destinations.Appareil_classe_x, 311, out v, out format); return v; });
                 Assert.Equal((int)Poste_fixe_2013.Type_Emission_Sortie.CENT, Convert.ToInt32(valeur));
             }
@@ -177,20 +189,19 @@ namespace Tests.LCCS
                     Champ<NumericUpDown>(f, "NUD_offset").Value = 1.5m;
                     Champ<Button>(f, "BTN_valider").PerformClick();
                 };
-                Appeler(ecran, "correctionsCmeToolStripMenuItem_Click", null, EventArgs.Empty);
+                Champ<ToolStripMenuItem>(ecran, "correctionsCmeToolStripMenuItem").PerformClick();
                 Assert.Equal(1.5f, Station(ecran).LireOffset(2));
                 Assert.NotEqual(1.5f, Station(ecran).LireOffset(1));
             }
         }
 
-        // The station's option code and options are shown; a key is refused (no key algorithm: purchase check).
+        // The APV station's option code and options are shown, over Ethernet; a key is refused (no key algorithm: purchase check).
         [Fact]
         public void L8_MontreLesOptionsEtRefuseLaCle()
         {
-            using (BancStation banc = new BancStation())
+            using (BancStation banc = new BancStation(true, donnees: "station_apv.txt"))
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
-                Station(ecran).Type = Poste_fixe_2013.Classe.APV;
                 string code = null;
                 int options = 0;
                 banc.Dialogue = f =>
@@ -270,12 +281,12 @@ namespace Tests.LCCS
             }
         }
 
-        // A .bin firmware (raw image, in packets of the bootloader buffer less 32 bytes) sent to the station over its
-        // COM link lands at the start of its flash, also when LCC S reads the station over Ethernet.
+        // A .bin firmware (raw image, in packets of the bootloader buffer less 32 bytes) sent over the COM link to the station
+        // or to its probe 1 lands at the start of that one's flash, also when LCC S reads the station over Ethernet.
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void L11_MetAJourLeMicrologicielDeLaStation(bool ethernet)
+        [InlineData(false, 0, N.Module.Destinations.Appareil_classe_x)]
+        [InlineData(true, 1, N.Module.Destinations.Sonde_Module)]
+        public void L11_MetAJourLeMicrologicielDeLaStationOuDeSaSonde(bool ethernet, byte adresse, N.Module.Destinations destination)
         {
             using (BancStation banc = new BancStation(ethernet))
             {
@@ -288,13 +299,14 @@ namespace Tests.LCCS
                     banc.Dialogue = f =>
                     {
                         Champ<NumericUpDown>(f, "NUD_portCOM").Value = int.Parse(banc.Com.Substring(3));
+                        Champ<RadioButton>(f, adresse > 0 ? "RB_sonde1" : "RB_appareil").PerformClick();
                         Champ<TextBox>(f, "TXB_fichier").Text = fichier;
                         Champ<Button>(f, "BTN_envoyer").PerformClick();
                         Champ<Button>(f, "BTN_quitter").PerformClick();
                     };
-                    Appeler(ecran, "bootloaderToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Champ<ToolStripMenuItem>(ecran, "bootloaderToolStripMenuItem").PerformClick();
                     Assert.Single(banc.Messages);
-                    Assert.Equal(micrologiciel, Lire(p => { byte[] v; p.BootloaderLecture(0, N.Module.Destinations.Appareil_classe_x, 0x1000, 300, out v); return v; }));
+                    Assert.Equal(micrologiciel, Lire(p => { byte[] v; p.BootloaderLecture(adresse, destination, 0x1000, 300, out v); return v; }));
                 }
                 finally { File.Delete(fichier); }
             }
@@ -332,8 +344,9 @@ namespace Tests.LCCS
             using (BancStation banc = new BancStation())
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
-                banc.Dialogue = f => { Champ<NumericUpDown>(f, "NUD_nouveau4").Value = 8; f.DialogResult = DialogResult.OK; };
-                Appeler(ecran, "BTN_mdp_Click", null, EventArgs.Empty);
+                // A digit typed in a box (Text, not Value) is taken by Valider
+                banc.Dialogue = f => { Champ<NumericUpDown>(f, "NUD_nouveau4").Text = "8"; Champ<Button>(f, "BTN_valider").PerformClick(); };
+                Champ<Button>(ecran, "BTN_mdp").PerformClick();
                 Assert.Equal(1234, Station(ecran).LireCode());
                 Champ<Button>(ecran, "BTN_ecrire").PerformClick();
                 Assert.Equal(8, Station(ecran).LireCode());
@@ -353,7 +366,7 @@ namespace Tests.LCCS
                     conditions.SetItemChecked(2, true);
                     Champ<Button>(f, "BTN_valider").PerformClick();
                 };
-                Appeler(ecran, "BTN_modifierConditions1_Click", null, EventArgs.Empty);
+                Champ<Button>(ecran, "BTN_modifierConditions1").PerformClick();
                 Assert.Equal(5, Champ<NumericUpDown>(ecran, "NUD_ConditionsAlarme1").Value);
             }
         }
