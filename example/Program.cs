@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -28,7 +29,7 @@ namespace Exemple
             if (args.Length == 1 && (args[0] == "mailconfig" || args[0] == "alarmemail")) return Messagerie.Lancer(args[0]); // Messagerie.cs
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("Exemple.exe <etat|pf2004|adam|kistock|configdevice|paramcom|relais|pf2013> <n° du port COM (configdevice : support)> <n° d'esclave (Kistock : n° radio)> [autres esclaves (relais, pf2013)]");
+                Console.Error.WriteLine("Exemple.exe <etat|pf2004|adam|kistock|configdevice|paramcom|relais|pf2013> <n° du port COM (configdevice : support)> <n° d'esclave (Kistock : n° radio)> [autres esclaves (relais, pf2013, pf2004)]");
                 Console.Error.WriteLine("Exemple.exe <mailconfig|alarmemail>");
                 return 2;
             }
@@ -60,10 +61,12 @@ namespace Exemple
             {
                 case "etat": // FRM_etat_Appareil : état et historique ; Configurer ouvre l'écran de configuration de l'appareil
                     appareil = Appareil(business, new DeviceNornerenMBus(), port, esclave);
+                    // la couleur de chaque voie, que la supervision lui donne (ARGB) pour ses courbes
+                    for (int i = 0; i < appareil.Channels.Count; i++) appareil.Channels[i].Color = new[] { Color.Red, Color.Blue, Color.Green, Color.Orange }[i % 4].ToArgb();
                     return new FRM_etat_Appareil(cheminBDD, appareil, port, IntPtr.Zero, new List<Slave> { appareil }, new List<ComputedFunction>(), Historique(business, appareil), false, business, 9600);
-                case "pf2004": // FRM_configuration_PF2004 : station 2004
+                case "pf2004": // FRM_configuration_PF2004 : station 2004 ; une ATT ou ATE en entrée numérique prend ses voies déportées parmi les autres esclaves et la fonction calculée
                     appareil = Appareil(business, new DeviceNornerenMBus(), port, esclave);
-                    return new FRM_configuration_PF2004(appareil.Serialnumber, cheminBDD, (int)appareil.Number, port, IntPtr.Zero, new List<Slave> { appareil }, new List<ComputedFunction>(), appareil, 9600);
+                    return new FRM_configuration_PF2004(appareil.Serialnumber, cheminBDD, (int)appareil.Number, port, IntPtr.Zero, Appareils(business, appareil, port, autres), FonctionsCalculees(), appareil, 9600);
                 case "kistock": // FRM_configuration_KISTOCK_RF : enregistreur Kistock RF de ce numéro radio, par la base USB
                     DeviceNornerenKistockUsbRf kistock = Kistock(business, esclave);
                     return new FRM_configuration_KISTOCK_RF(kistock.Serialnumber, cheminBDD, (byte)esclave, IntPtr.Zero, kistock, true);
@@ -112,11 +115,21 @@ namespace Exemple
         }
 
         /// <summary>
-        /// Les appareils de la liaison que la supervision connaît : celui de l'écran, puis les stations Norneren des autres esclaves
+        /// Les appareils de la liaison que la supervision connaît : celui de l'écran, puis les modules ADAM et les stations Norneren des autres esclaves
         /// </summary>
         public static List<Slave> Appareils(Business business, Slave appareil, int port, int[] autres)
         {
-            return new[] { appareil }.Concat(autres.Select(a => Appareil(business, new DeviceNornerenMBus(), port, a))).ToList();
+            return new[] { appareil }.Concat(autres.Select(a =>
+            {
+                try
+                {
+                    Slave module = Appareil(business, new DeviceAdamMBus(), port, a);
+                    // l'unité et les décimales de ses voies, que la supervision garde (réglées par son écran ADAM : 4-20 mA)
+                    foreach (Channel voie in module.Channels) { voie.Unite = "mA"; voie.UniteCode = "U11"; voie.UniteCodeGlobal = "MA"; voie.DigitNumber = 2; }
+                    return module;
+                }
+                catch (ApplicationException) { return Appareil(business, new DeviceNornerenMBus(), port, a); }
+            })).ToList();
         }
 
         /// <summary>

@@ -696,14 +696,14 @@ namespace Appareils
                     System.Threading.Thread.Sleep(1000);
 
                     // écriture du numéro d'esclave
-                    if (!Ecrire_Memoire(numEsclave.adresseMemoire, Convert.ToInt32(numEsclave.valeur)))
+                    if (!Ecrire_Memoire(numEsclave.adresseMemoire, Convert.ToInt32(((System.Windows.Forms.NumericUpDown)numEsclave.control).Value)))
                     {
                         throw new ApplicationException("Erreur lors de la configuration");
                     }
                     System.Threading.Thread.Sleep(200);
 
                     // écriture de la vitesse de communication
-                    if (!Ecrire_Memoire(vitesse.adresseMemoire, Convert.ToInt32(vitesse.valeur)))
+                    if (!Ecrire_Memoire(vitesse.adresseMemoire, ((System.Windows.Forms.ComboBox)vitesse.control).SelectedIndex))
                     {
                         throw new ApplicationException("Erreur lors de la configuration");
                     }

@@ -202,6 +202,8 @@ namespace InterfaceConfigurateur
             this.LV_hist.Columns.AddRange(new ColumnHeader[] { this.columnHeader7, this.columnHeader8, this.columnHeader9, this.columnHeader10, this.columnHeader11 });
             this.LV_hist.View = View.Details;
             this.numericUpDown41.Maximum = 255;
+            // Speeds of the station's serial link: the option vitesseCom holds the index in this list (as FRM_InitCapteur writes it).
+            this.comboBox21.Items.AddRange(new object[] { "2400", "4800", "9600", "19200", "38400", "115200" });
             for (int i = 1; i <= 4; i++)
                 ((ComboBox)Controle("CMB_posVirV" + i)).Items.AddRange(new object[] { "0", "0,0", "0,00", "0,000" });
 

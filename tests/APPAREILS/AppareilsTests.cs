@@ -131,13 +131,14 @@ namespace Tests.APPAREILS
                 Assert.Equal("12345", poste.NumSerieApp);
                 Assert.Equal(2, poste.NombreVoies);
 
-                Appareil.Option unite = Option(poste, "uniteV1");
-                int i = poste.Configurations.IndexOf(unite);
+                // the controls of the 2004 screen that the write reads: unit list, slave number and speed list
+                void Lier(string nom, Control controle) { Appareil.Option o = Option(poste, nom); int i = poste.Configurations.IndexOf(o); o.control = controle; poste.Configurations[i] = o; }
                 ComboBox liste = new ComboBox();
                 liste.Items.AddRange(new object[] { "a", "b", "c" });
                 liste.SelectedIndex = 2;
-                unite.control = liste;
-                poste.Configurations[i] = unite;
+                Lier("uniteV1", liste);
+                Lier("NumEsclave", new NumericUpDown() { Value = 1 });
+                Lier("vitesseCom", liste);
                 Assert.True(poste.EnregistrerModifications(Rien));
 
                 Poste_fixe_2004 relu = new Poste_fixe_2004("COM" + banc.NumCom, 1, Bdd, 9600);

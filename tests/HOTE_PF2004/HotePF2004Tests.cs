@@ -16,17 +16,12 @@ using static Tests.HOTE_KISTOCK.Utilisateur;
 namespace Tests.HOTE_PF2004
 {
     /// <summary>
-    /// The device stand-in with two 2004 stations: TH300 slave 1 as SOFT_BUSINESS (registers 0.., 40, 200.., 300..,
-    /// 320/328, 804..834) and Appareils (code 0x1010 in 4, serial number 12345678 in 12, slave in 16, units in 512/514) read it,
-    /// and ATT300 slave 2 (code 0x1080, digital input: typeEntree 1 in 20).
+    /// The device stand-in with the memory of example/pf2004.txt: the 2004 stations TH300 (slave 1, serial number
+    /// 12345678) and ATT300 (slave 2, digital input), and the ADAM 4017 module (slave 3).
     /// </summary>
     public class BancPF2004 : BancDonnees
     {
-        public BancPF2004() : base(
-            "1 R 0 1 1 0x11 215\n1 R 40 0x614E 0x00BC\n1 R 200 0 0 0x0101 0 0 0 0x0103 0\n1 R 300 1 0 235 0 0 0 456 0\n1 R 320 1 0\n1 R 328 2 0\n" +
-            "1 R 804 1 0\n1 R 814 2 0\n1 R 824 1 0\n1 R 834 2 0\n" +
-            "1 R 4 0x1010 0\n1 R 12 0x614E 0x00BC\n1 R 16 1 0\n" +
-            "2 R 4 0x1080 0\n2 R 12 777 0\n2 R 16 2 0\n2 R 20 1 0\n")
+        public BancPF2004() : base(Exemple("pf2004.txt"))
         {
         }
     }
@@ -69,6 +64,8 @@ namespace Tests.HOTE_PF2004
                 ListView mesures = Controle<ListView>(etat, "LV_mesure");
                 Assert.Equal(new[] { "21", "51" }, mesures.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(c => c.Text));
                 Assert.Equal(2, Controle<UserChartControl>(etat, "UCC_graph").Graphique.ChartSeries[1].pointsEnregistres.Count);
+                // the curves are drawn in the channels' colours (an Alpha of 0 draws nothing)
+                Assert.All(Controle<UserChartControl>(etat, "UCC_graph").Graphique.ChartSeries, serie => Assert.Equal(255, serie.CouleurVoie.A));
 
                 string numSerie = null;
                 Piloter<FRM_configuration_PF2004>(f => { numSerie = Controle<Label>(f, "LBL_numSerie").Text; f.Close(); });
@@ -78,8 +75,16 @@ namespace Tests.HOTE_PF2004
             }
         }
 
+        /// <summary>
+        /// The supervision's device object the screen configures.
+        /// </summary>
+        private static Slave Station(Form ecran)
+        {
+            return (Slave)typeof(FRM_configuration_PF2004).GetField("appareil", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ecran);
+        }
+
         [Fact]
-        public void H2_unite_ecrite_et_relue_acquittement_rendu()
+        public void H2_unite_et_vitesse_ecrites_et_relues_acquittement_rendu()
         {
             using (FRM_configuration_PF2004 ecran = (FRM_configuration_PF2004)Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 1))
             {
@@ -87,43 +92,48 @@ namespace Tests.HOTE_PF2004
                 ComboBox unite = Controle<ComboBox>(ecran, "CMB_unitV1");
                 Assert.Equal(new object[] { "°C", "°F", "%HR" }, unite.Items.Cast<object>());
                 Assert.Equal(0, unite.SelectedIndex);
+                Assert.Equal("2400", Controle<ComboBox>(ecran, "comboBox21").Text);
                 unite.SelectedIndex = 1;
+                Controle<ComboBox>(ecran, "comboBox21").SelectedIndex = 2;
                 Controle<CheckBox>(ecran, "CHB_aquitR1").Checked = true;
-                Slave appareil = (Slave)typeof(FRM_configuration_PF2004).GetField("appareil", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ecran);
-                appareil.AlarmConfigList[0].Ackownledge = false;
+                Station(ecran).AlarmConfigList[0].Ackownledge = false;
                 ecran.Show();
                 Controle<Button>(ecran, "BTN_ecrire").PerformClick();
-                Assert.True(appareil.AlarmConfigList[0].Ackownledge);
+                Assert.True(Station(ecran).AlarmConfigList[0].Ackownledge);
             }
             using (Form relu = Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 1))
+            {
                 Assert.Equal(1, Controle<ComboBox>(relu, "CMB_unitV1").SelectedIndex);
+                Assert.Equal("9600", Controle<ComboBox>(relu, "comboBox21").Text);
+            }
         }
 
         /// <summary>
-        /// ATT300 with a digital input: the display sources list an ADAM module named ATT (W10), restore the one
-        /// deported channel the supervision holds (W11) and give the choice back to it after the write.
+        /// ATT300 with a digital input, the other slaves the supervision knows being the ADAM module and the TH300: a channel
+        /// of the module is chosen for display 1 and the choice is given back to the supervision after the write; the
+        /// screen opened again on the supervision's objects restores it.
         /// </summary>
         [Fact]
         public void H2_voies_deportees_ATT_avec_module_ADAM()
         {
-            DeviceAdamMBus adam = new DeviceAdamMBus() { Name = "ATT ADAM", Number = 3, ProtocolKey = "P0" };
-            adam.Channels = Enumerable.Range(0, 4).Select(i => new Channel(i, "V" + i) { Enabled = true, UniteCodeGlobal = "V", UniteCode = "U12", DigitNumber = 1 }).ToList();
-            DeviceNornerenMBus att = new DeviceNornerenMBus() { Name = "ATT300", Number = 2, ProtocolKey = "P0" };
-            att.Channels = Enumerable.Range(1, 4).Select(i => new Channel(i, "V" + i)).ToList();
-            att.DeportedChannels.Add(new SlaveLink() { TypeLink = SlaveLink.eTypeLink.Deportee_MBus, Number = 3, Channel = 2 });
-            using (FRM_configuration_PF2004 ecran = new FRM_configuration_PF2004("777", bdd, 2, banc.NumCom, IntPtr.Zero, new List<Slave> { adam, att }, new List<ComputedFunction>(), att, 9600))
+            DeviceNornerenMBus att;
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 2, 3, 1))
             {
-                // what Load does for an ATT or ATE: both input types run their handler
-                Controle<RadioButton>(ecran, "RDB_analogOFF").Checked = true;
-                Controle<RadioButton>(ecran, "RDB_numeriqueON").Checked = true;
-                Assert.Equal(3, ((Configurations.Global.ListItem)Controle<ComboBox>(ecran, "CMB_unitV1").SelectedItem).Constant);
-                Assert.Equal(2, Controle<ComboBox>(ecran, "CMB_voieV1").SelectedIndex);
-
+                ComboBox source = Controle<ComboBox>(ecran, "CMB_unitV1");
                 ecran.Show();
-                Controle<ComboBox>(ecran, "CMB_voieV1").SelectedIndex = 1;
+                Assert.True(Controle<RadioButton>(ecran, "RDB_numeriqueON").Checked);
+                source.SelectedItem = source.Items.OfType<Configurations.Global.ListItem>().Single(i => i.Constant == 3);
+                Controle<ComboBox>(ecran, "CMB_voieV1").SelectedIndex = 2;
                 Controle<Button>(ecran, "BTN_ecrire").PerformClick();
-                Assert.Equal(3, att.DeportedChannels.Count);
-                Assert.Equal(new object[] { SlaveLink.eTypeLink.Deportee_MBus, 3L, 1 }, new object[] { att.DeportedChannels[0].TypeLink, att.DeportedChannels[0].Number, att.DeportedChannels[0].Channel });
+                att = (DeviceNornerenMBus)Station(ecran);
+            }
+            Assert.Equal(new object[] { SlaveLink.eTypeLink.Deportee_MBus, 3L, 2 }, new object[] { att.DeportedChannels[0].TypeLink, att.DeportedChannels[0].Number, att.DeportedChannels[0].Channel });
+            List<Slave> appareils = Exemple.Program.Appareils(s.Business, att, banc.NumCom, new[] { 3, 1 });
+            using (Form relu = new FRM_configuration_PF2004("777", bdd, 2, banc.NumCom, IntPtr.Zero, appareils, Exemple.Program.FonctionsCalculees(), att, 9600))
+            {
+                relu.Show();
+                Assert.Equal(3, ((Configurations.Global.ListItem)Controle<ComboBox>(relu, "CMB_unitV1").SelectedItem).Constant);
+                Assert.Equal(2, Controle<ComboBox>(relu, "CMB_voieV1").SelectedIndex);
             }
         }
 

@@ -21,7 +21,7 @@ namespace Tests.HOTE_RELAIS
     /// </summary>
     public class BancRelais : BancDonnees
     {
-        public BancRelais() : base(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "example", "pf2013.txt")))
+        public BancRelais() : base(Exemple("pf2013.txt"))
         {
         }
     }

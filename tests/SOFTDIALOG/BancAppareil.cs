@@ -69,6 +69,14 @@ namespace Tests.SOFTDIALOG
             Banc = new BancAppareil(donnees);
         }
 
+        /// <summary>
+        /// The shipped data file of the host example (example/fichier).
+        /// </summary>
+        protected static string Exemple(string fichier)
+        {
+            return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "example", fichier));
+        }
+
         public void Dispose()
         {
             Banc.Dispose();
