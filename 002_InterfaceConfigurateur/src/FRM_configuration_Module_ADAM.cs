@@ -94,7 +94,9 @@ namespace InterfaceConfigurateur
                     if (item.GetType().ToString() != val.typeDotNet) continue;
                     val.control = item;
                     apparConnecte.Configurations[cpt] = val;
-                    // Les options du module sont les types d'entrée (Type_Code_ChannelN) : des ListItem dont Constant est le code
+                    // Les options du module sont les voies actives (Channel_EnableVN : un bit par voie) et les types d'entrée
+                    // (Type_Code_ChannelN) : des ListItem dont Constant est le code
+                    if (item is CheckBox) { ((CheckBox)item).Checked = (bool)val.valeur; continue; }
                     ComboBox liste = (ComboBox)item;
                     for (int k = 0; k < liste.Items.Count; k++)
                         if (((ListItem)liste.Items[k]).Constant == Convert.ToInt32(val.valeur)) liste.SelectedIndex = k;

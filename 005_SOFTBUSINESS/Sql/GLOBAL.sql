@@ -84,7 +84,11 @@ INSERT INTO APPAREILS VALUES ('NORNEREN_CPE310', 'NORNEREN_CPE310', 'CPE310', 0,
 INSERT INTO APPAREILS VALUES ('NORNEREN_TH310', 'NORNEREN_TH310', 'TH310', 0, 'P0', NULL, 8, 0, 3, 21, 4, 4, 4);
 INSERT INTO APPAREILS VALUES ('NORNEREN_CA310', 'NORNEREN_CA310', 'CA310', 0, 'P0', NULL, 9, 0, 3, 25, 4, 4, 4);
 INSERT INTO APPAREILS VALUES ('ADAM_4017', 'ADAM_4017', 'ADAM 4017', 1, 'P0', NULL, 20, 0, 5, 6, 8, 0, 0);
-INSERT INTO APPAREILS VALUES ('ADAM_4068', 'ADAM_4068', 'ADAM 4068', 1, 'P0', NULL, 21, 0, 5, 6, 0, 0, 8);
+INSERT INTO APPAREILS VALUES ('ADAM_4068', 'ADAM_4068', 'ADAM 4068', 1, 'P0', NULL, 21, 0, 5, 6, 8, 0, 8);
+INSERT INTO APPAREILS VALUES ('ADAM_4015', 'ADAM_4015', 'ADAM 4015', 1, 'P0', NULL, 22, 0, 5, 6, 6, 0, 0);
+INSERT INTO APPAREILS VALUES ('ADAM_4018', 'ADAM_4018', 'ADAM 4018', 1, 'P0', NULL, 23, 0, 5, 6, 8, 0, 0);
+INSERT INTO APPAREILS VALUES ('ADAM_4051', 'ADAM_4051', 'ADAM 4051', 1, 'P0', NULL, 24, 0, 5, 6, 16, 0, 0);
+INSERT INTO APPAREILS VALUES ('ADAM_4150', 'ADAM_4150', 'ADAM 4150', 1, 'P0', NULL, 25, 0, 5, 6, 7, 0, 0);
 INSERT INTO APPAREILS VALUES ('KISTOCK_RF', 'KISTOCK_RF', 'Kistock RF', 0, 'P1', NULL, 30, 0, 3, 1, 4, 0, 0);
 INSERT INTO APPAREILS VALUES ('BK-RF', 'BK-RF', 'BK-RF', 0, 'P1', NULL, 31, 1, 3, 0, 0, 0, 0);
 -- enregistreur radio identifié par son code produit
@@ -577,6 +581,8 @@ INSERT INTO OPTIONS VALUES ('ADAM_4015', 'Type_Code_Channel', 'Type_Code_Channel
 INSERT INTO OPTIONS VALUES ('ADAM_4015T', 'Type_Code_Channel', 'Type_Code_Channel', 'Type_Code_Channel', '40201', '0', 'System.Windows.Forms.ComboBox', 'P0', '', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('ADAM_4017P', 'Type_Code_Channel', 'Type_Code_Channel', 'Type_Code_Channel', '40201', '0', 'System.Windows.Forms.ComboBox', 'P0', '', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('ADAM_4018P', 'Type_Code_Channel', 'Type_Code_Channel', 'Type_Code_Channel', '40201', '0', 'System.Windows.Forms.ComboBox', 'P0', '', '', '', '', '');
+-- ADAM 4068 (8 sorties relais, voies de l'écran CTRL_tor) : un bit par voie active dans un registre (format BITARRAY)
+INSERT INTO OPTIONS VALUES ('ADAM_4068', 'Channel_Enable', 'Channel_Enable', 'Channel_Enable', '40221', '', 'System.Windows.Forms.CheckBox', 'P0', '', '', 'BITARRAY', '', '');
 
 -- Enregistreur Kistock RF KT60 RF IN (code produit 0x80C004) et la gamme de sa sonde (Slave.SqlLoadRanges) :
 -- PR_NAME "SONDEINFO_voie,sonde,unité+100,nb" (Kistock_RF.Type_Sonde, Kistock_RF.Unites), PR_VALUE "min/max" par voie
