@@ -68,6 +68,9 @@ namespace Exemple
                     appareil = Appareil(business, new DeviceNornerenMBus(), port, esclave);
                     return new FRM_configuration_PF2004(appareil.Serialnumber, cheminBDD, (int)appareil.Number, port, IntPtr.Zero, Appareils(business, appareil, port, autres), FonctionsCalculees(), appareil, 9600);
                 case "kistock": // FRM_configuration_KISTOCK_RF : enregistreur Kistock RF de ce numéro radio, par la base USB
+                    // consommation.ini, livré à côté de l'écran, là où il le lit : le dossier partagé de LCC S
+                    Directory.CreateDirectory(global::Configuration.GetSharedFilePath());
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "consommation.ini"), Path.Combine(global::Configuration.GetSharedFilePath(), "consommation.ini"), true);
                     DeviceNornerenKistockUsbRf kistock = Kistock(business, esclave);
                     return new FRM_configuration_KISTOCK_RF(kistock.Serialnumber, cheminBDD, (byte)esclave, IntPtr.Zero, kistock, true);
                 case "configdevice": // FRM_ConfigDevice : paramètres IP de la passerelle Ethernet de l'enregistreur (lus seulement par la base USB)

@@ -429,6 +429,21 @@ namespace InterfaceConfigurateur
             {
                 if (apparConnecte.ChargerConfiguration(FRM_configuration.cheminFichier))
                 {
+                    // The file keeps each interval in the unit it was shown in (format: 0 s, 1 min,
+                    // 2 h); the screen takes seconds, as from the device: Initialisation sets both
+                    // units to s, the measure's first here (each change keeps the measure interval
+                    // within the recording one, which would not hold with the recording in s first),
+                    // and Finalisation shows the values in their largest whole unit.
+                    CMB_intervalleMesure.SelectedIndex = 0;
+                    for (int index = 0; index < apparConnecte.Configurations.Count; index++)
+                    {
+                        Appareil.Option option = apparConnecte.Configurations[index];
+                        if (option.nom.StartsWith("Intervalle") && option.format != "")
+                        {
+                            option.valeur = Convert.ToInt32(option.valeur) * (int)Math.Pow(60, Convert.ToInt32(option.format));
+                            apparConnecte.Configurations[index] = option;
+                        }
+                    }
                     Initialisation();
                     RPB_appareil.Visible = true;
                     RPB_appareil.Image = apparConnecte.ImageAppareil;

@@ -477,7 +477,7 @@ namespace InterfaceConfigurateur
 
             // The battery consumption constants come from consommation.ini in the shared folder.
             // They are reloaded on every device detection.
-            Configurations.ConsommationsPile.ChargerConstantesConsommation(Configuration.GetSharedFilePath() + "\\consommation.ini");
+            Configurations.ConsommationsPile.ChargerConstantesConsommation(Path.Combine(Configuration.GetSharedFilePath(), "consommation.ini"));
         }
         #endregion
 

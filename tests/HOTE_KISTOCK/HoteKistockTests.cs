@@ -12,17 +12,13 @@ using Xunit;
 namespace Tests.HOTE_KISTOCK
 {
     /// <summary>
-    /// The device stand-in with the Kistock RF logger 5 (KT60 RF IN, one channel) behind the USB base: identification
-    /// (code 0x80C004, serial 20.07.0042, version 2.5, signal 80, battery 90), immediate values (channel 1, 20.25 °C),
-    /// its campaign header (same code, serial and version; channel 1: internal NTC probe in 124, °C in 64) and its Ethernet
-    /// gateway settings (10.0.0.5 port 8080, mask 255.255.255.0, gateway 10.0.0.1); the base (slave 0) has it on its cable.
+    /// The device stand-in with the memory of example/kistock.txt: behind the USB base, the Kistock RF loggers 5 (KT60 RF IN,
+    /// serial 20.07.0042, version 2.5, battery 90, recording every 600 s; Ethernet gateway 10.0.0.5 port 8080, on the base's
+    /// cable) and 6 (KTU210 RF EN, pulse counter 1234 on channel 1).
     /// </summary>
     public class BancKistock : BancDonnees
     {
-        public BancKistock() : base(
-            "5 K 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0 80 90\n5 V 0 1 65 162 0 0 1 3\n" +
-            "5 H 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0\n5 H 64 7\n5 H 124 2\n" +
-            "5 I 0 10 0 0 5 0x1F 0x90 255 255 255 0 10 0 0 1\n0 U 0 5\n")
+        public BancKistock() : base(Exemple("kistock.txt"))
         {
         }
     }
@@ -80,6 +76,9 @@ namespace Tests.HOTE_KISTOCK
                 Controle<TextBox>(ecran, "TXB_nomCampagne").Text = "ESSAI";
                 Controle<ComboBox>(ecran, "CMB_typeDepart").SelectedIndex = 1;
                 ecran.Show();
+                Cliquer(ecran, "BTN_enregistrement");
+                // battery life in days, from the consumption constants of the shipped consommation.ini
+                Assert.Equal("3756", Controle<Label>(ecran, "LBL_capacite").Text);
                 Cliquer(ecran, "BTN_recapitulatif");
                 Cliquer(ecran, "BTN_suivant");
                 Assert.False(ecran.Visible);
@@ -92,7 +91,8 @@ namespace Tests.HOTE_KISTOCK
         }
 
         /// <summary>
-        /// The configuration saved under a name (FRM_saisieNom) is listed by FRM_configKistock and loaded back into the screen.
+        /// The configuration saved under a name (FRM_saisieNom) is listed by FRM_configKistock and loaded back into the screen,
+        /// its recording interval in the unit it was shown in (10 min).
         /// </summary>
         [Fact]
         public void H4_configuration_enregistree_puis_chargee()
@@ -109,6 +109,7 @@ namespace Tests.HOTE_KISTOCK
                 Cliquer(ecran, "Button_SaveConfig");
                 campagne.Text = "AUTRE";
                 voyant.Checked = false;
+                Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value = 25;
                 Piloter("FRM_configKistock", f =>
                 {
                     ListView liste = Controle<ListView>(f, "LV_config");
@@ -118,6 +119,24 @@ namespace Tests.HOTE_KISTOCK
                 Cliquer(ecran, "BTN_charger");
                 Assert.Equal("SAUVEE", campagne.Text);
                 Assert.True(voyant.Checked);
+                Assert.Equal(new object[] { 10m, "min" }, new object[] { Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value, Controle<ComboBox>(ecran, "CMB_intervalleEnreg").Text });
+            }
+        }
+
+        /// <summary>
+        /// The pulse counter of a logger whose channel has a counter probe is read, then reset (the logger answers 0).
+        /// </summary>
+        [Fact]
+        public void H4_compteur_d_impulsions_lu_et_remis_a_zero()
+        {
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 6))
+            {
+                ecran.Show();
+                Label valeur = Controle<Label>(ecran, "label_ValeurCompteur1");
+                Cliquer(ecran, "button_LireCompteur1");
+                Assert.Equal("1234", valeur.Text);
+                Cliquer(ecran, "button_RazCompteur1");
+                Assert.Equal("0", valeur.Text);
             }
         }
 
