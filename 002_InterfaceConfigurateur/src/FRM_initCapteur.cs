@@ -55,6 +55,9 @@ namespace InterfaceConfigurateur
                             // exchange blocks the UI thread.
                             Application.DoEvents();
 
+                            // A new search starts from no device: a newer model kept from an
+                            // earlier try must not take the write of step 1.
+                            apparConnecte2 = null;
                             // The older model is probed first. The port name is COM plus the
                             // number, e.g. 3 gives COM3.
                             apparConnecte = new Appareils.Poste_fixe_2004("COM" + NUD_portCom.Value.ToString(), (int)NUD_numEsclave.Value, cheminBDD, Convert.ToInt32(CMB_vitesse.SelectedItem.ToString()));

@@ -12,20 +12,13 @@ using Xunit;
 namespace Tests.HOTE_KISTOCK
 {
     /// <summary>
-    /// The device stand-in for the first set-up wizards: on the USB base, the Kistock RF logger 5 (KT60 RF IN) plugged on
-    /// the base's cable ("0 U 0 5"); on the serial link, the 2004 station slave 1 (TH300: code 0x1010 in 4, serial number
-    /// 12345 in 12, slave number in 16, speed index in 18), the ADAM module in INIT* mode that answers at 00 (name 4017P,
-    /// settings TT 08, CC 06 = 9600, FF 00, address 3 kept in its memory) and the 2013 station slave 2 (CA310: code in 1020,
-    /// serial number "0A 12.05.00042" in 1000, version 2.5 in 1010, slave number in 1630, speed index in 1640; register 4
-    /// of the 2004 probe reads 0xFFFF, no 2004 station).
+    /// The device stand-in with the memory of example/paramcom.txt: on the USB base, the Kistock RF logger 5 on the base's
+    /// cable; on the serial link, the 2004 station TH300 (slave 1, serial number 12345), the ADAM module in INIT* mode that
+    /// answers at 00 (4017P, 9600, address 3 kept) and the 2013 station CA310 (slave 2, serial number "0A 12.05.00042").
     /// </summary>
     public class BancParamCom : BancDonnees
     {
-        public BancParamCom() : base(
-            "5 K 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0 80 90\n5 V 0 1 65 162 0 0 1 3\n5 H 0 0 0x80 0xC0 0x04 20 7 0 42 0x40 0x20 0 0\n0 U 0 5\n" +
-            "1 R 4 0x1010 0\n1 R 12 12345 0\n1 R 16 1 0\n" +
-            "0 S 0 5 0x34 0x30 0x31 0x37 0x50\n0 P 0 8 6 0\n0 E 0 3\n" +
-            "2 R 4 0xFFFF 0\n2 R 1000 0x4130 12 0x2A05 0\n2 R 1010 0 0x4020\n2 R 1020 0x8660 0x4133\n2 R 1630 2\n2 R 1640 3\n")
+        public BancParamCom() : base(Exemple("paramcom.txt"))
         {
         }
     }
@@ -83,8 +76,8 @@ namespace Tests.HOTE_KISTOCK
         }
 
         /// <summary>
-        /// FRM_ParamCom opens the serial wizard on its COM port: the 2004 station is identified at its slave number and
-        /// its new speed (list index) is written.
+        /// FRM_ParamCom opens the serial wizard on its COM port: nothing answers at slave 9; a new search finds the 2004
+        /// station at its slave number and its new speed (list index) is written.
         /// </summary>
         [Fact]
         public void H6_station_2004_reglee_a_une_nouvelle_vitesse()
@@ -96,6 +89,9 @@ namespace Tests.HOTE_KISTOCK
                 Controle<RadioButton>(ecran, "RB_Capteurs").Checked = true;
                 Piloter("FRM_InitCapteur", f =>
                 {
+                    Controle<NumericUpDown>(f, "NUD_numEsclave").Value = 9;
+                    Piloter("MessageBoxForm", m => m.Close());
+                    Cliquer(f, "BTN_suivant");
                     Controle<NumericUpDown>(f, "NUD_numEsclave").Value = 1;
                     Cliquer(f, "BTN_suivant");
                     numSerie = Controle<Label>(f, "LBL_numSerie").Text;
@@ -184,12 +180,8 @@ namespace Tests.HOTE_KISTOCK
         [Fact]
         public void H6_station_ethernet_recoit_une_nouvelle_adresse_IP()
         {
-            // station at address 0 (native protocol): CA310; registers 160 to 162 (IP address, mask, gateway), 163 (slave number)
-            string dossier = Path.Combine(Path.GetTempPath(), "tcp" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dossier);
-            File.WriteAllText(Path.Combine(dossier, "donnees.txt"), "0 I 0 15 0x41 0x33 0x86 0x60 1 2 0 3 0x40 0x20 0 0 0 5 0\n" +
-                "0 N 40960 5 13 10 0 0 5\n0 N 41216 5 13 255 255 255 0\n0 N 41472 5 13 10 0 0 1\n0 N 41728 2 1 4\n");
-            Process station = Process.Start(new ProcessStartInfo("mono", $"\"{typeof(DeviceStandIn.Program).Assembly.Location}\" --data \"{dossier}/donnees.txt\" --tcp 65432")
+            // the station LCC S starts with (002_InterfaceConfigurateur/station.txt): CA310 at 127.0.0.2, mask 255.0.0.0, slave 1
+            Process station = Process.Start(new ProcessStartInfo("mono", $"\"{typeof(DeviceStandIn.Program).Assembly.Location}\" --data \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "station.txt")}\" --tcp 65432")
             { UseShellExecute = false, RedirectStandardOutput = true });
             try
             {
@@ -215,7 +207,7 @@ namespace Tests.HOTE_KISTOCK
                     });
                     Cliquer(ecran, "BTN_valider");
                 }
-                Assert.Equal(new object[] { "CA310", "255.255.255.0", 4m, "Configuration" }, new object[] { nom, masque, esclave }.Concat(messages));
+                Assert.Equal(new object[] { "CA310", "255.0.0.0", 1m, "Configuration" }, new object[] { nom, masque, esclave }.Concat(messages));
                 Appareils.Poste_fixe_2013 relu = new Appareils.Poste_fixe_2013("", bdd, false, 0, true, "127.0.0.1", 0);
                 Assert.True(relu.IdentifierInitTCP());
                 Assert.Equal("10.0.0.9", relu.Configurations.Single(o => o.nom == "AdresseIP").valeur.ToString());
@@ -224,7 +216,6 @@ namespace Tests.HOTE_KISTOCK
             {
                 station.Kill();
                 station.WaitForExit(2000);
-                Directory.Delete(dossier, true);
             }
         }
     }
