@@ -119,7 +119,8 @@ namespace SOFT_BUSINESS.Classes
         public bool SqlAddMesure(ref decimal id)
         {
             string schema = database.ExistWeek(acquire);
-            if (schema == "") schema = database.AddWeek(acquire);
+            // la semaine est créée par une connexion à part : AddWeek en ferait la semaine courante de la base partagée
+            if (schema == "") using (Database db = new Database(database.ConfigurationManager, database.Week)) schema = db.AddWeek(acquire);
             date = DateTime.Now;
 
             string query = "INSERT INTO " + schema + ".MESURES (MES_DATE,MES_ACQUIRE,MES_VALEUR,MES_ON_ALARME,MES_NUMSLAVE,MES_NUMCHANNEL,MES_HASHCODE," +
@@ -177,12 +178,12 @@ namespace SOFT_BUSINESS.Classes
             return Load(database, query, start, end);
         }
 
-        private static DataTable Load(Database database, string query, DateTime start, DateTime end)
+        private static DataTable Load(Database database, string query, DateTime start, DateTime end, params NpgsqlParameter[] others)
         {
             DataTable dt = new DataTable();
-            NpgsqlParameter[] parameters = {
+            NpgsqlParameter[] parameters = new[] {
                 new NpgsqlParameter("@start", NpgsqlDbType.Timestamp) { Value = Dates.DateValide(start) },
-                new NpgsqlParameter("@end", NpgsqlDbType.Timestamp) { Value = Dates.DateValide(end) } };
+                new NpgsqlParameter("@end", NpgsqlDbType.Timestamp) { Value = Dates.DateValide(end) } }.Concat(others).ToArray();
             NpgsqlDataReader reader = (NpgsqlDataReader)database.DataAccess.SqlCommandNpg(DataAccess.eTypeExecute.Read, query, parameters);
             try
             {
@@ -238,8 +239,11 @@ namespace SOFT_BUSINESS.Classes
                     string code = device[1].Substring(0, device[1].LastIndexOf('.'));
                     string channel = device[1].Substring(device[1].LastIndexOf('.') + 1).Split('_')[0];
                     string where = " WHERE MES_ACQUIRE >= @start AND MES_ACQUIRE <= @end AND NOT MES_SUPPRIME" +
-                        " AND MES_NUMSLAVE = " + int.Parse(device[0]) + " AND MES_NUMCHANNEL = " + int.Parse(channel) +
-                        " AND MES_AP_CODE = '" + code.Replace("'", "''") + "'";
+                        " AND MES_NUMSLAVE = @numslave AND MES_NUMCHANNEL = @numchannel AND MES_AP_CODE = @apcode";
+                    NpgsqlParameter[] voie = {
+                        new NpgsqlParameter("@numslave", NpgsqlDbType.Integer) { Value = int.Parse(device[0]) },
+                        new NpgsqlParameter("@numchannel", NpgsqlDbType.Integer) { Value = int.Parse(channel) },
+                        new NpgsqlParameter("@apcode", NpgsqlDbType.Varchar) { Value = code } };
                     if (filters != null && i < filters.Length && !string.IsNullOrEmpty(filters[i])) where += " AND " + filters[i];
                     if (protocolefilters != null && i < protocolefilters.Length && !string.IsNullOrEmpty(protocolefilters[i])) where += " AND " + protocolefilters[i];
                     foreach (string schema in weeks)
@@ -248,7 +252,7 @@ namespace SOFT_BUSINESS.Classes
                         string alarm = searchtype != Search.eType.synopticalarm ? "" :
                             " AND MES_ON_ALARME" + (sqlquerysearchalarm == "" ? "" : " AND ALARMES_AL_ID IN (SELECT AL_ID FROM " + schema + ".ALARMES WHERE " + sqlquerysearchalarm + ")");
                         string query = "SELECT MES_ACQUIRE AS \"Date\", MES_VALEUR AS \"Valeur\" FROM " + schema + ".MESURES" + where + acqui + alarm + " ORDER BY MES_ACQUIRE";
-                        dt.Merge(Load(db, query, start, end));
+                        dt.Merge(Load(db, query, start, end, voie));
                     }
                     if (searchtype == Search.eType.synoptic || searchtype == Search.eType.synopticalarm)
                     {
@@ -303,7 +307,10 @@ namespace SOFT_BUSINESS.Classes
         {
             NpgsqlParameter[] parameters = {
                 new NpgsqlParameter("@start", NpgsqlDbType.Timestamp) { Value = Dates.DateValide(start) },
-                new NpgsqlParameter("@end", NpgsqlDbType.Timestamp) { Value = Dates.DateValide(end) } };
+                new NpgsqlParameter("@end", NpgsqlDbType.Timestamp) { Value = Dates.DateValide(end) },
+                new NpgsqlParameter("@mesures", NpgsqlDbType.Boolean) { Value = mesures },
+                new NpgsqlParameter("@alarms", NpgsqlDbType.Boolean) { Value = alarms },
+                new NpgsqlParameter("@events", NpgsqlDbType.Boolean) { Value = events } };
             foreach (string schema in database.ListOfWeeks(start, end).Select(w => w.Name))
             {
                 List<string> queries = new List<string>();
@@ -318,8 +325,7 @@ namespace SOFT_BUSINESS.Classes
                     queries.Add("DELETE FROM " + schema + ".ALARMES WHERE AL_DATE >= @start AND AL_DATE <= @end");
                 }
                 if (events) queries.Add("DELETE FROM " + schema + ".TRACES WHERE DATE >= @start AND DATE <= @end");
-                queries.Add("INSERT INTO " + schema + ".PURGES (PUR_DATE,PUR_START,PUR_END,PUR_MESURES,PUR_ALARMES,PUR_EVENTS) VALUES (now(),@start,@end," +
-                    (mesures ? "true" : "false") + "," + (alarms ? "true" : "false") + "," + (events ? "true" : "false") + ")");
+                queries.Add("INSERT INTO " + schema + ".PURGES (PUR_DATE,PUR_START,PUR_END,PUR_MESURES,PUR_ALARMES,PUR_EVENTS) VALUES (now(),@start,@end,@mesures,@alarms,@events)");
                 foreach (string query in queries)
                     database.DataAccess.SqlCommandNpg(DataAccess.eTypeExecute.Write, query, parameters);
             }
