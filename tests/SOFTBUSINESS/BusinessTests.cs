@@ -58,6 +58,7 @@ namespace Tests.SOFTBUSINESS
             Assert.Equal(55f, tableau.Rows[1]["7#NORNEREN_300.2_%HR"]);
             DataTable synoptique = business.SearchSynopticMesures("7#NORNEREN_300.1_°C;", t0.AddSeconds(-1), DateTime.Now, null, null, false, Search.eType.synoptic)[0];
             Assert.Equal(22.5f, synoptique.Rows.Cast<DataRow>().Single()["Valeur"]);
+            Assert.Equal("NORNEREN_300", business.SearchDevices("MES_NUMSLAVE = 7").Single().Code);
 
             Assert.True(business.PurgeDatasByDates(t0.AddSeconds(-1), t0.AddSeconds(1), true, false, false));
             Assert.Equal(1, business.SearchMesures(t0.AddSeconds(-1), DateTime.Now, "MES_NUMSLAVE = 7 AND MES_NUMCHANNEL = 1").Rows.Count);

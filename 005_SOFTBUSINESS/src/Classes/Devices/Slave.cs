@@ -250,17 +250,22 @@ namespace SOFT_BUSINESS.Classes.Devices
         #endregion
 
         /// <summary>
-        /// Appareils du système : ceux qui ont des mesures dans la semaine de la base MESURE (filtre SQL sur
+        /// Appareils du système : ceux qui ont des mesures dans les semaines de la base MESURE (filtre SQL sur
         /// MESURES en plus)
         /// </summary>
         public List<Slave> SqlSearchDevices(string filter)
         {
             List<Slave> list = new List<Slave>();
-            string Query = "SELECT DISTINCT MES_AP_CODE,MES_NUMSLAVE FROM MESURES" + (string.IsNullOrEmpty(filter) ? "" : " WHERE " + filter) +
-                " ORDER BY MES_NUMSLAVE,MES_AP_CODE";
+            List<string> weeks = new List<string>();
             NpgsqlDataReader reader = null;
             try
             {
+                reader = (NpgsqlDataReader)dataaccess.SqlCommandNpg(DataAccess.eTypeExecute.Read, "SELECT dbname FROM public.fc_mesure_ListOfWeek('-infinity', 'infinity')", new NpgsqlParameter[0]);
+                while (reader.Read()) weeks.Add(reader.GetString(0));
+                reader.Close();
+                if (weeks.Count == 0) return list;
+                string Query = "SELECT DISTINCT MES_AP_CODE,MES_NUMSLAVE FROM (" + string.Join(" UNION ALL ", weeks.Select(w => "SELECT * FROM " + w + ".MESURES")) + ") MESURES" +
+                    (string.IsNullOrEmpty(filter) ? "" : " WHERE " + filter) + " ORDER BY MES_NUMSLAVE,MES_AP_CODE";
                 reader = (NpgsqlDataReader)dataaccess.SqlCommandNpg(DataAccess.eTypeExecute.Read, Query, new NpgsqlParameter[0]);
                 while (reader.Read())
                 {
