@@ -98,7 +98,7 @@ CREATE TABLE OPTIONS (OP_DEVICECODE nvarchar(50), OP_CODE nvarchar(100), OP_KEY 
     PRIMARY KEY (OP_DEVICECODE, OP_CODE, PROTOCOLES_P_KEY));
 INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'NUMSERIE', 'NUMSERIE', 'Numéro de série', '40', '0', 'System.Int32', 'P0', 'Norneren', '', '00000000', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'NORNEREN_200_300_VALALARMES', 'VALALARMES', 'Valeurs des alarmes', '300', '0', 'System.Byte[]', 'P0', 'Norneren', '', '', '', '');
-INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'NORNEREN_200_300_FORMATVOIES', 'FORMATVOIES', 'Format des voies', '200', '0', 'System.Byte[]', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'NORNEREN_200_300_FORMATVOIES', 'FORMATVOIES', 'Format des voies', '220', '0', 'System.Byte[]', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'voieAlarme1', 'voieAlarme1', 'Voie de l''alarme 1', '320', '1', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'voieAlarme2', 'voieAlarme2', 'Voie de l''alarme 2', '328', '2', 'System.Int32', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_200_300', 'modeAlarme1', 'MODEALARME', 'Mode de l''alarme 1', '322', '1', 'System.Int32', 'P0', 'Norneren', '', '', '', '');

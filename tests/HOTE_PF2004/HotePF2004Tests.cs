@@ -16,14 +16,14 @@ using static Tests.HOTE_KISTOCK.Utilisateur;
 namespace Tests.HOTE_PF2004
 {
     /// <summary>
-    /// The device stand-in with two 2004 stations: TH300 slave 1 as SOFT_BUSINESS (registers 0.., 40, 200.., 300..,
+    /// The device stand-in with two 2004 stations: TH300 slave 1 as SOFT_BUSINESS (registers 0.., 40, 220.., 300..,
     /// 320/328, 804..834) and Appareils (code 0x1010 in 4, serial number 12345678 in 12, slave in 16, units in 512/514) read it,
     /// and ATT300 slave 2 (code 0x1080, digital input: typeEntree 1 in 20).
     /// </summary>
     public class BancPF2004 : BancDonnees
     {
         public BancPF2004() : base(
-            "1 R 0 1 1 0x11 215\n1 R 40 0x614E 0x00BC\n1 R 200 0 0 0x0101 0 0 0 0x0103 0\n1 R 300 1 0 235 0 0 0 456 0\n1 R 320 1 0\n1 R 328 2 0\n" +
+            "1 R 0 1 1 0x11 215\n1 R 40 0x614E 0x00BC\n1 R 220 0 0 0x0101 0 0 0 0x0103 0\n1 R 300 1 0 235 0 0 0 456 0\n1 R 320 1 0\n1 R 328 2 0\n" +
             "1 R 804 1 0\n1 R 814 2 0\n1 R 824 1 0\n1 R 834 2 0\n" +
             "1 R 4 0x1010 0\n1 R 12 0x614E 0x00BC\n1 R 16 1 0\n" +
             "2 R 4 0x1080 0\n2 R 12 777 0\n2 R 16 2 0\n2 R 20 1 0\n")

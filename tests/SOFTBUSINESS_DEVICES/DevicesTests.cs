@@ -85,6 +85,12 @@ namespace Tests.SOFTBUSINESS_DEVICES
                 Lire(pf2004, out List<Mesure> mesures, out List<Alarm> alarmes);
                 Assert.Equal(new[] { 23.5f, 45.6f }, mesures.Select(m => m.Valeur));
                 Assert.Equal(Alarm.eAlarmState.Alarm, alarmes.Single().Etat);
+                // the TH300's values written to an ATE300 display: it shows their units and stays numeric
+                DeviceNornerenMBus ate = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
+                Assert.True(ate.DeviceIdentification(6, ref retour));
+                Assert.True(ate.WriteCapteur_NumericAfficheurValues(s.Business.DatabaseGlobal, mesures, pf2004));
+                Assert.True(ate.DeviceIdentification(6, ref retour));
+                Assert.Equal(new object[] { "NORNEREN_ATE300", AfficheurMode.Numeric, "U1", "U3" }, new object[] { ate.Code, ate.AfficheurMode }.Concat(ate.Channels.Where(c => c.Enabled).Select(c => c.UniteCode)));
 
                 DeviceNornerenMBus pf2013 = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
                 Assert.True(pf2013.DeviceIdentification(4, ref retour));

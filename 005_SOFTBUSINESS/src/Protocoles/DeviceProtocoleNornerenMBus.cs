@@ -16,7 +16,7 @@ namespace SOFT_BUSINESS.Protocoles
     {
         #region Propriétés
         public const int ADR_IDENTIFICATION200300 = 0;
-        public const int ADR_FORMATVOIES200300 = 200;
+        public const int ADR_FORMATVOIES200300 = 220;
         public const int ADR_DEVICECODE2013 = 1020;
         public const int ADR_OPTIONS2013 = 1700;
         public const int ADR_VERSION2013 = 1010;
