@@ -94,9 +94,14 @@ namespace Tests.SOFTBUSINESS_DEVICES
 
                 DeviceNornerenMBus pf2013 = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
                 Assert.True(pf2013.DeviceIdentification(4, ref retour));
-                Assert.Equal(new object[] { "NORNEREN_TH310", true, "TB 13.07.00001", "1.25" }, new object[] { pf2013.Code, pf2013.Device2013, pf2013.SerialNumber, pf2013.Version });
-                Lire(pf2013, out mesures, out alarmes);
-                Assert.Equal(new[] { 21.5f, 55f }, mesures.Select(m => m.Valeur));
+                Assert.Equal(new object[] { "NORNEREN_CA310", true, "TB 13.07.00001", "1.25" }, new object[] { pf2013.Code, pf2013.Device2013, pf2013.SerialNumber, pf2013.Version });
+                Lire(pf2013, out List<Mesure> lues, out alarmes);
+                Assert.Equal(new[] { 21.5f, 55f }, lues.Select(m => m.Valeur));
+                // the TH300's values shown by the CA310 display: it reads them back with their units and digits
+                Assert.True(pf2013.WriteCapteur_NumericAfficheurValues(s.Business.DatabaseGlobal, mesures, pf2013));
+                Assert.True(pf2013.DeviceIdentification(4, ref retour));
+                Lire(pf2013, out lues, out alarmes);
+                Assert.Equal(mesures.SelectMany(m => new object[] { m.Valeur, m.UniteCode, m.Precision }), lues.SelectMany(m => new object[] { m.Valeur, m.UniteCode, m.Precision }));
 
                 DeviceAdamMBus adam = (DeviceAdamMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceAdamMBus());
                 Assert.True(adam.DeviceIdentification(3, ref retour));

@@ -10,8 +10,9 @@ namespace SOFT_BUSINESS.Protocoles
 {
     /// <summary>
     /// Poste fixe 2013 sur Modbus (série ou TCP) : décodage du code appareil, des options, de la version et du bloc
-    /// des voies. Les valeurs 32 bits arrivent mot faible en premier. Bloc des voies (adresse NORNEREN_PF2013_MODBUS) :
-    /// 10 octets d'alarmes (un par voie), puis 30 octets par voie : valeur flottante à 0, décimales à 11, unité à 21.
+    /// des voies. Les valeurs 32 bits arrivent mot faible en premier. Bloc des voies, lu à partir de l'adresse
+    /// NORNEREN_PF2013_MODBUS + 5 registres : 10 octets d'alarmes (un par voie), puis 30 octets par voie (la voie 1 au
+    /// registre adresse + 10, où DeviceNornerenMBus écrit les valeurs d'un afficheur) : valeur flottante à 0, décimales à 11, unité à 21.
     /// </summary>
     public static class PF2013
     {
@@ -64,6 +65,7 @@ namespace SOFT_BUSINESS.Protocoles
         public static Module_ProtocolesNornerenMBus.ResultatComm ReadCapteurModBusBytes(object protocole, byte numslave, int adresse, ref byte[] bytes)
         {
             int nbregistres = (TAILLEALARMES + NBVOIES * TAILLEVOIE) / 2;
+            adresse += TAILLEALARMES / 2;
             if (protocole is DeviceProtocoleNornerenMBusTcpIp)
                 return (protocole as DeviceProtocoleNornerenMBusTcpIp).ReadCapteur(numslave, adresse, nbregistres, ref bytes);
             return (protocole as DeviceProtocoleNornerenMBus).ReadCapteur(adresse, numslave, nbregistres, 0, ref bytes);
