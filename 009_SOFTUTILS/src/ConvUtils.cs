@@ -457,9 +457,8 @@ namespace SOFT_UTILS
                     j++;
                 }
 
-                // Decodes as UTF-16 little-endian, two bytes per character. An odd count leaves a
-                // trailing replacement character.
-                c = ByteArrayToStr(b);
+                // One byte a character (as ByteTab_To_String); zero bytes (the padding) are left out.
+                c = ByteTab_To_String(b, 0, nbOctets);
             }
             catch (Exception)
             {
