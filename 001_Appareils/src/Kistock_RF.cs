@@ -3667,7 +3667,7 @@ namespace Appareils
                     _puissanceSignal = trameRecue[4];
                     _niveauPile = trameRecue[5];
                     reponse = trameRecue.Length;
-                    _mapping = new byte[(trameRecue.Length - 6 - 5)];
+                    _mapping = new byte[(trameRecue.Length - 6 - 3)];
                     Array.Copy(trameRecue, 7, _mapping, 0, _mapping.Length);
                 }
                 else

@@ -1,3 +1,5 @@
+using System;
+
 namespace DeviceStandIn
 {
     /// <summary>
@@ -11,7 +13,11 @@ namespace DeviceStandIn
     /// Also: D5 stops (0) or starts (1) the campaign: the state byte of the header (23) becomes 7 (ended) or the recording
     /// mode (25); 50 reads (action 0) or sets (1) the pulse counter of a channel (table 'C'); 70 reads and 71 writes the
     /// Ethernet gateway settings (table 'I': address 4, port hi lo, mask 4, gateway 4; data from byte 6, 71 acknowledged
-    /// at 6); C1 pairs the logger [5] under the number [6] (its tables move). Support 2 is the radio, 7 and 8 the cable
+    /// at 6); C1 pairs the logger [5] under the number [6] (its tables move). DC downloads the recorded values (table 'M', one
+    /// value a cell, the active channels of each point in turn; their count is the header's 55..57): block [5..6] of
+    /// [7..10] values, answered with the block, alarm flag 0, the values sent (3 bytes), those left (4), the date of the
+    /// block's first point (header start date 40..45 plus interval 30..32 seconds a point, channels active where the probe
+    /// 124..126 is set; as two 4-byte integers DDMMYYYY, HHMMSS) and the values (2 bytes). Support 2 is the radio, 7 and 8 the cable
     /// (number 0 = the logger the base's table 'U' names: "0 U 0 n"), 15 the base itself (slave 0); FF 0F resets the base.
     /// </summary>
     public class KistockRf : IProtocole
@@ -41,8 +47,24 @@ namespace DeviceStandIn
                     for (int i = 0; i < 45; i++) reponse[28 + i] = (byte)carte.Lire(numero, 'A', i);
                     break;
                 case 0xD0:
-                    reponse = new byte[256];
+                    reponse = new byte[254];
                     for (int i = 0; i < 245; i++) reponse[7 + i] = (byte)carte.Lire(numero, 'H', i);
+                    break;
+                case 0xDC:
+                    int total = carte.Lire(numero, 'H', 55) << 16 | carte.Lire(numero, 'H', 56) << 8 | carte.Lire(numero, 'H', 57);
+                    int parBloc = recus[7] << 24 | recus[8] << 16 | recus[9] << 8 | recus[10];
+                    int debut = Math.Min((recus[5] << 8 | recus[6]) * parBloc, total), nombre = Math.Min(parBloc, total - debut);
+                    int voies = Math.Max(1, (carte.Lire(numero, 'H', 124) > 0 ? 1 : 0) + (carte.Lire(numero, 'H', 125) > 0 ? 1 : 0) + (carte.Lire(numero, 'H', 126) > 0 ? 1 : 0));
+                    DateTime point = new DateTime(2000 + carte.Lire(numero, 'H', 42), carte.Lire(numero, 'H', 41), carte.Lire(numero, 'H', 40), carte.Lire(numero, 'H', 43), carte.Lire(numero, 'H', 44), carte.Lire(numero, 'H', 45))
+                        .AddSeconds((carte.Lire(numero, 'H', 30) << 16 | carte.Lire(numero, 'H', 31) << 8 | carte.Lire(numero, 'H', 32)) * (debut / voies));
+                    reponse = new byte[27 + 2 * nombre];
+                    reponse[7] = recus[5];
+                    reponse[8] = recus[6];
+                    Entier(reponse, 10, 3, nombre);
+                    Entier(reponse, 13, 4, total - debut - nombre);
+                    Entier(reponse, 17, 4, point.Day * 1000000 + point.Month * 10000 + point.Year);
+                    Entier(reponse, 21, 4, point.Hour * 10000 + point.Minute * 100 + point.Second);
+                    for (int i = 0; i < nombre; i++) Entier(reponse, 25 + 2 * i, 2, carte.Lire(numero, 'M', debut + i));
                     break;
                 case 0xD1:
                     for (int i = 0; i < taille - 10; i++) carte.Ecrire(numero, 'H', (recus[5] << 8 | recus[6]) + i, recus[7 + i]);
@@ -99,6 +121,11 @@ namespace DeviceStandIn
             reponse[reponse.Length - 2] = (byte)(somme >> 8);
             reponse[reponse.Length - 1] = (byte)somme;
             return taille;
+        }
+
+        private static void Entier(byte[] octets, int debut, int taille, int valeur)
+        {
+            for (int i = 0; i < taille; i++) octets[debut + i] = (byte)(valeur >> 8 * (taille - 1 - i));
         }
 
         private static int Somme(byte[] octets, int longueur)

@@ -152,6 +152,21 @@ namespace Tests.SOFTBUSINESS_DEVICES
             Assert.True(kistock.ReadValues(DateTime.Now, new Acquisition(), ref mesures, ref alarmes));
             Assert.Equal(new[] { 20.25f, 65.5f }, mesures.Select(m => m.Valeur));
             Assert.Equal(new[] { Alarm.eAlarmState.Alarm, Alarm.eAlarmState.Normal }, alarmes.Select(a => a.Etat).ToArray());
+
+            // the recorded campaigns of loggers 5 and 9 downloaded (header, then values), stored as measures and found
+            DeviceProtocoleNornerenKistockUsbRf protocole = new DeviceProtocoleNornerenKistockUsbRf();
+            decimal id = 0;
+            foreach (byte n in new byte[] { 5, 9 })
+            {
+                Module_ProtocolesUSbRf.VidageObject vidage = new Module_ProtocolesUSbRf.VidageObject { dtDernierPointInDb = new DateTime(1970, 1, 1) };
+                Assert.True(protocole.VidageReseau(Module_ProtocolesUSbRf.SupportsComm.USB_TO_RF, n, 100, true, false, 0, new Log(s.Business.Database, s.Ressources), ref vidage));
+                Assert.Equal(n == 5 ? "Salle1" : "Salle2", vidage.enteteCampagne.NomCampagne);
+                foreach (Module_ProtocolesUSbRf.ValeurCampagne v in vidage.listeValeurs)
+                    Assert.True(s.Business.AddMesure("KISTOCK_RF", v.channelnumber, n, v.dateMesure, v.Val, v.Val, false, "", 0, "", "U" + v.unite, "", v.refsonde, v.virgule, false, 0, ref id));
+            }
+            Assert.Equal(new[] { "5/1 08:00 2025", "5/1 08:01 2050", "5/1 08:02 2075", "5/2 08:00 6550", "5/2 08:01 6500", "5/2 08:02 6450", "9/1 09:00 185", "9/1 09:10 190" },
+                s.Business.SearchMesures(new DateTime(2026, 1, 10), new DateTime(2026, 1, 11), "MES_AP_CODE = 'KISTOCK_RF'").Rows.Cast<System.Data.DataRow>()
+                .Select(r => $"{r["MES_NUMSLAVE"]}/{r["MES_NUMCHANNEL"]} {r["MES_ACQUIRE"]:HH:mm} {r["MES_VALEUR"]}").OrderBy(t => t));
         }
 
         [Fact]
