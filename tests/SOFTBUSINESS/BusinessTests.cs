@@ -193,6 +193,8 @@ namespace Tests.SOFTBUSINESS
             Assert.True(moteur.IsProcessesActive());
             moteur.PauseProcesses();
             Assert.Equal(100, business.SearchMoteurTask("M_CODE = 'T1'").Single().Commande);
+            // the task search leaves the measure database open (a multithreaded search builds on its settings)
+            Assert.Empty(business.SearchMesures(Search.eType.graphique, "9#NORNEREN_300.1_°C;", DateTime.Now.AddMinutes(-1), DateTime.Now, null, null, true)[0].Rows);
             Assert.False(moteur.IsProcessesActive());
             moteur.Stop();
             Assert.Equal("Stopped", moteur.Status.ToString());

@@ -190,9 +190,6 @@ namespace SOFT_BUSINESS.Classes
         {
             try
             {
-                // Each call builds a MotorProcess over the shared Database and never disposes it,
-                // because MotorProcess.Dispose would dispose that Database while this Motor still
-                // uses it.
                 MotorProcess motor = new MotorProcess(database);
                 motor.PauseProcesses();
                 LastAction = eMotorAction.PauseProcess;
@@ -796,15 +793,9 @@ namespace SOFT_BUSINESS.Classes
             }
         }
 
-        /// <summary>
-        /// Disposes the Database passed to the constructor, even if other objects still share it.
-        /// </summary>
         public void Dispose()
         {
-            if (database != null)
-            {
-                database.Dispose();
-            }
+            database = null;
         }
     }
 }

@@ -62,7 +62,6 @@ namespace SOFT_BUSINESS.Classes.Devices
         /// </summary>
         public bool IsMotorAcquiring()
         {
-            // Pas de Dispose : il fermerait la base de l'appareil
             return new MotorProcess(database).SqlSearchMoteurTask("").Exists(m => m.Code == Global.MOTEUR_ENREGISTEURRF && m.Commande == (int)MotorProcess.CommandeList.Active);
         }
 
