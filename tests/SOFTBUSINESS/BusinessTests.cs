@@ -196,6 +196,9 @@ namespace Tests.SOFTBUSINESS
             // the task search leaves the measure database open (a multithreaded search builds on its settings)
             Assert.Empty(business.SearchMesures(Search.eType.graphique, "9#NORNEREN_300.1_°C;", DateTime.Now.AddMinutes(-1), DateTime.Now, null, null, true)[0].Rows);
             Assert.False(moteur.IsProcessesActive());
+            moteur.ReloadAndActivateConfig();
+            MotorProcess tache = business.SearchMoteurTask("M_CODE = 'T1'").Single();
+            Assert.Equal(new object[] { 102, "101" }, new object[] { tache.Commande, tache.CommandeAfter });
             moteur.Stop();
             Assert.Equal("Stopped", moteur.Status.ToString());
         }

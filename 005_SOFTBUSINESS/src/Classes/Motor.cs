@@ -477,6 +477,7 @@ namespace SOFT_BUSINESS.Classes
                 motor.Commande = 102;
                 motor.CommandeAfter = ((int)CommandeList.Active).ToString();
                 SqlUpdateCommandeMoteurTask(motor);
+                SqlUpdateCommandeAfterMoteurTask(motor);
                 System.Threading.Thread.Sleep(1000);
             }
             catch (Exception ex)
