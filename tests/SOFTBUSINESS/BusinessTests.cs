@@ -149,8 +149,9 @@ namespace Tests.SOFTBUSINESS
             Assert.Contains("Vue B7", business.Configurationlist(eTypeConfiguration.Visualisation, false).Select(c => c.Name));
 
             Assert.True(business.AddConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_300", IdConfiguration = 1, Value = "1", ParentKey = "" }));
-            Assert.True(business.UpdateConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_CPE300", IdConfiguration = 1, Value = "2", ParentKey = "" }));
-            Assert.Equal("NORNEREN_CPE300", business.SqlLoadConfig().Single(e => e.Key == "B7").ApCode);
+            Assert.True(business.UpdateConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_CPE300", IdConfiguration = 1, Value = "vert", ParentKey = "B7bis" }));
+            ConfigElement element = business.SqlLoadConfig().Single(e => e.Key == "B7");
+            Assert.Equal(new[] { "NORNEREN_CPE300", "vert", "B7bis" }, new[] { element.ApCode, element.Value, element.ParentKey });
             Assert.True(business.AddConfigElement(new ConfigElement { Key = "B7bis", ApCode = "", IdConfiguration = 1, Value = "", ParentKey = "" }));
             Assert.True(business.DeleteConfigElement("B7"));
             Assert.Equal(new[] { "B7bis" }, business.SqlLoadConfig().Select(e => e.Key));

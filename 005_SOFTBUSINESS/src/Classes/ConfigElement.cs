@@ -410,8 +410,7 @@ public bool SqlAddConfigElement()
 		{
 
 			
-            // Only key, ap code and id are copied into each element. Value and ParentKey keep
-            // their empty-string defaults.
+            // Key, ap code, id, value and parent key are copied into each element.
             var req = "SELECT CO_KEY ,APPAREILSAP_CODE ,RESEAURE_ID ,CO_VALUE ,CONFIGCO_KEY " +
 						"FROM CONFIG";
 
@@ -429,6 +428,8 @@ public bool SqlAddConfigElement()
 		        // Convert.ToString turns DBNull into an empty string, but Convert.ToInt32 throws
 		        // on it. A NULL RESEAURE_ID therefore aborts the whole load.
 		        configElement.IdConfiguration = Convert.ToInt32(sqlceDataReader["RESEAURE_ID"]);
+		        configElement.Value = Convert.ToString(sqlceDataReader["CO_VALUE"]);
+		        configElement.ParentKey = Convert.ToString(sqlceDataReader["CONFIGCO_KEY"]);
 
 		        lstelements.Add(configElement);
             }
