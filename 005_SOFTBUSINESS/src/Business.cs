@@ -660,8 +660,8 @@ namespace SOFT_BUSINESS
         {
             Alarm alarmconfig = new Alarm(database);
             StringBuilder sbfilter = new StringBuilder("AL_IDSOFT IN(");
-            // With an empty list the IN clause is never closed. A non-empty list of ids 3 and 7
-            // gives AL_IDSOFT IN('3','7'). The extra filter is appended with AND.
+            // An empty list gives AL_IDSOFT IN(NULL), which finds no alarm. A non-empty list of ids 3
+            // and 7 gives AL_IDSOFT IN('3','7'). The extra filter is appended with AND.
             if (AlarmConfigList.Count > 0)
             {
                 foreach (AlarmConfig ac in AlarmConfigList)
@@ -672,6 +672,7 @@ namespace SOFT_BUSINESS
                 sbfilter.Remove(sbfilter.ToString().Length - 1, 1);
                 sbfilter.Append(")");
             }
+            else sbfilter.Append("NULL)");
             if (!String.IsNullOrEmpty(filter))
             {
                 sbfilter.Append(" AND " + filter);

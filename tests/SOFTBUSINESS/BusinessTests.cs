@@ -97,6 +97,9 @@ namespace Tests.SOFTBUSINESS
             DataRow ligne = business.SearchAlarms(debut, DateTime.Now, "AL_NUMSLAVE = 9").Rows.Cast<DataRow>().Single();
             Assert.Equal("operateur B5", ligne["AL_USER_ACQUITTING"]);
             Assert.Equal((int)Alarm.eAlarmMode.FrontMontant, Convert.ToInt32(ligne["AL_MODE"]));
+            // the alarms of the given rules (here rule 0); an empty rule list finds none
+            Assert.Equal(1, business.SearchGlobalAlarmes(new List<AlarmConfig> { new AlarmConfig { Id = 0 } }, debut, DateTime.Now, "AL_NUMSLAVE = 9", "").Rows.Count);
+            Assert.Empty(business.SearchGlobalAlarmes(new List<AlarmConfig>(), debut, DateTime.Now, "AL_NUMSLAVE = 9", "").Rows);
 
             // acknowledging a list in a given week (here the current one) logs the event 307
             acquit.UserAcquitting = "operateur B5 bis";
