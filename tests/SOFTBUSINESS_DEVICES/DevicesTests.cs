@@ -118,6 +118,7 @@ namespace Tests.SOFTBUSINESS_DEVICES
         {
             Piloter<TCPIP_IdentificationForm>(f => { f.txtIpAdress.Text = "127.0.0.1"; f.nudPort.Value = banc.PortTcp; f.btnOk.PerformClick(); });
             object proprietes = s.Business.DoAction("TCP MODBUS", ExecActions.eActions.IdentificationForm, null);
+            Assert.Equal("127.0.0.1", ((TcpIpIdentificationProperties)proprietes).CurrentIpAdress);
             Assert.True(s.Business.OpenDialog("TCP MODBUS", proprietes));
             try
             {

@@ -50,6 +50,7 @@ namespace SOFT_ACTIONS.TCPIP.IDENTIFICATION
             properties.SearchMode = TcpIpIdentificationProperties.eTypeSearch.Adresse;
             properties.NumPortCom = (int)nudPort.Value;
             properties.IpAdressList = new List<byte[]>() { adresse.GetAddressBytes() };
+            properties.CurrentIpAdress = adresse.ToString();
             returnObject = properties;
             DialogResult = DialogResult.OK;
         }
