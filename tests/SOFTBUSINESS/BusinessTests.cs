@@ -34,6 +34,13 @@ namespace Tests.SOFTBUSINESS
             Assert.NotEqual(b.ExistWeek(DateTime.Now), ancienne);
             Assert.Equal(ancienne, b.ExistWeek(passe));
             Assert.Contains(ancienne, b.ListOfWeeks(passe, DateTime.Now).Select(w => w.Name));
+            // maintenance by psql: once the week is emptied and its sequences reset, its next measure is number 1 again
+            decimal id = 0;
+            Assert.True(b.AddMesure("NORNEREN_300", 1, 7, passe, 20f, 20f, false, "", 0, "°C", "U1", "DEGC", 0, 1, false, 0, ref id));
+            Assert.True(b.PurgeDatasByDates(passe.AddSeconds(-1), passe.AddSeconds(1), true, false, false));
+            Assert.True(b.Database.ResetSequencesWeek(ancienne));
+            Assert.True(b.AddMesure("NORNEREN_300", 1, 7, passe, 20f, 20f, false, "", 0, "°C", "U1", "DEGC", 0, 1, false, 0, ref id));
+            Assert.Equal(1m, id);
             Assert.True(b.Database.DropWeek(ancienne));
             Assert.Equal("", b.ExistWeek(passe));
         }

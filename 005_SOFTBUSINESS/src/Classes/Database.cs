@@ -995,7 +995,7 @@ namespace SOFT_BUSINESS.Classes
                 start.UseShellExecute = false;
                 start.RedirectStandardOutput = true;
               
-                start.WorkingDirectory = postgresworkingdir;
+                start.WorkingDirectory = WorkingDir(postgresworkingdir);
 
 					// Do the redirect
 
@@ -1072,7 +1072,7 @@ namespace SOFT_BUSINESS.Classes
                 start.UseShellExecute = false;
                 start.RedirectStandardOutput = true;
               
-                start.WorkingDirectory = postgresworkingdir;
+                start.WorkingDirectory = WorkingDir(postgresworkingdir);
 
 					// Do the redirect
 
@@ -1140,7 +1140,7 @@ namespace SOFT_BUSINESS.Classes
                 start.UseShellExecute = false;
                 start.RedirectStandardOutput = true;
 
-                start.WorkingDirectory = postgresworkingdir;
+                start.WorkingDirectory = WorkingDir(postgresworkingdir);
 
                 // Do the redirect
 
@@ -1203,7 +1203,9 @@ namespace SOFT_BUSINESS.Classes
                 start.UseShellExecute = false;
                 start.RedirectStandardOutput = true;
 
-                start.WorkingDirectory = postgresworkingdir;
+                start.WorkingDirectory = WorkingDir(postgresworkingdir);
+                // each statement is a psql session of its own: the week's search path goes with every one
+                start.EnvironmentVariables["PGOPTIONS"] = "-c search_path=" + name;
 
                 // Do the redirect
 
@@ -1307,6 +1309,14 @@ namespace SOFT_BUSINESS.Classes
                 if (File.Exists(candidate)) return candidate;
             }
             return tool;
+        }
+
+        /// <summary>
+        /// Dossier de travail d'un outil : celui donné s'il existe, sinon le dossier courant (comme ToolPath prend l'outil du PATH)
+        /// </summary>
+        private static string WorkingDir(string workingdir)
+        {
+            return Directory.Exists(workingdir) ? workingdir : "";
         }
 
         private static string QuoteArgument(string value)
