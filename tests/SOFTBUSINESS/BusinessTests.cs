@@ -34,6 +34,13 @@ namespace Tests.SOFTBUSINESS
             Assert.NotEqual(b.ExistWeek(DateTime.Now), ancienne);
             Assert.Equal(ancienne, b.ExistWeek(passe));
             Assert.Contains(ancienne, b.ListOfWeeks(passe, DateTime.Now).Select(w => w.Name));
+            // maintenance by psql: once the week is emptied and its sequences reset, its next measure is number 1 again
+            decimal id = 0;
+            Assert.True(b.AddMesure("NORNEREN_300", 1, 7, passe, 20f, 20f, false, "", 0, "°C", "U1", "DEGC", 0, 1, false, 0, ref id));
+            Assert.True(b.PurgeDatasByDates(passe.AddSeconds(-1), passe.AddSeconds(1), true, false, false));
+            Assert.True(b.Database.ResetSequencesWeek(ancienne));
+            Assert.True(b.AddMesure("NORNEREN_300", 1, 7, passe, 20f, 20f, false, "", 0, "°C", "U1", "DEGC", 0, 1, false, 0, ref id));
+            Assert.Equal(1m, id);
             Assert.True(b.Database.DropWeek(ancienne));
             Assert.Equal("", b.ExistWeek(passe));
         }
@@ -58,6 +65,7 @@ namespace Tests.SOFTBUSINESS
             Assert.Equal(55f, tableau.Rows[1]["7#NORNEREN_300.2_%HR"]);
             DataTable synoptique = business.SearchSynopticMesures("7#NORNEREN_300.1_°C;", t0.AddSeconds(-1), DateTime.Now, null, null, false, Search.eType.synoptic)[0];
             Assert.Equal(22.5f, synoptique.Rows.Cast<DataRow>().Single()["Valeur"]);
+            Assert.Equal("NORNEREN_300", business.SearchDevices("MES_NUMSLAVE = 7").Single().Code);
 
             Assert.True(business.PurgeDatasByDates(t0.AddSeconds(-1), t0.AddSeconds(1), true, false, false));
             Assert.Equal(1, business.SearchMesures(t0.AddSeconds(-1), DateTime.Now, "MES_NUMSLAVE = 7 AND MES_NUMCHANNEL = 1").Rows.Count);
@@ -74,6 +82,8 @@ namespace Tests.SOFTBUSINESS
 
             Acquisition tache = new Acquisition { User = "operateur B4", ApCode = "NORNEREN_300", ApNumber = 7, Period = 2, PeriodType = Acquisition.ePeriodType.Heure };
             decimal id2 = business.AddAcquisition(tache);
+            // a measure of an earlier week gets its week made, and the acquisitions keep the current one
+            Assert.True(business.AddMesure("NORNEREN_300", 1, 7, debut.AddDays(-35), 20f, 20f, false, "", 0, "°C", "U1", "DEGC", 0, 1, false, id2, ref id));
             Assert.True(business.UpdateAcquisitionsState(Acquisition.eState.ok, "ACQ_ID = " + id2));
             lue = business.SearchAcquistion(debut, DateTime.Now, "ACQ_ID = " + id2).Single();
             Assert.Equal(Acquisition.ePeriodType.Heure, lue.PeriodType);
@@ -94,6 +104,9 @@ namespace Tests.SOFTBUSINESS
             DataRow ligne = business.SearchAlarms(debut, DateTime.Now, "AL_NUMSLAVE = 9").Rows.Cast<DataRow>().Single();
             Assert.Equal("operateur B5", ligne["AL_USER_ACQUITTING"]);
             Assert.Equal((int)Alarm.eAlarmMode.FrontMontant, Convert.ToInt32(ligne["AL_MODE"]));
+            // the alarms of the given rules (here rule 0); an empty rule list finds none
+            Assert.Equal(1, business.SearchGlobalAlarmes(new List<AlarmConfig> { new AlarmConfig { Id = 0 } }, debut, DateTime.Now, "AL_NUMSLAVE = 9", "").Rows.Count);
+            Assert.Empty(business.SearchGlobalAlarmes(new List<AlarmConfig>(), debut, DateTime.Now, "AL_NUMSLAVE = 9", "").Rows);
 
             // acknowledging a list in a given week (here the current one) logs the event 307
             acquit.UserAcquitting = "operateur B5 bis";
@@ -154,8 +167,9 @@ namespace Tests.SOFTBUSINESS
             Assert.Contains("Vue B7", business.Configurationlist(eTypeConfiguration.Visualisation, false).Select(c => c.Name));
 
             Assert.True(business.AddConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_300", IdConfiguration = 1, Value = "1", ParentKey = "" }));
-            Assert.True(business.UpdateConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_CPE300", IdConfiguration = 1, Value = "2", ParentKey = "" }));
-            Assert.Equal("NORNEREN_CPE300", business.SqlLoadConfig().Single(e => e.Key == "B7").ApCode);
+            Assert.True(business.UpdateConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_CPE300", IdConfiguration = 1, Value = "vert", ParentKey = "B7bis" }));
+            ConfigElement element = business.SqlLoadConfig().Single(e => e.Key == "B7");
+            Assert.Equal(new[] { "NORNEREN_CPE300", "vert", "B7bis" }, new[] { element.ApCode, element.Value, element.ParentKey });
             Assert.True(business.AddConfigElement(new ConfigElement { Key = "B7bis", ApCode = "", IdConfiguration = 1, Value = "", ParentKey = "" }));
             Assert.True(business.DeleteConfigElement("B7"));
             Assert.Equal(new[] { "B7bis" }, business.SqlLoadConfig().Select(e => e.Key));
@@ -198,7 +212,12 @@ namespace Tests.SOFTBUSINESS
             Assert.True(moteur.IsProcessesActive());
             moteur.PauseProcesses();
             Assert.Equal(100, business.SearchMoteurTask("M_CODE = 'T1'").Single().Commande);
+            // the task search leaves the measure database open (a multithreaded search builds on its settings)
+            Assert.Empty(business.SearchMesures(Search.eType.graphique, "9#NORNEREN_300.1_°C;", DateTime.Now.AddMinutes(-1), DateTime.Now, null, null, true)[0].Rows);
             Assert.False(moteur.IsProcessesActive());
+            moteur.ReloadAndActivateConfig();
+            MotorProcess tache = business.SearchMoteurTask("M_CODE = 'T1'").Single();
+            Assert.Equal(new object[] { 102, "101" }, new object[] { tache.Commande, tache.CommandeAfter });
             moteur.Stop();
             Assert.Equal("Stopped", moteur.Status.ToString());
         }

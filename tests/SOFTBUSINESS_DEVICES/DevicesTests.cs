@@ -85,12 +85,23 @@ namespace Tests.SOFTBUSINESS_DEVICES
                 Lire(pf2004, out List<Mesure> mesures, out List<Alarm> alarmes);
                 Assert.Equal(new[] { 23.5f, 45.6f }, mesures.Select(m => m.Valeur));
                 Assert.Equal(Alarm.eAlarmState.Alarm, alarmes.Single().Etat);
+                // the TH300's values written to an ATE300 display: it shows their units and stays numeric
+                DeviceNornerenMBus ate = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
+                Assert.True(ate.DeviceIdentification(6, ref retour));
+                Assert.True(ate.WriteCapteur_NumericAfficheurValues(s.Business.DatabaseGlobal, mesures, pf2004));
+                Assert.True(ate.DeviceIdentification(6, ref retour));
+                Assert.Equal(new object[] { "NORNEREN_ATE300", AfficheurMode.Numeric, "U1", "U3" }, new object[] { ate.Code, ate.AfficheurMode }.Concat(ate.Channels.Where(c => c.Enabled).Select(c => c.UniteCode)));
 
                 DeviceNornerenMBus pf2013 = (DeviceNornerenMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceNornerenMBus());
                 Assert.True(pf2013.DeviceIdentification(4, ref retour));
-                Assert.Equal(new object[] { "NORNEREN_TH310", true, "TB 13.07.00001", "1.25" }, new object[] { pf2013.Code, pf2013.Device2013, pf2013.SerialNumber, pf2013.Version });
-                Lire(pf2013, out mesures, out alarmes);
-                Assert.Equal(new[] { 21.5f, 55f }, mesures.Select(m => m.Valeur));
+                Assert.Equal(new object[] { "NORNEREN_CA310", true, "TB 13.07.00001", "1.25" }, new object[] { pf2013.Code, pf2013.Device2013, pf2013.SerialNumber, pf2013.Version });
+                Lire(pf2013, out List<Mesure> lues, out alarmes);
+                Assert.Equal(new[] { 21.5f, 55f }, lues.Select(m => m.Valeur));
+                // the TH300's values shown by the CA310 display: it reads them back with their units and digits
+                Assert.True(pf2013.WriteCapteur_NumericAfficheurValues(s.Business.DatabaseGlobal, mesures, pf2013));
+                Assert.True(pf2013.DeviceIdentification(4, ref retour));
+                Lire(pf2013, out lues, out alarmes);
+                Assert.Equal(mesures.SelectMany(m => new object[] { m.Valeur, m.UniteCode, m.Precision }), lues.SelectMany(m => new object[] { m.Valeur, m.UniteCode, m.Precision }));
 
                 DeviceAdamMBus adam = (DeviceAdamMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceAdamMBus());
                 Assert.True(adam.DeviceIdentification(3, ref retour));
@@ -107,6 +118,7 @@ namespace Tests.SOFTBUSINESS_DEVICES
         {
             Piloter<TCPIP_IdentificationForm>(f => { f.txtIpAdress.Text = "127.0.0.1"; f.nudPort.Value = banc.PortTcp; f.btnOk.PerformClick(); });
             object proprietes = s.Business.DoAction("TCP MODBUS", ExecActions.eActions.IdentificationForm, null);
+            Assert.Equal("127.0.0.1", ((TcpIpIdentificationProperties)proprietes).CurrentIpAdress);
             Assert.True(s.Business.OpenDialog("TCP MODBUS", proprietes));
             try
             {
@@ -141,6 +153,21 @@ namespace Tests.SOFTBUSINESS_DEVICES
             Assert.True(kistock.ReadValues(DateTime.Now, new Acquisition(), ref mesures, ref alarmes));
             Assert.Equal(new[] { 20.25f, 65.5f }, mesures.Select(m => m.Valeur));
             Assert.Equal(new[] { Alarm.eAlarmState.Alarm, Alarm.eAlarmState.Normal }, alarmes.Select(a => a.Etat).ToArray());
+
+            // the recorded campaigns of loggers 5 and 9 downloaded (header, then values), stored as measures and found
+            DeviceProtocoleNornerenKistockUsbRf protocole = new DeviceProtocoleNornerenKistockUsbRf();
+            decimal id = 0;
+            foreach (byte n in new byte[] { 5, 9 })
+            {
+                Module_ProtocolesUSbRf.VidageObject vidage = new Module_ProtocolesUSbRf.VidageObject { dtDernierPointInDb = new DateTime(1970, 1, 1) };
+                Assert.True(protocole.VidageReseau(Module_ProtocolesUSbRf.SupportsComm.USB_TO_RF, n, 100, true, false, 0, new Log(s.Business.Database, s.Ressources), ref vidage));
+                Assert.Equal(n == 5 ? "Salle1" : "Salle2", vidage.enteteCampagne.NomCampagne);
+                foreach (Module_ProtocolesUSbRf.ValeurCampagne v in vidage.listeValeurs)
+                    Assert.True(s.Business.AddMesure("KISTOCK_RF", v.channelnumber, n, v.dateMesure, v.Val, v.Val, false, "", 0, "", "U" + v.unite, "", v.refsonde, v.virgule, false, 0, ref id));
+            }
+            Assert.Equal(new[] { "5/1 08:00 2025", "5/1 08:01 2050", "5/1 08:02 2075", "5/2 08:00 6550", "5/2 08:01 6500", "5/2 08:02 6450", "9/1 09:00 185", "9/1 09:10 190" },
+                s.Business.SearchMesures(new DateTime(2026, 1, 10), new DateTime(2026, 1, 11), "MES_AP_CODE = 'KISTOCK_RF'").Rows.Cast<System.Data.DataRow>()
+                .Select(r => $"{r["MES_NUMSLAVE"]}/{r["MES_NUMCHANNEL"]} {r["MES_ACQUIRE"]:HH:mm} {r["MES_VALEUR"]}").OrderBy(t => t));
         }
 
         [Fact]
