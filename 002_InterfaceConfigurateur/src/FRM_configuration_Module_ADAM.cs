@@ -122,6 +122,9 @@ namespace InterfaceConfigurateur
             bool ecrit = apparConnecte.EnregistrerModifications(Avancement);
             chargement.Close();
             if (!ecrit) MessageBox.Show(Traduction.GetTraduction("ERREUR_Ecriture"), Traduction.GetTraduction("ERREUR_Erreur"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // le changement va au journal de la supervision (ses réglages OBLEVO3)
+            else using (LogOblevo journal = new LogOblevo(apparConnecte))
+                if (journal.Init()) journal.EcrireLog(EventsSoft.cstDeviceConfig, -1, Environment.UserName);
             DetecterAppareil();
         }
 

@@ -96,6 +96,9 @@ namespace InterfaceConfigurateur {
           }
         }
         majInfoOblevo();
+        // The change goes to the supervision's event log (its OBLEVO3 settings).
+        using ( LogOblevo journal = new LogOblevo( apparConnecte ) )
+          if ( journal.Init() ) journal.EcrireLog( SOFT_UTILS.EventsSoft.cstDeviceConfig, -1, Environment.UserName );
       }
       // The loading window closes whether or not the save succeeded.
       chargement.Close();

@@ -90,6 +90,9 @@ namespace InterfaceConfigurateur
                     TextBox[] noms = { TXB_nomAkiV1, TXB_nomAkiV2, TXB_nomAkiV3, TXB_nomAkiV4 };
                     for (int i = 0; i < Math.Min(4, appareil.Channels.Count); i++) appareil.Channels[i].Label = noms[i].Text;
                     majVoiesDeportees();
+                    // le changement va au journal de la supervision (ses réglages OBLEVO3)
+                    using (LogOblevo journal = new LogOblevo(apparConnecte))
+                        if (journal.Init()) journal.EcrireLog(EventsSoft.cstDeviceConfig, -1, Environment.UserName);
                 }
             }
             if (chargement != null) chargement.Close();

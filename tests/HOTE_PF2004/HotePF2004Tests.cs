@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,6 +87,7 @@ namespace Tests.HOTE_PF2004
         [Fact]
         public void H2_unite_et_vitesse_ecrites_et_relues_acquittement_rendu()
         {
+            DateTime debut = DateTime.Now.AddSeconds(-1);
             using (FRM_configuration_PF2004 ecran = (FRM_configuration_PF2004)Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 1))
             {
                 Assert.Equal("12345678", Controle<Label>(ecran, "LBL_numSerie").Text);
@@ -101,6 +103,8 @@ namespace Tests.HOTE_PF2004
                 Controle<Button>(ecran, "BTN_ecrire").PerformClick();
                 Assert.True(Station(ecran).AlarmConfigList[0].Ackownledge);
             }
+            // the change is in the supervision's event log, with its text
+            Assert.Contains("Configuration d'appareil modifiée", new Log(s.Business.Database, s.Ressources).SqlSearchLogs("Oblevo-A", debut, DateTime.Now, Environment.UserName, "", "").Rows.Cast<DataRow>().Select(r => r["Message"]));
             using (Form relu = Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 1))
             {
                 Assert.Equal(1, Controle<ComboBox>(relu, "CMB_unitV1").SelectedIndex);

@@ -141,14 +141,6 @@ namespace Tests.SOFTBUSINESS
             ElvaliaNote note = new ElvaliaNote { TexteComm = "note B6", NoteType = ElvaliaNote.eNoteType.Global, DateComm = DateTime.Now };
             Assert.True(business.AddNote(s.Configuration, note, business.Database.Week, s.Ressources, "operateur B6"));
             Assert.Equal(1, journal.SqlSearchNotesLogs("Oblevo-A", debut, DateTime.Now, "operateur B6", "", "").Rows.Count);
-
-            // LogOblevo: the change log of a device of the configuration screens, through the supervision's OBLEVO3 settings
-            using (SOFT_UTILS.CONFIGURATION.AppConfiguration oblevo3 = new SOFT_UTILS.CONFIGURATION.AppConfiguration(new[] { "DATAS" }, "OBLEVO3", new List<SOFT_UTILS.CONFIGURATION.ConfigurationElement>(), true))
-                foreach (string cle in s.Configuration.Settings.Settings.AllKeys) oblevo3.SetConfigSetting(cle, s.Configuration.GetConfigSetting(cle));
-            Appareils.LogOblevo oblevo = new Appareils.LogOblevo(new Appareils.Poste_fixe_2004("COM1", 1, System.IO.Path.Combine(s.Dossier, "BASE", "GLOBAL.SDF"), 9600));
-            Assert.True(oblevo.Init());
-            Assert.True(oblevo.EcrireLog(SOFT_UTILS.EventsSoft.cstDeviceConfig, 2, "operateur B6"));
-            Assert.Contains("Configuration d'appareil modifiée", journal.SqlSearchLogs("Oblevo-A", debut, DateTime.Now, "operateur B6", "", "").Rows.Cast<DataRow>().Select(r => r["Message"]));
         }
 
         [Fact]

@@ -41,6 +41,9 @@ namespace Tests.SOFTBUSINESS
                 new[] { "Export auto frequence", "6" } })
                 reglages.Add(new ConfigurationElement(eConfigurationElementType.StringElement, r[0], r[1]));
             Configuration = new AppConfiguration(new[] { "DATAS", "BASE" }, application, reglages, true);
+            // the configuration screens' change log (Appareils.LogOblevo) opens the base by the supervision's OBLEVO3 settings
+            using (AppConfiguration oblevo3 = new AppConfiguration(new[] { "DATAS" }, "OBLEVO3", new List<ConfigurationElement>(), true))
+                foreach (string cle in Configuration.Settings.Settings.AllKeys) oblevo3.SetConfigSetting(cle, Configuration.GetConfigSetting(cle));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Base", "GLOBAL.sdf"), Path.Combine(Dossier, "BASE", "GLOBAL.SDF"));
             Ressources = new Ressources(Configuration.Cultureinfo, Configuration.ApplicationName, "Resource1", System.Reflection.Assembly.GetEntryAssembly());
             Business = new Business(Configuration);
