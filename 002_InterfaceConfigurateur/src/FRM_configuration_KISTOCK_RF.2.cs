@@ -524,9 +524,10 @@ namespace InterfaceConfigurateur
                                             else
                                             {
                                                 // Only a non-negative index is applied, and only
-                                                // when the list has items. An index past the end
-                                                // still throws.
-                                                if ((Convert.ToInt32(option.valeur) >= 0) && (control as ComboBox).Items.Count > 0)
+                                                // when the list has items; a value the file doesn't
+                                                // hold leaves the box as it is. An index past the
+                                                // end still throws.
+                                                if (option.valeur != null && (Convert.ToInt32(option.valeur) >= 0) && (control as ComboBox).Items.Count > 0)
                                                     (control as ComboBox).SelectedIndex = Convert.ToInt32(option.valeur);
                                                    
                                             }   

@@ -43,6 +43,8 @@ namespace InterfaceConfigurateur
             this.appareil = appareil;
             this.business = business;
             this.vitesse = vitesse;
+            global::Configuration.PreLoadAppSettings();
+            Traduction.ressourceTraduction = System.Resources.ResourceManager.CreateFileBasedResourceManager(Application.StartupPath + @"\Langues\LCCS." + global::Configuration.GetConfigSetting("Langue"), ".", null);
             Traduction.Traduire(this);
             DetecterAppareil();
         }

@@ -151,6 +151,12 @@ namespace InterfaceConfigurateur
             }
             this.RPB_appareil.Size = new Size(60, 60);
             this.UCC_mesure.Size = new Size(450, 250);
+            // The channel rows are laid out for the widest boxes (200 in digital input mode, DetecterAppareil): a label and its box a row.
+            for (int i = 1; i <= 4; i++)
+            {
+                foreach (string nom in new[] { "TXB_nomAkiV", "CMB_unitV", "CMB_voieV" }) Controle(nom + i).Width = 200;
+                foreach (string nom in new[] { "LBL_fixeNomV", "LBL_fixeUniteV", "LBL_voie" }) Controle(nom + i).Width = 130;
+            }
             // Plain layout, innermost containers first: flow panels and tab controls place their children, the
             // other containers take them in rows and are sized to fit.
             for (int i = disposition.Length - 1; i >= 0; i--)
@@ -204,6 +210,7 @@ namespace InterfaceConfigurateur
             this.numericUpDown41.Maximum = 255;
             // Speeds of the station's serial link: the option vitesseCom holds the index in this list (as FRM_InitCapteur writes it).
             this.comboBox21.Items.AddRange(new object[] { "2400", "4800", "9600", "19200", "38400", "115200" });
+            this.comboBox21.DropDownStyle = ComboBoxStyle.DropDownList;
             for (int i = 1; i <= 4; i++)
                 ((ComboBox)Controle("CMB_posVirV" + i)).Items.AddRange(new object[] { "0", "0,0", "0,00", "0,000" });
 

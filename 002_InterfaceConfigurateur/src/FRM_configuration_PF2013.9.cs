@@ -358,6 +358,12 @@ namespace InterfaceConfigurateur
             bool numerique = RDB_numeriqueON.Checked;
             PNL_es.Enabled = !numerique;
             BTN_es.Enabled = !numerique;
+            // comme au chargement : hors supervision, les voies ne se règlent qu'en analogique
+            if (!Global.Oblevo)
+            {
+                PNL_voiePF.Enabled = !numerique;
+                BTN_voies.Enabled = !numerique;
+            }
             foreach (Control c in new Control[] { CMB_appareilsV1, CMB_appareilsV2, CMB_appareilsV3, CMB_voieV1, CMB_voieV2, CMB_voieV3 })
             {
                 c.Visible = numerique;

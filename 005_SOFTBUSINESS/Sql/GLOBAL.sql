@@ -328,8 +328,10 @@ INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'NumEsclave', 'NumEsclave', 'NumE
 INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'vitesseCom', 'vitesseCom', 'vitesseCom', '18', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'uniteV1', 'uniteV1', 'uniteV1', '512', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'uniteV2', 'uniteV2', 'uniteV2', '514', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'uniteV3', 'uniteV3', 'uniteV3', '516', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'virguleV1', 'virguleV1', 'virguleV1', '528', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'virguleV2', 'virguleV2', 'virguleV2', '530', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'virguleV3', 'virguleV3', 'virguleV3', '532', '', 'System.Windows.Forms.ComboBox', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_ATT300', 'typeEntree', 'typeEntree', 'typeEntree', '20', '', 'System.Windows.Forms.RadioButton', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_THA300', 'NumSerie', 'NumSerie', 'NumSerie', '12', '', 'System.Windows.Forms.Label', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('NORNEREN_THA300', 'vSoft', 'vSoft', 'vSoft', '14', '', 'System.Windows.Forms.Label', 'P0', 'Norneren', '', '', '', '');

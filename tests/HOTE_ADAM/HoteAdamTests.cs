@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using SOFT_BUSINESS.Classes.Devices;
 using SOFT_UTILS;
 using Tests.SOFTBUSINESS;
 using Tests.SOFTDIALOG;
@@ -57,6 +59,24 @@ namespace Tests.HOTE_ADAM
             }
             using (Form relu = Exemple.Program.Ecran(s.Business, bdd, "adam", banc.NumCom, esclave))
                 Assert.Equal(ecrit, Valeur(relu, option));
+        }
+
+        /// <summary>
+        /// The ADAM screen opened first (no screen has loaded the texts yet) on a link that no longer answers: the message
+        /// says so in words.
+        /// </summary>
+        [Fact]
+        public void H3_lecture_impossible_dite_en_clair()
+        {
+            Slave module = Exemple.Program.Appareil(s.Business, new DeviceAdamMBus(), banc.NumCom, 3);
+            Tests.INTERFACE.DemarrageTests.AvecLesTextes(() =>
+            {
+                Traduction.ressourceTraduction = null;
+                string legende = null;
+                Piloter("MessageBoxForm", f => { legende = f.Text; f.Close(); });
+                using (new InterfaceConfigurateur.FRM_configuration_Module_ADAM(bdd, 3, 99, module, new List<Slave> { module }, new List<ComputedFunction>(), s.Business, 9600))
+                    Assert.Equal("Erreur", legende);
+            });
         }
     }
 }

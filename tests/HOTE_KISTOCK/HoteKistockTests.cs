@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,6 +54,22 @@ namespace Tests.HOTE_KISTOCK
         {
             Controle<Button>(racine, nom).PerformClick();
         }
+
+        /// <summary>
+        /// Types the text into the control that has the focus inside racine, a character at a time, as the keyboard sends it.
+        /// </summary>
+        public static void Taper(Control racine, string texte)
+        {
+            foreach (char caractere in texte)
+            {
+                Application.DoEvents();
+                Control cible = racine, enfant;
+                while ((enfant = cible.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus)) != null) cible = enfant;
+                object[] message = { Message.Create(cible.Handle, 0x0102 /* WM_CHAR */, (IntPtr)caractere, IntPtr.Zero) };
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(cible, message);
+                Application.DoEvents();
+            }
+        }
     }
 
     public class HoteKistockTests : TestsHote<BancKistock>, IClassFixture<Supervision>, IClassFixture<BancKistock>
@@ -92,7 +109,7 @@ namespace Tests.HOTE_KISTOCK
 
         /// <summary>
         /// The configuration saved under a name (FRM_saisieNom) is listed by FRM_configKistock and loaded back into the screen,
-        /// its recording interval in the unit it was shown in (10 min).
+        /// its thresholds, and its recording interval in the unit it was shown in (10 min).
         /// </summary>
         [Fact]
         public void H4_configuration_enregistree_puis_chargee()
@@ -102,13 +119,18 @@ namespace Tests.HOTE_KISTOCK
             {
                 TextBox campagne = Controle<TextBox>(ecran, "TXB_nomCampagne");
                 CheckBox voyant = Controle<CheckBox>(ecran, "CB_on");
+                NumericUpDown bas = Controle<NumericUpDown>(ecran, "NUD_seuilBasV1"), haut = Controle<NumericUpDown>(ecran, "NUD_seuilHautV1");
                 campagne.Text = "SAUVEE";
                 voyant.Checked = true;
                 ecran.Show();
+                bas.Value = 2;
+                haut.Value = 8;
                 Piloter("FRM_saisieNom", f => { Controle<TextBox>(f, "TXB_saisie").Text = nom; Cliquer(f, "BTN_valider"); });
                 Cliquer(ecran, "Button_SaveConfig");
                 campagne.Text = "AUTRE";
                 voyant.Checked = false;
+                bas.Value = 3;
+                haut.Value = 7;
                 Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value = 25;
                 Piloter("FRM_configKistock", f =>
                 {
@@ -116,11 +138,17 @@ namespace Tests.HOTE_KISTOCK
                     liste.Items.Cast<ListViewItem>().Single(i => i.Text == nom).Selected = true;
                     Cliquer(f, "BTN_valider");
                 });
-                Cliquer(ecran, "BTN_charger");
+                List<string> messages = new List<string>();
+                using (HoteParamComTests.Fermer(messages))
+                    Cliquer(ecran, "BTN_charger");
+                Assert.Empty(messages);
                 Assert.Equal("SAUVEE", campagne.Text);
                 Assert.True(voyant.Checked);
+                // the thresholds, in the probe's unit (the file holds no conversion for the channel)
+                Assert.Equal(new object[] { 2m, 8m, false }, new object[] { bas.Value, haut.Value, Controle<CheckBox>(ecran, "CHB_convertirV1").Checked });
                 Assert.Equal(new object[] { 10m, "min" }, new object[] { Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value, Controle<ComboBox>(ecran, "CMB_intervalleEnreg").Text });
             }
+            File.Delete(Path.Combine(global::Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF", nom + ".config"));
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Tests.HOTE_KISTOCK
         /// <summary>
         /// Closes each message box shown until disposed, noting its caption (a wizard step that fails shows one and stays).
         /// </summary>
-        private static Timer Fermer(List<string> legendes)
+        internal static Timer Fermer(List<string> legendes)
         {
             Timer minuterie = new Timer() { Interval = 50 };
             minuterie.Tick += (o, e) =>
@@ -196,12 +196,15 @@ namespace Tests.HOTE_KISTOCK
                     Controle<RadioButton>(ecran, "RB_ethernet").Checked = true;
                     Piloter("FRM_InitEthernet", f =>
                     {
-                        Controle<Control>(f, "TXB_adresseIP").Text = "127.0.0.1";
+                        // typed over the address the box shows (192.168.1.1), from its first field
+                        Controle<Control>(f, "TXB_adresseIP").Controls[0].Focus();
+                        Taper(f, "127.0.0.1");
                         Cliquer(f, "BTN_suivant");
                         nom = Controle<Label>(f, "LBL_nom").Text;
                         masque = Controle<Control>(f, "TXB_newMasque").Text;
                         esclave = Controle<NumericUpDown>(f, "NUD_modbus").Value;
-                        Controle<Control>(f, "TXB_NewAdresseIP").Text = "10.0.0.9";
+                        Controle<Control>(f, "TXB_NewAdresseIP").Controls[0].Focus();
+                        Taper(f, "10.0.0.9");
                         Cliquer(f, "BTN_suivant");
                         f.Close();
                     });

@@ -96,10 +96,12 @@ namespace Tests.HOTE_PF2004
                 Assert.Equal(0, unite.SelectedIndex);
                 Assert.Equal("2400", Controle<ComboBox>(ecran, "comboBox21").Text);
                 unite.SelectedIndex = 1;
-                Controle<ComboBox>(ecran, "comboBox21").SelectedIndex = 2;
                 Controle<CheckBox>(ecran, "CHB_aquitR1").Checked = true;
                 Station(ecran).AlarmConfigList[0].Ackownledge = false;
                 ecran.Show();
+                // the speed typed on the keyboard: the box takes only one of its speeds
+                Controle<ComboBox>(ecran, "comboBox21").Focus();
+                Taper(ecran, "9600");
                 Controle<Button>(ecran, "BTN_ecrire").PerformClick();
                 Assert.True(Station(ecran).AlarmConfigList[0].Ackownledge);
             }
@@ -126,6 +128,9 @@ namespace Tests.HOTE_PF2004
                 ComboBox source = Controle<ComboBox>(ecran, "CMB_unitV1");
                 ecran.Show();
                 Assert.True(Controle<RadioButton>(ecran, "RDB_numeriqueON").Checked);
+                // each of the three displays has its source box, whole in its row (its arrow is not cut off)
+                Controle<Button>(ecran, "BTN_voies").PerformClick();
+                Assert.All(new[] { 1, 2, 3 }.Select(i => Controle<ComboBox>(ecran, "CMB_unitV" + i)), b => Assert.True(b.Visible && b.Right <= b.Parent.ClientSize.Width, b.Name));
                 source.SelectedItem = source.Items.OfType<Configurations.Global.ListItem>().Single(i => i.Constant == 3);
                 Controle<ComboBox>(ecran, "CMB_voieV1").SelectedIndex = 2;
                 Controle<Button>(ecran, "BTN_ecrire").PerformClick();

@@ -18,10 +18,12 @@ namespace Tests.INTERFACE
             return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem ? Menus(((ToolStripDropDownItem)i).DropDownItems) : new ToolStripItem[0]));
         }
 
-        [Fact]
-        public void LaFenetreLccsAfficheSesMenusEtChangeDeLangue()
+        /// <summary>
+        /// Runs action with the program's texts where it reads them, in French: &lt;program folder&gt;\Langues, here the test
+        /// runner's folder.
+        /// </summary>
+        internal static void AvecLesTextes(Action action)
         {
-            // Les textes sont lus dans <dossier du programme>\Langues : ici le dossier du lanceur de tests
             string langues = Path.Combine(Application.StartupPath, "Langues");
             bool copie = !Directory.Exists(langues);
             if (copie)
@@ -32,6 +34,20 @@ namespace Tests.INTERFACE
             }
             Configuration.SetConfigSetting("Langue", "fr");
             try
+            {
+                action();
+            }
+            finally
+            {
+                Configuration.SetConfigSetting("Langue", "fr");
+                if (copie) Directory.Delete(langues, true);
+            }
+        }
+
+        [Fact]
+        public void LaFenetreLccsAfficheSesMenusEtChangeDeLangue()
+        {
+            AvecLesTextes(() =>
             {
                 using (FRM_configuration_PF2013 ecran = new FRM_configuration_PF2013())
                 {
@@ -48,12 +64,7 @@ namespace Tests.INTERFACE
                     Assert.Equal("Commands", commandes.Text);
                     Assert.Equal("en", Configuration.GetConfigSetting("Langue"));
                 }
-            }
-            finally
-            {
-                Configuration.SetConfigSetting("Langue", "fr");
-                if (copie) Directory.Delete(langues, true);
-            }
+            });
         }
     }
 }

@@ -59,6 +59,11 @@ namespace Tests.LCCS
             using (BancStation banc = new BancStation())
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
+                // the input type switched to digital and back: the channels can be edited again
+                Champ<RadioButton>(ecran, "RDB_numeriqueON").PerformClick();
+                Assert.False(Champ<Control>(ecran, "PNL_voiePF").Enabled);
+                Champ<RadioButton>(ecran, "RDB_analogOFF").PerformClick();
+                Assert.True(Champ<Control>(ecran, "PNL_voiePF").Enabled && Champ<Control>(ecran, "BTN_voies").Enabled);
                 Contraste(ecran).Value = 3;
                 Champ<Control>(ecran, "TXB_adresseIP").Text = "127.0.0.3";
                 Champ<ComboBox>(ecran, "CMB_unitV2").SelectedIndex = 0;

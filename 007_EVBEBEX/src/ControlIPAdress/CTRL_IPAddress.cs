@@ -28,6 +28,8 @@ namespace EVBEBEX.ControlIPAdress
                 champ.Tag = i;
                 champ.KeyPress += new KeyPressEventHandler(this.Champ_KeyPress);
                 champ.TextChanged += new EventHandler(this.Champ_TextChanged);
+                // un champ où l'on entre (clavier ou souris) a son texte sélectionné, que la saisie remplace
+                champ.Enter += (o, e) => this.BeginInvoke(new MethodInvoker(((TextBox)o).SelectAll));
                 this.p_champs[i] = champ;
             }
             this.Controls.AddRange(this.p_champs);
@@ -124,14 +126,16 @@ namespace EVBEBEX.ControlIPAdress
         }
 
         /// <summary>
-        /// Chiffres seulement ; le point ou l'espace passe au champ suivant
+        /// Chiffres seulement ; le point ou l'espace passe au champ suivant une fois le champ saisi (le point qui suit un
+        /// champ complet, passé au suivant, est sans effet)
         /// </summary>
         private void Champ_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int i = (int)((TextBox)sender).Tag;
+            TextBox champ = (TextBox)sender;
+            int i = (int)champ.Tag;
             if (e.KeyChar == '.' || e.KeyChar == ' ')
             {
-                if (i < 3 && ((TextBox)sender).Text.Length > 0) this.p_champs[i + 1].Focus();
+                if (i < 3 && champ.Text.Length > champ.SelectionLength) this.p_champs[i + 1].Focus();
                 e.Handled = true;
             }
             else if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar))
