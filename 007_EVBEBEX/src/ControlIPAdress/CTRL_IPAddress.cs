@@ -28,8 +28,9 @@ namespace EVBEBEX.ControlIPAdress
                 champ.Tag = i;
                 champ.KeyPress += new KeyPressEventHandler(this.Champ_KeyPress);
                 champ.TextChanged += new EventHandler(this.Champ_TextChanged);
-                // un champ où l'on entre (clavier ou souris) a son texte sélectionné, que la saisie remplace
+                // un champ où l'on entre ou que l'on clique a son texte sélectionné, que la saisie remplace
                 champ.Enter += (o, e) => this.BeginInvoke(new MethodInvoker(((TextBox)o).SelectAll));
+                champ.MouseUp += (o, e) => { if (((TextBox)o).SelectionLength == 0) ((TextBox)o).SelectAll(); };
                 this.p_champs[i] = champ;
             }
             this.Controls.AddRange(this.p_champs);
