@@ -106,12 +106,13 @@ namespace Appareils
                 _type = (Type_Appareil)Convert.ToInt32(strLu);
 
                 // ADAM_4015 and ADAM_4015T answer the same value at address 210, so the second
-                // register decides between them. An empty reply there makes Convert.ToInt32 throw
-                // outside the try below.
+                // register decides between them. An empty or unreadable reply there makes the
+                // method return false.
                 if (_type == Type_Appareil.ADAM_4015)//si il dit ADAM 4015, voir s'il est pas un 4015T
                 {
                     strLu = ReadHoldingRegisters(_numEsclave, ADR_IDENTIFICATION_2, 1);
-                    if (Convert.ToInt32(strLu) == 21504)
+                    if (!Int32.TryParse(strLu, out mustDisplay1)) return false;
+                    if (mustDisplay1 == 21504)
                         _type = Type_Appareil.ADAM_4015T;
                 }
 
@@ -309,10 +310,10 @@ namespace Appareils
                                     // exceeds 65535.
                                     byte[] valeurConstante = new byte[2] { Convert.ToByte(item.Constant / 256), Convert.ToByte(item.Constant % 256) };
                                     // On a failed or unrecognised reply the write is sent once
-                                    // more; the result of the second attempt is not checked.
+                                    // more; if the second attempt also fails, the method returns false.
                                     if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurConstante))
                                     {
-                                        EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurConstante);//on écrit deux fois pour ne pas louper une valeur
+                                        if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurConstante)) written = false;//on écrit deux fois pour ne pas louper une valeur
                                     }
                                 }
                             }
@@ -344,7 +345,7 @@ namespace Appareils
                                 {
                                     baByte.CopyTo(valeurAEcrire2, 1);
                                     if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire2))
-                                        EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire2);
+                                        if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire2)) written = false;
                                 }
                             }
                         }
@@ -371,7 +372,8 @@ namespace Appareils
                                     baBit.CopyTo(valeurAEcrire, 1);
 
                                     if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire))
-                                        EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire);
+                                        if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire)) written = false;
+                                    i = 0;
                                 }                            
                             }
                              i++;
@@ -401,7 +403,7 @@ namespace Appareils
                                     j = 1;
                                     baByte.CopyTo(valeurAEcrire2, 1);
                                     if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire2))
-                                        EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire2);
+                                        if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, valeurAEcrire2)) written = false;
                                 }
                             }
                         }
@@ -420,15 +422,15 @@ namespace Appareils
                             // formats use the reverse order: 3, then 232.
                             if (option.format == "FILTER") //poids faible sur le premier registre
                             {
-                                EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, new byte[2] { 0, Convert.ToByte(valeurNum % 256) });
+                                if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, new byte[2] { 0, Convert.ToByte(valeurNum % 256) })) written = false;
                                 // Subtracting 40000 instead of 40001 targets the register right
                                 // after the first one.
-                                EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40000, new byte[2] { 0, Convert.ToByte(valeurNum / 256) });
+                                if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40000, new byte[2] { 0, Convert.ToByte(valeurNum / 256) })) written = false;
                             }
                             else //poids fort sur le premier registre
                             {
-                                EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, new byte[2] { 0, Convert.ToByte(valeurNum / 256) });
-                                EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40000, new byte[2] { 0, Convert.ToByte(valeurNum % 256) });
+                                if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40001, new byte[2] { 0, Convert.ToByte(valeurNum / 256) })) written = false;
+                                if (!EcrireUnRegistre(_numEsclave, option.adresseMemoire - 40000, new byte[2] { 0, Convert.ToByte(valeurNum % 256) })) written = false;
                             }
                         }
                         break;
@@ -1044,7 +1046,7 @@ namespace Appareils
 
             _communication.EnvoyerTrame(transmit);
             reponse = _communication.LireReponse();
-            trameRep = System.Text.Encoding.Default.GetString(reponse);
+            trameRep = new string(Array.ConvertAll(reponse, b => (char)b));
 
             _communication.Fermer();
 
@@ -1106,7 +1108,7 @@ namespace Appareils
 
             _communication.EnvoyerTrame(transmit);
             reponse = _communication.LireReponse();
-            trameRep = System.Text.Encoding.Default.GetString(reponse);
+            trameRep = new string(Array.ConvertAll(reponse, b => (char)b));
             _communication.Fermer();
 
             if (trameRep.Length > 1 && (byte)trameRep[0] == num_slave & (byte)trameRep[1] == 0x0F)
@@ -1216,7 +1218,7 @@ namespace Appareils
 
             _communication.EnvoyerTrame(transmit);
             reponse = _communication.LireReponse();
-            trameRep = System.Text.Encoding.Default.GetString(reponse);
+            trameRep = new string(Array.ConvertAll(reponse, b => (char)b));
             _communication.Fermer();
 
             if (trameRep.Length > 1 && (byte)trameRep[0] == num_slave & (byte)trameRep[1] < 128)//on vérifie les num appareil,numfonction
@@ -1268,7 +1270,7 @@ namespace Appareils
             #endregion
             _communication.EnvoyerTrame(transmit);
             reponse = _communication.LireReponse();
-            trameRep = System.Text.Encoding.Default.GetString(reponse);
+            trameRep = new string(Array.ConvertAll(reponse, b => (char)b));
 
             _communication.Fermer();
 
@@ -1322,7 +1324,7 @@ namespace Appareils
             #endregion
             _communication.EnvoyerTrame(transmit);
             reponse = _communication.LireReponse();
-            trameRep = System.Text.Encoding.Default.GetString(reponse);
+            trameRep = new string(Array.ConvertAll(reponse, b => (char)b));
             _communication.Fermer();
 
             if (trameRep.Length > 1 && (byte)trameRep[0] == num_slave & (byte)trameRep[1] < 128)//on vérifie les num appareil,numfonction
