@@ -1071,6 +1071,7 @@ namespace Appareils
                     System.Threading.Thread.Sleep(40);
 
                     timeOut = 4990;
+                    reponse = new byte[0];
                     while (reponse != null && reponse.Length == 0 && timeOut < 5000)
                     {
                         reponse = _communication.LireReponse();
