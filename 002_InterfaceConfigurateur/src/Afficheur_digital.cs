@@ -52,14 +52,16 @@ namespace InterfaceConfigurateur
         /// </summary>
         private int _bordure;
         /// <summary>
-        /// One dictionary per position, index 0 being the leftmost cell. The array length is fixed
-        /// by the constructor.
+        /// One dictionary per position, index 0 being the leftmost cell. The array length is set
+        /// by the constructor and grown by Taille.
         /// </summary>
         private Dictionary<Segment, bool>[] _etat;
         private Color _couleurDigit;
         private Color _couleurBordure;
         private int _taille;
         private bool _setOnClick;
+        private readonly object _verrou = new object();
+        private bool _redessiner;
         private IContainer components = null;
         #endregion
 
@@ -76,13 +78,29 @@ namespace InterfaceConfigurateur
             set { _couleurBordure = value; Refresh(); }
         }
         /// <summary>
-        /// Only changes the stored count and repaints; _etat keeps the length given at
-        /// construction. DessinerFond and SetValeur loop up to this value and index _etat with it.
+        /// Changes the stored count and repaints; _etat is grown when the count exceeds its
+        /// length. DessinerFond and SetValeur loop up to this value and index _etat with it.
         /// </summary>
         public int Taille
         {
             get { return _taille; }
-            set { _taille = value; Refresh(); }
+            set
+            {
+                if (value > _etat.Length)
+                {
+                    int ancienne = _etat.Length;
+                    Dictionary<Segment, bool>[] etat = new Dictionary<Segment, bool>[value];
+                    Array.Copy(_etat, etat, ancienne);
+                    for (int cpt = ancienne; cpt < value; cpt++)
+                    {
+                        etat[cpt] = new Dictionary<Segment, bool>();
+                        foreach (Segment s in Enum.GetValues(typeof(Segment)))
+                            etat[cpt][s] = false;
+                    }
+                    _etat = etat;
+                }
+                _taille = value; Refresh();
+            }
         }
 
         /// <summary>
@@ -104,6 +122,7 @@ namespace InterfaceConfigurateur
             // BGW_dessin
             // 
             BGW_dessin.DoWork += BGW_dessin_DoWork;
+            BGW_dessin.RunWorkerCompleted += BGW_dessin_RunWorkerCompleted;
             // 
             // Afficheur_digital
             // 
@@ -565,7 +584,7 @@ namespace InterfaceConfigurateur
                 foreach (var enu in Enum.GetValues(typeof(Segment)))
                 {
                     menor = (Segment)enu;
-                    _etat[Position][menor] = Valeur; //important les segments ne sont pas dans l'ordre croissant d'où la necessite  de cet for.
+                    lock (_verrou) _etat[Position][menor] = Valeur; //important les segments ne sont pas dans l'ordre croissant d'où la necessite  de cet for.
                 }
             }
             else {
@@ -585,7 +604,7 @@ namespace InterfaceConfigurateur
                         // follows each value not above D1.
                         if (D1 < (int)menor)
                         {
-                            _etat[Position][D2] = Valeur;
+                            lock (_verrou) _etat[Position][D2] = Valeur;
                             D1 = D1 - (int)D2;
                             break;
                         }
@@ -696,9 +715,9 @@ namespace InterfaceConfigurateur
                     // The point belongs to the digit before it. Decalage is raised first so the
                     // dot lands on that digit, and every later character moves one position left.
                     // For "12.5" this gives '1' at 0, '2' with the dot at 1, and '5' at 2.
-                    case '.': Decalage++; SetDigits(Segment.Segment_P, cpt_1 - Decalage, true);
+                    case '.': if (cpt_1 - Decalage > 0) Decalage++; SetDigits(Segment.Segment_P, cpt_1 - Decalage, true);
                         break;
-                    case ',': Decalage++; SetDigits(Segment.Segment_P, cpt_1 - Decalage, true);
+                    case ',': if (cpt_1 - Decalage > 0) Decalage++; SetDigits(Segment.Segment_P, cpt_1 - Decalage, true);
                         break;
                     case '_': SetDigits(Segment.Segment_B, cpt_1 - Decalage, true);
                         break;
@@ -991,28 +1010,43 @@ namespace InterfaceConfigurateur
         private void BGW_dessin_DoWork(object sender, DoWorkEventArgs e)
         {
             int cpt = 0;
-            foreach (Dictionary<Segment, bool> E_0 in _etat)
+            lock (_verrou)
             {
-                foreach (KeyValuePair<Segment, bool> E_x in E_0)
+                foreach (Dictionary<Segment, bool> E_0 in _etat)
                 {
-                    if (E_x.Value)
-                        DessinerDigit(E_x.Key, cpt);
-                }
+                    foreach (KeyValuePair<Segment, bool> E_x in E_0)
+                    {
+                        if (E_x.Value)
+                            DessinerDigit(E_x.Key, cpt);
+                    }
 
-                cpt++;
+                    cpt++;
+                }
             }
             // Outlines are drawn after the fills so they stay on top of the lit segments.
             DessinerFond();
         }
         /// <summary>
         /// Painting is handed to the worker. A paint request that arrives while the worker is still
-        /// busy starts nothing.
+        /// busy is kept and repainted once the worker completes.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             if (!BGW_dessin.IsBusy)
             {
                 BGW_dessin.RunWorkerAsync();
+            }
+            else
+            {
+                _redessiner = true;
+            }
+        }
+        private void BGW_dessin_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (_redessiner)
+            {
+                _redessiner = false;
+                Invalidate();
             }
         }
         #endregion
