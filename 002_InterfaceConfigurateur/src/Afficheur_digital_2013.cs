@@ -62,6 +62,8 @@ namespace InterfaceConfigurateur
         Color _couleurDigit = Color.Red; // Couleur de l'etat actif
         Color _couleurBordure = Color.DarkGray; // Couleur de fond "inactif"
         int _taille = 4; // Nombre de digits de l'afficheur
+        readonly object _verrouEtat = new object(); // Acces partage a _etat entre les threads
+        bool _redessiner; // Dessin demande pendant que le worker est occupe
       
         /// <summary>
         /// Every constructor sets this to false, so clicks toggle nothing until SetOnClick is set
@@ -94,7 +96,19 @@ namespace InterfaceConfigurateur
             get { return _taille; }
             set
             {
-                _taille = value;
+                lock (_verrouEtat)
+                {
+                    _taille = value;
+                    if (_taille > _etat.Length) Array.Resize(ref _etat, _taille);
+                    for (int c = 0; c < _taille; c++)
+                    {
+                        if (_etat[c] == null)
+                        {
+                            _etat[c] = new Dictionary<Segment, bool>();
+                            SetDigits(Segment.Segment_All, c, false);
+                        }
+                    }
+                }
                 this.Refresh();
             }
         }
@@ -108,14 +122,15 @@ namespace InterfaceConfigurateur
         public Afficheur_digital_2013()
         {
             InitializeComponent();
+            BGW_dessin.RunWorkerCompleted += BGW_dessin_Termine;
             _bordure = 5;
             _couleurDigit = Color.Red;
             _couleurBordure = Color.DarkGray;
             _taille = 4;
             _setOnClick = false;
 
-            // The array length is fixed here from _taille. Every Position or partie argument
-            // elsewhere must be below this length.
+            // The array length is set here from _taille and grown by Taille. Every Position or
+            // partie argument elsewhere must be below this length.
             _etat = new Dictionary<Segment, bool> [_taille];
 
             for (int c = 0; c < _taille; c++)
@@ -151,6 +166,7 @@ namespace InterfaceConfigurateur
         public Afficheur_digital_2013(int Taille)
         {
             InitializeComponent();
+            BGW_dessin.RunWorkerCompleted += BGW_dessin_Termine;
             _bordure = 10;
             _couleurDigit = Color.Red;
             _couleurBordure = Color.DarkGray;
@@ -184,6 +200,7 @@ namespace InterfaceConfigurateur
         public Afficheur_digital_2013(int Taille, Color CouleurDigit)
         {
             InitializeComponent();
+            BGW_dessin.RunWorkerCompleted += BGW_dessin_Termine;
             _bordure = 10;
             _couleurDigit = CouleurDigit;
             _couleurBordure = Color.DarkGray;
@@ -217,6 +234,7 @@ namespace InterfaceConfigurateur
          public Afficheur_digital_2013(int Taille, Color CouleurDigit, Color CouleurBordure)
         {
             InitializeComponent();
+            BGW_dessin.RunWorkerCompleted += BGW_dessin_Termine;
             _bordure = 10;
             _couleurDigit = CouleurDigit;
             _couleurBordure = CouleurBordure;
@@ -274,7 +292,7 @@ namespace InterfaceConfigurateur
                             // never below, so sgb is reassigned on every pass before it is used.
                             if (val < (int)sg)
                             {
-                                _etat[Position][sgb] = Valeur;
+                                lock (_verrouEtat) _etat[Position][sgb] = Valeur;
                                 val -= (int)sgb;
                                 break;
                             }
@@ -291,15 +309,14 @@ namespace InterfaceConfigurateur
                 // larger value, such as one with bit 15 set, so it switches every segment.
                 foreach (Segment sg in Enum.GetValues(typeof(Segment)))
                 {
-                    _etat[Position][sg] = Valeur;
+                    lock (_verrouEtat) _etat[Position][sg] = Valeur;
                 }
             }
         }
 
         /// <summary>
         /// Shows a string on the digits from left to right, clearing every digit first. The string
-        /// must not be null. It must not begin with '.' or ',', because the dot would then be
-        /// placed at position -1.
+        /// must not be null. A leading '.' or ',' lights the point of digit 0.
         /// </summary>
         public void SetValeur (string Valeur)
         {
@@ -443,11 +460,11 @@ namespace InterfaceConfigurateur
                         // The point goes on the digit of the preceding character, not on a digit
                         // of its own. For "12.5": '1' goes to 0, '2' to 1, '.' makes _compte 1 and
                         // lights P on digit 2 - 1 = 1, and '5' goes to 3 - 1 = 2.
-                        _compte++;
+                        if (_c - _compte > 0) _compte++;
                         SetDigits(Segment.Segment_P, _c - _compte, true);
                         break;
                     case ',':
-                        _compte++;
+                        if (_c - _compte > 0) _compte++;
                         SetDigits(Segment.Segment_P, _c - _compte, true);
                         break;
                     case '_':
@@ -1003,8 +1020,18 @@ namespace InterfaceConfigurateur
         private void BGW_dessin_DoWork(object sender, DoWorkEventArgs e)
         {
             int _compteposition = 0;
+            Dictionary<Segment, bool>[] copie;
 
-            foreach (Dictionary<Segment, bool> segments in _etat)
+            lock (_verrouEtat)
+            {
+                copie = new Dictionary<Segment, bool>[_etat.Length];
+                for (int c = 0; c < _etat.Length; c++)
+                {
+                    copie[c] = new Dictionary<Segment, bool>(_etat[c]);
+                }
+            }
+
+            foreach (Dictionary<Segment, bool> segments in copie)
             {
                 foreach (KeyValuePair<Segment, bool> segment in segments)
                 {
@@ -1020,14 +1047,27 @@ namespace InterfaceConfigurateur
         }
 
         /// <summary>
-        /// A paint request that arrives while the worker is still drawing starts nothing. Later
-        /// changes appear only at a following paint.
+        /// A paint request that arrives while the worker is still drawing is remembered, and the
+        /// control is repainted once the worker has completed.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             if (!BGW_dessin.IsBusy)
             {
                 BGW_dessin.RunWorkerAsync ();
+            }
+            else
+            {
+                _redessiner = true;
+            }
+        }
+
+        private void BGW_dessin_Termine(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (_redessiner)
+            {
+                _redessiner = false;
+                this.Invalidate();
             }
         }
 
