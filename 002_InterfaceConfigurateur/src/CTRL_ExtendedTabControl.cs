@@ -48,14 +48,14 @@ namespace InterfaceConfigurateur
         {
             if (TabPages.Count > index)
             {
-                // The record is refilled from the visible pages just before the removal, so each
-                // slot keeps the position the page had at that moment, with the hidden page still
-                // included.
-                _tabPages.Clear();
-
+                // The record is completed from the visible pages just before the removal; pages
+                // already recorded, including those hidden earlier, keep their slot.
                 foreach (TabPage tp in this.TabPages)
                 {
-                    _tabPages.Add(tp);
+                    if (!_tabPages.Contains(tp))
+                    {
+                        _tabPages.Add(tp);
+                    }
                 }
 
                 TabPages.RemoveAt(index);
