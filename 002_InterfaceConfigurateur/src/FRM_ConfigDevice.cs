@@ -203,7 +203,10 @@ namespace InterfaceConfigurateur
 			}
 			else
 			{
-				this.DialogResult = DialogResult.OK;
+				if (!enregistreurLu)
+				{
+					this.DialogResult = DialogResult.OK;
+				}
 				if (enregistreurLu)
 				{
 					int niveauSignal;
