@@ -85,6 +85,7 @@ namespace InterfaceConfigurateur
             switch (etape)
             {
                 case 0:
+                    support = 7;
                     if (apparConnecte.IdentificationAppareil(support, ref tbrIdentif))
                     {
                         // This keeps the radio number the logger has now. Pairing needs it along
@@ -96,6 +97,9 @@ namespace InterfaceConfigurateur
                         // one big-endian number; bytes 3, 12, 1, 44 give "03.12.0300".
                         this.LBL_numSerie.Text = string.Format("{0:00}.{1:00}.{2:0000}", tbrIdentif[5], tbrIdentif[6], (tbrIdentif[7] * 256 + tbrIdentif[8]));
                         this.LBL_version.Text = ConvUtils.CalculFloatDeTrame(tbrIdentif, 9).ToString();
+                        // Limits are set before Value, so an earlier support-8 range cannot reject it.
+                        CMB_numEsclave2.Minimum = 1;
+                        CMB_numEsclave2.Maximum = 150;
                         // A radio number outside 1 to 150 counts as an uninitialised logger, so
                         // the spinner starts at 1.
                         if (tbrIdentif[0] < 1 || tbrIdentif[0] > 150)
@@ -107,10 +111,6 @@ namespace InterfaceConfigurateur
                         {
                             CMB_numEsclave2.Value = tbrIdentif[0];
                         }
-                        // Limits are set after Value. A NumericUpDown raises Value to a larger
-                        // Minimum, so the spinner always ends inside the new range.
-                        CMB_numEsclave2.Minimum = 1;
-                        CMB_numEsclave2.Maximum = 150;
 
                         // The identification buffer is reused for the base station, so only its
                         // first byte, the base number, is kept. Logger fields must be read before
@@ -126,7 +126,7 @@ namespace InterfaceConfigurateur
                     {
                         // When support 7 gets no answer, support 8 is tried and kept. Pairing in
                         // step 1 then uses whichever support answered, and a later return to step
-                        // 0 starts from 8.
+                        // 0 starts again from 7.
                         support = 8;
                         if (apparConnecte.IdentificationAppareil(support, ref tbrIdentif))
                         {
@@ -135,7 +135,6 @@ namespace InterfaceConfigurateur
                             this.LBL_nom.Text = ((Kistock_RF.Type_Appareil)ConvUtils.CalculEntierDeTrame(tbrIdentif, 1)).ToString().Replace('_', ' ');
                             this.LBL_numSerie.Text = string.Format("{0:00}.{1:00}.{2:0000}", tbrIdentif[5], tbrIdentif[6], (tbrIdentif[7] * 256 + tbrIdentif[8]));
                             this.LBL_version.Text = ConvUtils.CalculFloatDeTrame(tbrIdentif, 9).ToString();
-                            CMB_numEsclave2.Value = tbrIdentif[0];
                             // Model code 8650752 gets radio numbers 151 to 199. Any other model
                             // found on support 8 gets 200 to 219.
                             if (ConvUtils.CalculEntierDeTrame(tbrIdentif, 1) == 8650752)
@@ -148,6 +147,7 @@ namespace InterfaceConfigurateur
                                 CMB_numEsclave2.Minimum = 200;
                                 CMB_numEsclave2.Maximum = 219;
                             }
+                            CMB_numEsclave2.Value = Math.Max(CMB_numEsclave2.Minimum, Math.Min(CMB_numEsclave2.Maximum, (decimal)tbrIdentif[0]));
 
                             // Same base station read as on support 7. The buffer no longer holds
                             // logger data after it.
