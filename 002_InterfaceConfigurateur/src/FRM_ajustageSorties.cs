@@ -239,7 +239,7 @@ namespace InterfaceConfigurateur
             // click, so the first click already drives the device to point 1.
             if (etape == 1)
             {
-                if (comptages.Length > 0)
+                if (comptages.Length > 1)
                 {
                     PNL_1.Visible = false;
                     PNL_2.Visible = true;
@@ -270,8 +270,8 @@ namespace InterfaceConfigurateur
 
             // Each click first stores the value typed for the point shown since the previous
             // click, and only then moves on, so this write must stay before the switch. The three
-            // indices are all -1 only before the first point, so the click that leaves the
-            // selection panel writes nothing. typeEnCour 0 is current and 1 is voltage;
+            // indices are all -1 before the first point and after the last, so the click that
+            // leaves the selection panel and the Quit click write nothing. typeEnCour 0 is current and 1 is voltage;
             // sortieEnCour and pointEnCour are 0-based. The entry has 3 decimals and is sent as a
             // float, e.g. 4.004 mA.
             if (typeEnCour > -1 && pointEnCour > -1 && sortieEnCour > -1) app.EcrirePointAjustage((byte)sortieEnCour, (byte)(ushort)(pointEnCour), (byte)typeEnCour, Convert.ToSingle(NUD_valeur.Value));
@@ -412,6 +412,9 @@ namespace InterfaceConfigurateur
                 // The last point was already written above in this same click. etape 10 makes the
                 // next click close the form.
                 case 11: // fin
+                    typeEnCour = -1;
+                    pointEnCour = -1;
+                    sortieEnCour = -1;
                     PNL_1.Visible = false;
                     PNL_2.Visible = false;
                     PNL_3.Visible = true;
