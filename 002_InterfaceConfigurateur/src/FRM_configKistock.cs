@@ -43,14 +43,16 @@ namespace InterfaceConfigurateur
                     // Subitem order must stay type, serial, date, path, because BTN_valider_Click
                     // reads the path from subitem 4.
                     LV_config.Items[LV_config.Items.Count - 1].SubItems.Add(dsXML.Tables["Proprietes"].Rows[0].ItemArray[2].ToString());
+                    string numSerie = "";
                     foreach (DataRow drow in dsXML.Tables["Configuration"].Rows)
                     {
                         if (drow.ItemArray[0].ToString() == "NumSerie")
                         {
-                            LV_config.Items[LV_config.Items.Count - 1].SubItems.Add(drow.ItemArray[5].ToString());
+                            numSerie = drow.ItemArray[5].ToString();
                             break;
                         }
                     }
+                    LV_config.Items[LV_config.Items.Count - 1].SubItems.Add(numSerie);
 
                     FileInfo fInfo = new FileInfo(NomFichier);
                     LV_config.Items[LV_config.Items.Count - 1].SubItems.Add(fInfo.CreationTime.ToShortDateString() + "  " + fInfo.CreationTime.ToShortTimeString());
