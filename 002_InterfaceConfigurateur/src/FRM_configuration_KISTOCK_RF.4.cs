@@ -102,7 +102,7 @@ namespace InterfaceConfigurateur
 
             // Setting Value raises the NumericUpDown's ValueChanged event. Slider moves therefore
             // go through the same clamping, list refresh and Tag update as typed values.
-            seuilActifNUD.Value = seuilActifTB.Value;
+            seuilActifNUD.Value = Math.Max(seuilActifNUD.Minimum, Math.Min(seuilActifNUD.Maximum, (decimal)seuilActifTB.Value));
         }
 
 
