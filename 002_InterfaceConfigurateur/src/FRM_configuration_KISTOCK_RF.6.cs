@@ -627,10 +627,9 @@ namespace InterfaceConfigurateur
                                     case "System.Windows.Forms.ComboBox":
                                         if (champs.valeur is ListItem || champs.valeur is string)
                                         {
-                                            // A string value reaches this cast as well. If it is
-                                            // not a ListItem, the cast throws and the whole load
-                                            // is reported as an error.
-                                            if (((ListItem)champs.valeur).LabelString == null)
+                                            // A string value is not a ListItem, so it skips the
+                                            // label check and is given to SelectedItem as it is.
+                                            if (champs.valeur is ListItem && ((ListItem)champs.valeur).LabelString == null)
                                                 (ctrl as ComboBox).SelectedItem = null;
                                             else
                                                 (ctrl as ComboBox).SelectedItem = champs.valeur;
