@@ -336,7 +336,8 @@ namespace InterfaceConfigurateur
                                         // Assigning a Value outside Minimum..Maximum throws
                                         // ArgumentOutOfRangeException, so the range is checked
                                         // first and an out-of-range value falls back to Minimum.
-                                        if (Convert.ToDecimal(val.valeur) >= numeric.Minimum && Convert.ToDecimal(val.valeur) <= numeric.Maximum)
+                                        decimal valeurNormalisee = Convert.ToDecimal(val.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
+                                        if (valeurNormalisee >= numeric.Minimum && valeurNormalisee <= numeric.Maximum)
                                         {
                                             // Both ',' and '.' become SEPARATEUR_DECIMALES before
                                             // parsing, so "12.5" and "12,5" give 12.5 when that
