@@ -422,7 +422,7 @@ namespace ElvaLia
                 // slideBreadth is the number of sites between labelled ticks, chosen so they are
                 // at least 20 px apart. With graphWidth 500 and 100 sites there are 5 px per site,
                 // so every 4th site gets a label.
-                slideBreadth = (int)Math.Ceiling(20 / (graphWidth / (fin - deb)));
+                slideBreadth = Math.Max(1, (int)Math.Ceiling(20 / (graphWidth / (fin - deb))));
                 //REMPLISSAGE DES DIVISIONS REPRESENTANT LES TIMES INDEX
                 int c = deb - 1;
                 while( c <= fin )
