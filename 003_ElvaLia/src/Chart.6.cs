@@ -200,6 +200,7 @@ namespace ElvaLia
                                 }
                             }
                         }
+                        subdivPen.Dispose();
                     }
                     #endregion
                 }
@@ -272,6 +273,7 @@ namespace ElvaLia
                                 }
                             }
                         }
+                        subdivPen.Dispose();
 
                     }
                     #endregion
@@ -283,7 +285,7 @@ namespace ElvaLia
             }
 
             // Only the last fntEch and gridPen are disposed here. The fonts replaced inside the
-            // loop, echPen, EchBrush and subdivPen are not disposed.
+            // loop, echPen and EchBrush are not disposed.
             fntEch.Dispose();
             gridPen.Dispose();
         }
