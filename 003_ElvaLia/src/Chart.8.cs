@@ -129,6 +129,10 @@ namespace ElvaLia
             catch (System.Exception)
             {
             }
+            finally
+            {
+                g.Dispose();
+            }
         }
 
         private void TraiterMouseMoveNote(Graphics g, MouseEventArgs e)
