@@ -14,7 +14,11 @@ namespace Protocoles.Modbus
 
             if (resultats == Module.ResultatsComm.Ok)
             {
-                if (TCPModbus)
+                if (TCPModbus && (trame.Length < 9 || trame.Length - 9 < trame[8]))
+                {
+                    resultats = Module.ResultatsComm.Erreur_Longueur;
+                }
+                else if (TCPModbus)
                 {
                     // TCP replies have a 7-byte MBAP header before the function code, so the byte
                     // count is at index 8 and data starts at 9.
@@ -50,7 +54,7 @@ namespace Protocoles.Modbus
             byte indexDebutStructure = 1;
             if (TCPModbus)
             {
-                // Only the minimum length differs between modes; a 6 to 8 byte TCP frame makes the
+                // Only the minimum length differs between modes; a 6 or 7 byte TCP frame makes the
                 // function-code read throw, caught as Erreur_Inconnue.
                 longueurMin = 6;
                 indexDebutStructure = 7;
