@@ -76,7 +76,11 @@ namespace Protocoles.Modbus
                 get
                 {
                     Commandes resultat = Commandes.Inconnue;
-                    if (_tcpModbus) { }
+                    if (_tcpModbus)
+                    {
+                        // Byte 7 of a TCP frame (after the 7-byte MBAP header) is the function code.
+                        if (_trame.Length > 7) resultat = (Commandes)_trame[7];
+                    }
                     else
                     {
                         if (_trame.Length > 1)
