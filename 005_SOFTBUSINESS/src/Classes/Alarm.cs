@@ -317,6 +317,13 @@ namespace SOFT_BUSINESS.Classes
             this.etat = alarm.etat;
             this.numslave = alarm.numslave;
             this.numchannel = alarm.numchannel;
+            this.alarmconfigtype = alarm.alarmconfigtype;
+            this.alidsoft = alarm.alidsoft;
+            this.slavecode = alarm.slavecode;
+            this.message = alarm.message;
+            this.acknowledege = alarm.acknowledege;
+            this.nomfic = alarm.nomfic;
+            this.seuil = alarm.seuil;
             return SqlAddAlarm();
         }
 
@@ -534,6 +541,7 @@ namespace SOFT_BUSINESS.Classes
                 }
                  catch (Exception)
                  {
+                     throw;
                  }
                  finally
                  {
@@ -542,6 +550,7 @@ namespace SOFT_BUSINESS.Classes
                          dr.Close();
                          dr.Dispose();
                      }
+                     searchlibre = true;
                      System.Diagnostics.Debug.Print("Fin SqlSearchAlarms :" + DateTime.Now.ToString(""));
                  }
                 searchlibre = true;
