@@ -157,6 +157,12 @@ namespace Tests.SOFTBUSINESS
             Assert.Equal(3, appareil.Number);
             Assert.Equal("V1", appareil.Channels.Single().Label);
             Assert.Contains("Vue B7", business.Configurationlist(eTypeConfiguration.Visualisation, false).Select(c => c.Name));
+            // deleting it leaves the synoptic of a configuration whose name starts with its own
+            string autre = System.IO.Path.Combine(System.IO.Directory.GetParent(business.DatabaseGlobal.DataAccess.Filelocation).FullName, "Vue B7 bis_Synoptic.AkiA");
+            System.IO.File.WriteAllText(autre, "");
+            Assert.True(business.DeleteConfiguration(relue));
+            Assert.DoesNotContain("Vue B7", business.Configurationlist(eTypeConfiguration.Visualisation, false).Select(c => c.Name));
+            Assert.True(System.IO.File.Exists(autre));
 
             Assert.True(business.AddConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_300", IdConfiguration = 1, Value = "1", ParentKey = "" }));
             Assert.True(business.UpdateConfigElement(new ConfigElement { Key = "B7", ApCode = "NORNEREN_CPE300", IdConfiguration = 1, Value = "vert", ParentKey = "B7bis" }));

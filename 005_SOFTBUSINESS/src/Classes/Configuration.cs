@@ -1172,6 +1172,7 @@ namespace SOFT_BUSINESS.Classes
             // retried up to 4 times, 100 ms apart, when it throws. The worst case waits about 900
             // ms: 4 x 100, a 100 ms pause, then 4 x 100.
             bool result = false;
+            bool copied = false;
 
             try
             {
@@ -1187,6 +1188,7 @@ namespace SOFT_BUSINESS.Classes
                         }
 
                         File.Copy(configfile, configfileback);
+                        copied = true;
                         break;
                     }
                     catch
@@ -1196,11 +1198,11 @@ namespace SOFT_BUSINESS.Classes
                     wait++;
                 }
 
-                // The delete phase runs whatever the copy phase did. The method returns true once
-                // both loops end, so the result does not show whether either step took place.
+                // The delete phase runs only when the copy succeeded. The method returns true once
+                // the copy succeeded, so the result does not show whether the delete took place.
                 wait = 0;
                 System.Threading.Thread.Sleep(100);
-                while (wait < max)
+                while (copied && wait < max)
                 {
                     try
                     {
@@ -1217,7 +1219,7 @@ namespace SOFT_BUSINESS.Classes
                     wait++;
                 }
 
-                result = true;
+                result = copied;
             }
             catch (Exception e)
             {
@@ -1460,9 +1462,9 @@ namespace SOFT_BUSINESS.Classes
                                     else
                                     {
                                         // A row whose file is missing is removed from the table.
-                                        // Only Id and Name are set on this object, so its type is
-                                        // the default Visualisation.
+                                        // Only Id, Name and type are set on this object.
                                         config.id = Convert.ToInt32(configrow["C_ID"]);
+                                        config.typeConfiguration = (eTypeConfiguration)Enum.ToObject(typeof(eTypeConfiguration), Convert.ToInt32(configrow["C_TYPE"]));
                                         config.name = l_name;
                                         SqlDeleteConfiguration(config);
                                     }
@@ -1547,9 +1549,9 @@ namespace SOFT_BUSINESS.Classes
 
                     string l_filesynoptic = string.Format("{0}\\{1}_Synoptic.*", l_directory.Parent.FullName, configuration.Name);
 
-                    // The wildcard also matches names that only start with Name: for "Site", it
-                    // matches both "Site_Synoptic.AkiA" and "Site2_Synoptic.AkiA".
-                    string patternFiles = string.Format("{0}*_Synoptic.{1}", configuration.Name, extension);
+                    // The pattern matches only this configuration's name: for "Site", it matches
+                    // "Site_Synoptic.AkiA" and not "Site2_Synoptic.AkiA".
+                    string patternFiles = string.Format("{0}_Synoptic.{1}", configuration.Name, extension);
 
                     FileInfo[] files = l_directory.Parent.GetFiles(patternFiles);
                     foreach (FileInfo filedel in  files)
