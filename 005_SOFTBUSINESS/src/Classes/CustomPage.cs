@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 
@@ -349,11 +350,26 @@ namespace SOFT_BUSINESS.Classes
         /// <summary>
         /// couleur de fond de la page 
         /// </summary>
-        [XmlElement]
+        [XmlIgnore]
         public Color BackColor
         {
             get { return backcolor; }
             set { backcolor = value; }
+        }
+
+        /// <summary>
+        /// couleur de fond de la page sous forme ARGB pour la sérialisation XML
+        /// </summary>
+        [XmlElement("BackColor")]
+        public string BackColorArgb
+        {
+            get { return backcolor.ToArgb().ToString(CultureInfo.InvariantCulture); }
+            set
+            {
+                int argb;
+                if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out argb))
+                    backcolor = Color.FromArgb(argb);
+            }
         }
 
         /// <summary>

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
+using System.Globalization;
+using System.Xml.Serialization;
 
 namespace SOFT_BUSINESS.Classes.Devices
 {
@@ -109,10 +111,26 @@ namespace SOFT_BUSINESS.Classes.Devices
             set { m_technicalarm = value; }
         }
 
+        [XmlIgnore]
         public Color CtrlColor
         {
             get { return m_ctrlcolor; }
             set { m_ctrlcolor = value; }
+        }
+
+        /// <summary>
+        /// The control colour as an ARGB number, for XML serialization.
+        /// </summary>
+        [XmlElement("CtrlColor")]
+        public string CtrlColorArgb
+        {
+            get { return m_ctrlcolor.ToArgb().ToString(CultureInfo.InvariantCulture); }
+            set
+            {
+                int argb;
+                if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out argb))
+                    m_ctrlcolor = Color.FromArgb(argb);
+            }
         }
 
         public enum eTypeLink
