@@ -102,6 +102,11 @@ namespace Tests.SOFTBUSINESS_DEVICES
                 Assert.True(pf2013.DeviceIdentification(4, ref retour));
                 Lire(pf2013, out lues, out alarmes);
                 Assert.Equal(mesures.SelectMany(m => new object[] { m.Valeur, m.UniteCode, m.Precision }), lues.SelectMany(m => new object[] { m.Valeur, m.UniteCode, m.Precision }));
+                // a channel with no measure this cycle keeps its slot: the next channel's value is shown on its own
+                Assert.True(pf2013.WriteCapteur_NumericAfficheurValues(s.Business.DatabaseGlobal, mesures.Skip(1).ToList(), pf2013));
+                Assert.True(pf2013.DeviceIdentification(4, ref retour));
+                Lire(pf2013, out lues, out alarmes);
+                Assert.Equal(new object[] { mesures[1].NumChannel, mesures[1].Valeur, mesures[1].UniteCode, mesures[1].Precision }, lues.SelectMany(m => new object[] { m.NumChannel, m.Valeur, m.UniteCode, m.Precision }));
 
                 DeviceAdamMBus adam = (DeviceAdamMBus)s.Business.NewDevice(Dialog.eDialogType.modbus, new DeviceAdamMBus());
                 Assert.True(adam.DeviceIdentification(3, ref retour));

@@ -1653,6 +1653,7 @@ namespace SOFT_BUSINESS.Classes.Devices
                   IEnumerable<Mesure> listecapteurs = mesurelist.Where(m => m.NumChannel == slave.Channels[v].Number);
                   if (listecapteurs.Count() == 0)
                   {
+                      pos += 30;
                       continue;
                   }
 
@@ -1691,7 +1692,7 @@ namespace SOFT_BUSINESS.Classes.Devices
                   pos += 10;
               }
 
-
+              dc.DbClose();
 
               //écriture
               while (resultat != ResultatComm.COMM_OK && compteur < 3)
