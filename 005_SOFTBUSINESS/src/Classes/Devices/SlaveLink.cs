@@ -176,6 +176,8 @@ namespace SOFT_BUSINESS.Classes.Devices
             s.Type = this.Type;
             s.Id = this.Id;
             s.channelgroup = channelgroup;            
+            s.slavegroup = slavegroup;
+            s.typeLink = typeLink;
             return s;
         }
 
