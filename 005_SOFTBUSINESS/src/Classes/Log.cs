@@ -358,6 +358,7 @@ namespace SOFT_BUSINESS.Classes
 
 				// mise en base
 				SqlAddLog();
+				this.softinfokey = "";
 			}
 
 		}
@@ -383,6 +384,7 @@ namespace SOFT_BUSINESS.Classes
 
 				// mise en base
 				SqlAddLog();
+				AcquittementAlarmeJournal = Log.acquittementAlarmeJournal.non;
 			}
 		}
 
@@ -874,7 +876,6 @@ namespace SOFT_BUSINESS.Classes
 							if (cat != ressources.GetString("Txt_Log_Cat_0") && cat != "") SQLQuery += " AND GRUP = @grup";
 
 						}
-						SQLQuery += " ORDER BY DATE";
 						// traduction des colonnes
 						SQLQuery = SQLQuery.Replace("C0", ColumnsTraduc[0]);
 						SQLQuery = SQLQuery.Replace("C1", ColumnsTraduc[1]);
@@ -894,6 +895,7 @@ namespace SOFT_BUSINESS.Classes
 						SQLQuery = SQLQuery.Replace("#5", LevelsTraduc[5]);
 						// filtrage des message
 						SQLQuery += filter;
+						SQLQuery += " ORDER BY DATE";
 
 						// filtrage date debut
 						NpgsqlParameter ParamStart = new NpgsqlParameter("@start", NpgsqlDbType.Timestamp);
@@ -986,9 +988,9 @@ namespace SOFT_BUSINESS.Classes
                             "WHEN 'ERROR' THEN '#2'  " +
                             "WHEN 'DEBUG' THEN '#3'  " +
                             "END AS C3, " +
-                            "LOGGER AS C4, MESSAGE AS C5, GRUP AS C8,COMMENT AS C9," + "USERNAME AS C6,SOFTUSER AS C7 ,SOFTINFOKEY FROM DBNAME.TRACES ";
+                            "LOGGER AS C4, MESSAGE AS C5, GRUP AS C8,COMMENT AS C9," + "USERNAME AS C6,SOFTUSER AS C7 ,SOFTINFOKEY FROM DBNAME.TRACES WHERE 1=1";
             // filtrage application
-            if (ApplicationName != "") result += " WHERE LOGGER = '" + EscapeSql(ApplicationName) + "'";
+            if (ApplicationName != "") result += " AND LOGGER = '" + EscapeSql(ApplicationName) + "'";
 
             // filtrage utilisateur
             if (user != "") result += " AND SOFTUSER LIKE '" + EscapeSql(user) + "%'";
@@ -1071,7 +1073,7 @@ namespace SOFT_BUSINESS.Classes
 
 						NpgsqlParameter[] parameters = { ParamStart, ParamEnd, ParamLogger, ParamLevel };
 
-						string SQLQuery = SQLquery0.Replace("DBNAME", cfgEl.Name);
+						string SQLQuery = SQLquery0.Replace("DBNAME.TRACES WHERE 1=1", cfgEl.Name + ".TRACES WHERE DATE>= @start AND DATE <= @end");
 
 						NpgsqlDataReader imageDataReader = (NpgsqlDataReader)database.DataAccess.SqlCommandNpg(DataAccess.eTypeExecute.ECommandReader, SQLQuery, parameters);
 
