@@ -239,11 +239,11 @@ namespace SOFT_BUSINESS.Classes
 		public void GetSoftwareUnites(string softkey)
 		{
 			// unitelist is shared by every loader. When it is not empty, whatever the last loader
-			// put in it is filtered here, so units from SqlLoadAllUnites or the domain loaders
-			// have an empty Soft and match only an empty softkey.
+			// put in it is filtered here. A list in which no unit has a Soft, as built by
+			// SqlLoadAllUnites or the domain loaders, is reloaded first for a non-empty softkey.
 			if (unitelist != null)
 			{
-				if (unitelist.Count == 0)
+				if (unitelist.Count == 0 || (softkey != "" && unitelist.All(u => u.Soft == "")))
 				{
 					SqlLoadUnites();
 				}
