@@ -153,6 +153,19 @@ namespace Tests.SOFTBUSINESS_MAIL
             Assert.Contains(puits.Messages(), m => m.Contains("X-RcptTo: alice@exemple.info, bob@exemple.com, carole@exemple.fr"));
         }
 
+        // Deux listes qui se contiennent l'une l'autre : chaque adresse une fois, sans développement sans fin.
+        [Fact]
+        public void ListesQuiSeContiennent_SeDeveloppentUneFois()
+        {
+            long alice = Ajouter("Alice", ModuleMessagerie.typesContactMail.contactSimple, "alice@exemple.info");
+            long astreinte = Ajouter("Astreinte", ModuleMessagerie.typesContactMail.listeDistribution, Contacts.MakeChaineIdContacts(new List<long> { alice }));
+            long equipe = Ajouter("Equipe", ModuleMessagerie.typesContactMail.listeDistribution, Contacts.MakeChaineIdContacts(new List<long> { astreinte }));
+            Contacts.SauverModificationsContact(Contacts.Get_NumeroContact(astreinte), "Astreinte", Contacts.MakeChaineIdContacts(new List<long> { alice, equipe }));
+
+            string adresses = Contacts.MakeChaineListeDiffusion(new List<long> { equipe }, true);
+            Assert.Equal(new[] { "alice@exemple.info" }, adresses.Split(';').Select(a => a.Trim()).Where(a => a != ""));
+        }
+
         [Fact]
         public void Envoi_SeparateurFinalIgnore()
         {

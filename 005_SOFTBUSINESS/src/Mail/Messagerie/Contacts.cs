@@ -13,6 +13,10 @@ namespace SOFT_BUSINESS.Mail.Messagerie
         // Variable liée aux contacts
 
         public static ModuleMessagerie.ContactMail[] listeContactsMail;     // Variable qui contient tous les contacts
+
+        // Identifiants des listes de distribution en cours de développement
+        [ThreadStatic]
+        private static HashSet<long> listesEnCours;
         // Le numéro de l'enregistrement est le même que son index dansl'Array "listeContactsMail"
 
         /// <summary>
@@ -70,12 +74,21 @@ namespace SOFT_BUSINESS.Mail.Messagerie
                                 // address field as "id1;id2"; if any part fails to parse, the list
                                 // contributes nothing.
                                 List<long> l = SplitChaineIdContacts(listeContactsMail[numeroContact].adresseMailContact);
-                                if (l != null)
+                                long idListe = listeContactsMail[numeroContact].identificationContact;
+                                if (listesEnCours == null) listesEnCours = new HashSet<long>();
+                                if (l != null && listesEnCours.Add(idListe))
                                 {
                                     // Members are expanded with forcerAdresses set, so nested
-                                    // lists are expanded as well; a list that contains itself,
-                                    // directly or through another list, recurses without end.
-                                    chaineDiffusion += " ; " + MakeChaineListeDiffusion(l, true);
+                                    // lists are expanded as well; a list already being expanded,
+                                    // directly or through another list, is skipped.
+                                    try
+                                    {
+                                        chaineDiffusion += " ; " + MakeChaineListeDiffusion(l, true);
+                                    }
+                                    finally
+                                    {
+                                        listesEnCours.Remove(idListe);
+                                    }
                                 }
                             }
                             else
