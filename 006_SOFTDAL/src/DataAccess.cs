@@ -68,14 +68,22 @@ namespace SOFT_DAL
 						// This returns null when no CE connection has been created, so callers
 						// must check the result before using it.
 						if (pCeConnection != null)
+						{
+							if (pCeConnection.State != ConnectionState.Open)
+								pCeConnection.Open();
 							return pCeConnection.BeginTransaction();
+						}
 						else
 							return null;
 					}
 					else
 					{
 						if (pCeConnection != null)
+						{
+							if (pCeConnection.State != ConnectionState.Open)
+								pCeConnection.Open();
 							return pCeConnection.BeginTransaction();
+						}
 						else
 							return null;
 					}
@@ -167,7 +175,7 @@ namespace SOFT_DAL
 				eng.Dispose();
 
 				eng = new SqlCeEngine(conn);
-				eng.Compact(conn);
+				eng.Compact(null);
 
 			}
 			catch (Exception ex)
@@ -277,8 +285,8 @@ namespace SOFT_DAL
 					// in an exception rather than in an unusable connection.
 					if (File.Exists(path) != false)
 					{
-						// The connection is only stored here, not opened. SqlCeCommand or
-						// SqlCeConnection() opens it on first use.
+						// The connection is only stored here, not opened. SqlCeCommand,
+						// SqlCeConnection() or BeginCeTrans opens it on first use.
 						pCeConnection = new SqlCeConnection(ConnectString);
 					}
 					else
@@ -311,7 +319,10 @@ namespace SOFT_DAL
 
 				lock (dblock)
 				{
-					if (File.Exists(connectionstring) == false)
+					string path;
+					using (SqlCeConnection probe = new SqlCeConnection(connectionstring))
+						path = probe.DataSource;
+					if (File.Exists(path) == false)
 					{
 						SqlCeEngine eng = new SqlCeEngine(connectionstring);
 						eng.CreateDatabase();
@@ -321,7 +332,7 @@ namespace SOFT_DAL
 					// This returns a new open connection that is not stored in pCeConnection, so
 					// the caller owns it and must close it. It returns null if the file still does
 					// not exist.
-					if (File.Exists(connectionstring) != false)
+					if (File.Exists(path) != false)
 					{
 						cn = new SqlCeConnection(connectionstring);
 						cn.Open();

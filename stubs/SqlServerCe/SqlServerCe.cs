@@ -52,8 +52,10 @@ namespace System.Data.SqlServerCe
 		}
 		public SqlCeConnection(string connectionString)
 		{
-			inner = new SqliteConnection("Data Source=" + SqlCeEngine.FilePath(connectionString) + ";FailIfMissing=True");
+			DataSource = SqlCeEngine.FilePath(connectionString);
+			inner = new SqliteConnection("Data Source=" + DataSource + ";FailIfMissing=True");
 		}
+		public string DataSource { get; private set; }
 		public ConnectionState State { get { return inner.State; } }
 		public void Open() { SqlCeCommand.Run(() => { inner.Open(); return 0; }); }
 		public void Close() { inner.Close(); }
