@@ -167,11 +167,11 @@ namespace EVBEBEX.DataGrid
                         // when both hold. With low 10, high 5 and value 7, the text is blue.
                         if ((float)(item.itemObject) >= this.p_highLimit)
                         {
-                            foreBrush = new SolidBrush(Color.Red);
+                            foreBrush = new SolidBrush(this.p_highForeColor);
                         }
                         if ((float)(item.itemObject) <= this.p_lowLimit)
                         {
-                            foreBrush = new SolidBrush(Color.Blue);
+                            foreBrush = new SolidBrush(this.p_lowForeColor);
                         }
                     }
                 }
