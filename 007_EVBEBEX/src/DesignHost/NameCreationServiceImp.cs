@@ -47,8 +47,8 @@ namespace EVBEBEX.DesignHost
                 catch (Exception) { }
             }
 
-            // First component of this type
-            if (maxIndex == 0)
+            // First component of this type, or none of them has a numbered name
+            if (maxIndex == 0 || minIndexValue == int.MaxValue)
             {
                 return type.Name + "1";
             }
