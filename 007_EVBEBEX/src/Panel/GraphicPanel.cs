@@ -323,9 +323,9 @@ namespace EVBEBEX.Panel
                     pathGradientBrush.CenterPoint = new PointF((float)(rect.Left + rect.Width / 2), (float)(rect.Top + rect.Height / 2));
                     pathGradientBrush.CenterColor = Color.DimGray;
                     Color color = Color.FromArgb(0, Color.DimGray);
-                    // With one surround colour, setting index 0 applies that colour to the whole
+                    // With one surround colour, that colour applies to the whole
                     // outline.
-                    pathGradientBrush.SurroundColors[0] = color;
+                    pathGradientBrush.SurroundColors = new Color[] { color };
                     // Width / 10000 is integer division, so the addend is 0 for any width under
                     // 10000 and the focus scale stays at 0.9; the 0.98 clamps below only matter
                     // for very large panels.
@@ -365,7 +365,7 @@ namespace EVBEBEX.Panel
                 string text = this.p_title;
                 // Truncation only starts once the measured title reaches the box width minus 30
                 // pixels, leaving room for the margin and the collapse button.
-                if (graphics.MeasureString(text, this.p_titleFont).Width >= num2 - 30f)
+                if (text.Length > 0 && graphics.MeasureString(text, this.p_titleFont).Width >= num2 - 30f)
                 {
                     // One character is added per pass until the text plus "..." reaches the limit,
                     // so the result can end up one character past it. The length check stops
@@ -376,7 +376,7 @@ namespace EVBEBEX.Panel
                         num6++;
                         text = this.p_title.Substring(0, num6) + "...";
                     }
-                    while (graphics.MeasureString(text, this.p_titleFont).Width < num2 - 30f && num6 <= this.p_title.Length);
+                    while (graphics.MeasureString(text, this.p_titleFont).Width < num2 - 30f && num6 < this.p_title.Length);
                 }
                 int num7 = 0;
                 if (this.p_titleAlignement == eAlignement.Left)
