@@ -160,7 +160,7 @@ namespace EVBEBEX.PictureBox
                 shadowpathbrush.CenterPoint = new PointF(shadowrect.Left + shadowrect.Width / 2, shadowrect.Top + shadowrect.Height / 2);
                 shadowpathbrush.CenterColor = Color.DimGray;
                 Color[] col = new Color[] { Color.FromArgb(0, Color.DimGray) };
-                shadowpathbrush.SurroundColors[0] = col[0];
+                shadowpathbrush.SurroundColors = col;
 
                 // Width / 10000 is integer division. For any width under 10000 it adds 0, so
                 // scaleX is 0.9.
