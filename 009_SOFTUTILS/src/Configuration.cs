@@ -63,6 +63,8 @@ namespace SOFT_UTILS
                 Section[] listAllSections = ReadSettings();
 
                 Security.TripleDESEncrypt(listAllSections);
+
+                WriteSettings(listAllSections, false);
             }
             catch
             {
@@ -176,8 +178,8 @@ namespace SOFT_UTILS
                 if (element == null)
                 {
                     // The encrypted form of the key is looked up only when CryptAllowed() is
-                    // false.
-                    if (!CryptAllowed())
+                    // true.
+                    if (CryptAllowed())
                     {
                         // Try with a Crypted Key
                         Key = string.Format("Encrypt Key [{0}]", TextEncryption.Encrypt(Key));
