@@ -4178,12 +4178,12 @@ namespace Appareils
                     ErrorTrace.AddWarning("", new ErrorTrace());
 #endif
 
-                    date = System.DateTime.Parse("1/1/1970 00:00:00 AM");
+                    date = new System.DateTime(1970, 1, 1, 0, 0, 0);
                 }
             }
             else
             {
-                date = System.DateTime.Parse("1/1/1970 00:00:00 AM");
+                date = new System.DateTime(1970, 1, 1, 0, 0, 0);
             }
             return date;
         }

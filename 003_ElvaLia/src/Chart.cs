@@ -192,8 +192,8 @@ namespace ElvaLia
         /// <summary>
         /// This 1970 placeholder stands until ChartInit or a period update runs.
         /// </summary>
-        private DateTime firstVisibleDate = DateTime.Parse("1/1/1970 00:00:00 AM");
-        private DateTime lastVisibleDate = DateTime.Parse("1/1/1970 00:00:00 AM");
+        private DateTime firstVisibleDate = new DateTime(1970, 1, 1, 0, 0, 0);
+        private DateTime lastVisibleDate = new DateTime(1970, 1, 1, 0, 0, 0);
 
         // Checkbox et Radio de la barre d'outils
         public Boolean CheckCourbe = true;

@@ -342,7 +342,7 @@ namespace SOFT_UTILS
             DateTime dt = new DateTime();
 
             // Layout is day, month, year minus 2000, hour, minute, second. An invalid date falls
-            // back to 1 Jan 1970, parsed with the current culture.
+            // back to 1 Jan 1970.
             int intDay = trame[indiceDate];
             int intMonth = trame[indiceDate + 1];
             int intYear = trame[indiceDate + 2] + 2000;
@@ -356,7 +356,7 @@ namespace SOFT_UTILS
             }
             catch (Exception) 
             {
-                dt = DateTime.Parse("1/1/1970 00:00:00 AM");
+                dt = new DateTime(1970, 1, 1, 0, 0, 0);
             }
 
             return dt;
@@ -413,12 +413,12 @@ namespace SOFT_UTILS
                 }
                 catch (Exception)
                 {
-                    dt = DateTime.Parse("1/1/1970 00:00:00 AM");
+                    dt = new DateTime(1970, 1, 1, 0, 0, 0);
                 }
             }
             else
             {
-                dt = DateTime.Parse("1/1/1970 00:00:00 AM");
+                dt = new DateTime(1970, 1, 1, 0, 0, 0);
             }
 
             return dt;
@@ -481,7 +481,7 @@ namespace SOFT_UTILS
                         b[i] = Convert.ToByte(strValue[i] % 256);
                     }
                     int j = 0;
-                    for (i = indicedepart; i < indicedepart + b.Length - 1; i++)
+                    for (i = indicedepart; i < indicedepart + b.Length; i++)
                     {
                         trame[i] = b[j];
                         j++;
