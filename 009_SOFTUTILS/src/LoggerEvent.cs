@@ -62,8 +62,8 @@ namespace SOFT_UTILS
                     _DefautModuleName = aFullAssemblyName[0];
                     if (_Logfilepath == "")
                     {
-                        _Logfilepath = theAssembly.Location.Replace(".exe", ".log");
-                        _tempFileLog = theAssembly.Location.Replace(".exe", "-");
+                        _Logfilepath = Path.ChangeExtension(theAssembly.Location, ".log");
+                        _tempFileLog = Path.Combine(Path.GetDirectoryName(theAssembly.Location), Path.GetFileNameWithoutExtension(theAssembly.Location) + "-");
                     }
                     if (!File.Exists(_Logfilepath))
                     {
