@@ -50,8 +50,8 @@ namespace SOFT_UTILS
 
         public bool IsRestartAuto(string softwarekeyname)
         {
-            // Opens the key writable, and throws if the key is missing or access is denied.
-            RegistryKey runKey = Registry.LocalMachine.OpenSubKey(RUN_KEY, true);
+            // Opens the key read-only, and throws if the key is missing or cannot be read.
+            RegistryKey runKey = Registry.LocalMachine.OpenSubKey(RUN_KEY, false);
             object value = runKey.GetValue(softwarekeyname);
             return value != null;
         }
