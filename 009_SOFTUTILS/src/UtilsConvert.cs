@@ -34,6 +34,15 @@ namespace SOFT_UTILS
             cp.CompilerOptions = "/t:library";
             cp.GenerateInMemory = true;
 
+            // n'accepter qu'une expression arithmetique
+            foreach (char ch in sCSCode ?? "")
+            {
+                if (!char.IsDigit(ch) && !char.IsWhiteSpace(ch) && "+-*/%().eE".IndexOf(ch) < 0)
+                {
+                    return 0;
+                }
+            }
+
             // evaluation du code source
             StringBuilder sb = new StringBuilder("");
             sb.Append("using System;\n" );
