@@ -180,7 +180,7 @@ namespace Tests.HOTE_KISTOCK
         [Fact]
         public void H6_station_ethernet_recoit_une_nouvelle_adresse_IP()
         {
-            // the station LCC S starts with (002_InterfaceConfigurateur/station.txt): CA310 at 127.0.0.2, mask 255.0.0.0, slave 1
+            // the station LCC S starts with (InterfaceConfigurateur/station.txt): CA310 at 127.0.0.2, mask 255.0.0.0, slave 1
             Process station = Process.Start(new ProcessStartInfo("mono", $"\"{typeof(DeviceStandIn.Program).Assembly.Location}\" --data \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "station.txt")}\" --tcp 65432")
             { UseShellExecute = false, RedirectStandardOutput = true });
             try

@@ -29,7 +29,7 @@ namespace Tests.INTERFACE
             if (copie)
             {
                 Directory.CreateDirectory(langues);
-                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "002_InterfaceConfigurateur", "bin", "Debug", "Langues")))
+                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "InterfaceConfigurateur", "bin", "Debug", "Langues")))
                     File.Copy(f, Path.Combine(langues, Path.GetFileName(f)));
             }
             Configuration.SetConfigSetting("Langue", "fr");

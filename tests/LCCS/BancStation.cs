@@ -39,7 +39,7 @@ namespace Tests.LCCS
         public Action<Form> Dialogue;
 
         /// <param name="com">Where the pty is linked (default COMn in the working folder)</param>
-        /// <param name="donnees">The station data file LCC S's start script serves (002_InterfaceConfigurateur/station.txt: CA310,
+        /// <param name="donnees">The station data file LCC S's start script serves (InterfaceConfigurateur/station.txt: CA310,
         /// its option registers, measure, relay 1, analog output 1, adjustment counts, bootloaders of the station and its probe 1;
         /// station_apv.txt: a station of class APV)</param>
         public BancStation(bool ethernet = false, string com = null, string donnees = "station.txt")

@@ -121,7 +121,7 @@ INSERT INTO OPTIONS VALUES ('NORNEREN_PF2013', 'NORNEREN_PF2013_MODEALARME2', 'M
 CREATE TABLE CONFIG (CO_KEY nvarchar(100) PRIMARY KEY, CO_NAME nvarchar(100), APPAREILSAP_CODE nvarchar(50), RESEAURE_ID int,
     CO_VALUE nvarchar(1000), CONFIGCO_KEY nvarchar(100), CO_TYPE int);
 
--- Données de référence que lit 001_Appareils (Poste_fixe_2013, Poste_fixe_2004, Module_ADAM, Kistock_RF).
+-- Données de référence que lit Appareils (Poste_fixe_2013, Poste_fixe_2004, Module_ADAM, Kistock_RF).
 -- APPAREILS.AP_IMAGE_NAME : clé de Ressources/Images_PF2013 ; PROPRIETES.PR_COMMENTAIRE : n° de gamme 1-4 ;
 -- PROPRIETES.APPAREILSAP_CODE : code de l'appareil (code de base PF2013, en décimal).
 -- Unités des PF2013 : UN_KEY = 'U' + (256 + octet d'unité de l'appareil), UN_ID = l'octet (Protocoles.Norneren.Module.Unites),
@@ -194,7 +194,7 @@ INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KE
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1093913184', '1093913184', 'ATE310', 0, 'P2', 0, 'ATE310', 42);
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1096010432', '1096010432', 'MODULE-CT', 0, 'P2', 0, 'MODULE_CT', 43);
 -- station de classe APV (7, Poste_fixe_2013.Classe), dont la fenêtre des options (FRM_optionsPF2013) montre le code option ;
--- nom choisi, sans image (aucune source dans le dépôt) : 002_InterfaceConfigurateur/station_apv.txt
+-- nom choisi, sans image (aucune source dans le dépôt) : InterfaceConfigurateur/station_apv.txt
 INSERT INTO APPAREILS (AP_KEY, AP_CODE, AP_NOM, AP_CONSTRUCTEUR, PROTOCOLES_P_KEY, AP_HIDE, AP_IMAGE_NAME, AP_VALUE) VALUES ('NORNEREN_PF2013_1097892416', '1097892416', 'APV', 0, 'P2', 0, NULL, 44);
 -- Poste fixe 2004 : Poste_fixe_2004 cherche sa fiche par le code "NORNEREN_<désignation>" de DecodeCodeAppareil
 INSERT INTO APPAREILS VALUES ('NORNEREN_TH300_2004', 'NORNEREN_TH300', 'TH300', 0, 'P0', NULL, 10, 1, 1, 0, 2, 2, 2);
