@@ -93,12 +93,12 @@ namespace Appareils
         {
             bool readOk = true;
 
-            int mustDisplay1 = 0;
+            int codeIdentification = 0;
             // ReadHoldingRegisters returns "" on a wrong or missing reply, so TryParse fails and
             // the method returns false. No other read is attempted.
             string strLu = ReadHoldingRegisters(_numEsclave, ADR_IDENTIFICATION, 1);            
 
-            if (Int32.TryParse(strLu, out mustDisplay1)) //on converti en int pour voir
+            if (Int32.TryParse(strLu, out codeIdentification)) //on converti en int pour voir
             {
                 #region IDENTIFICATION
                 // Any integer can be cast to the enum; values not listed are rejected later by the
@@ -111,8 +111,8 @@ namespace Appareils
                 if (_type == Type_Appareil.ADAM_4015)//si il dit ADAM 4015, voir s'il est pas un 4015T
                 {
                     strLu = ReadHoldingRegisters(_numEsclave, ADR_IDENTIFICATION_2, 1);
-                    if (!Int32.TryParse(strLu, out mustDisplay1)) return false;
-                    if (mustDisplay1 == 21504)
+                    if (!Int32.TryParse(strLu, out codeIdentification)) return false;
+                    if (codeIdentification == 21504)
                         _type = Type_Appareil.ADAM_4015T;
                 }
 

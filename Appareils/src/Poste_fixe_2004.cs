@@ -287,16 +287,16 @@ namespace Appareils
             // Relay, LED alarm and channel counts come from the database, keyed by decoded class,
             // domain and _codeApp, not from the device.
             Database db = new Database(_cheminBDD);
-            Slave sour = new Slave(db.DataAccess);
+            Slave fiche = new Slave(db.DataAccess);
 
-            sour.SqlLoadDeviceDetectInfos(
+            fiche.SqlLoadDeviceDetectInfos(
                             new DeviceAttribute("gamme", (int)_type, eDeviceAttributeOrigin.Config),
                             new DeviceAttribute("domaine", (int)_domaine, eDeviceAttributeOrigin.Config),
                             new DeviceAttribute("codeappareil", _codeApp, eDeviceAttributeOrigin.Config));
 
-            _nbAlarmeRelais = sour.NbRelays;
-            _nbAlarmeLED = sour.NbAlarmsLed;
-            _nbVoie = sour.NbChannels;
+            _nbAlarmeRelais = fiche.NbRelays;
+            _nbAlarmeLED = fiche.NbAlarmsLed;
+            _nbVoie = fiche.NbChannels;
             // RecupImage depends on _designation, so it must follow the decoding.
             _imageApp = RecupImage();
 
@@ -475,15 +475,15 @@ namespace Appareils
 
                 Communication.Fermer();
                 Database db = new Database(_cheminBDD);
-                Slave sour = new Slave(db.DataAccess);
+                Slave fiche = new Slave(db.DataAccess);
 
-                sour.SqlLoadDeviceDetectInfos(
+                fiche.SqlLoadDeviceDetectInfos(
                                 new DeviceAttribute("gamme", (int)_type, eDeviceAttributeOrigin.Config),
                                 new DeviceAttribute("domaine", (int)_domaine, eDeviceAttributeOrigin.Config),
                                 new DeviceAttribute("codeappareil", _codeApp, eDeviceAttributeOrigin.Config));
-                _nbAlarmeRelais = sour.NbRelays;
-                _nbAlarmeLED = sour.NbAlarmsLed;
-                _nbVoie = sour.NbChannels;
+                _nbAlarmeRelais = fiche.NbRelays;
+                _nbAlarmeLED = fiche.NbAlarmsLed;
+                _nbVoie = fiche.NbChannels;
 
                 //CHARGE LES OPTIONS
                 if (_communication.Ouvrir())

@@ -166,27 +166,27 @@ namespace ElvaLia
                 Font associatedFont = new Font("Arial", 10, FontStyle.Regular);
                 intervalleTimeOfThreshold = DateTime.Now;
                 float distToNewIntTimeStr = g.MeasureString(intervalleTimeOfThreshold.ToString(GraphicModule.DATE_FORMAT), associatedFont).Width;
-                float intThick = 0;
+                float xBande = 0;
                 float intWidth = 0;
-                int breadthRYFQ = 0;
+                int moisParBande = 0;
                 // This maps the interval index to the number of months per band for the
                 // month-based branch: 3 gives 1, 2 gives 3, 1 gives 6 and 0 gives 12. Any other
-                // index leaves breadthRYFQ at 0.
+                // index leaves moisParBande at 0.
                 switch (pChartXAxis.TimeIntervalleIndex)
                 {
                     case 3: 
-                        breadthRYFQ = 1;
+                        moisParBande = 1;
                         break;
                     case 2: 
-                        breadthRYFQ = 3;
+                        moisParBande = 3;
                         break;
                     case 1: 
                         // la moitie de l'annee
-                        breadthRYFQ = 6;
+                        moisParBande = 6;
                         break;
                     case 0: 
                         //une par annee
-                        breadthRYFQ = 12;
+                        moisParBande = 12;
                         break;
                 }
                 int deb = 0;
@@ -210,25 +210,25 @@ namespace ElvaLia
                     deb = (int)((pChartXAxis.decalageX + pChartXAxis.originX - midDate.Subtract(debutPeriode).TotalMinutes / breadthPicture) / unitBreadth);
                     // The number of month bands is estimated with 30-day months. The extra 1
                     // covers the shortfall when months are longer.
-                    fin = Convert.ToInt32(deb + finX.Subtract(debutX).TotalDays / 30 / breadthRYFQ) + 1;
+                    fin = Convert.ToInt32(deb + finX.Subtract(debutX).TotalDays / 30 / moisParBande) + 1;
                 }
                 // Starting one band before deb lets a band that is only partly visible at the left
                 // edge still be shaded.
                 int c = deb - 1;
                 while( c <= fin )
                 {
-                    intThick = 0;
+                    xBande = 0;
                     if (pChartXAxis.TimeIntervalle <= 1296000)
                     {
-                        intThick = Convert.ToSingle(x2 + c * unitBreadth - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalSeconds / breadthPicture);
+                        xBande = Convert.ToSingle(x2 + c * unitBreadth - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalSeconds / breadthPicture);
                         intWidth = Convert.ToSingle(unitBreadth);
                     }
                     else
                     {
                         // Month band edges come from AddMonths, so a band's width changes with the
                         // lengths of the months it covers.
-                        intThick = Convert.ToSingle(x2 - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalMinutes / breadthPicture + midDate.AddMonths(c * breadthRYFQ).Subtract(midDate).TotalMinutes / breadthPicture);
-                        intWidth = Convert.ToSingle(x2 - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalMinutes / breadthPicture + midDate.AddMonths((c + 1) * breadthRYFQ).Subtract(midDate).TotalMinutes / breadthPicture) - intThick;
+                        xBande = Convert.ToSingle(x2 - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalMinutes / breadthPicture + midDate.AddMonths(c * moisParBande).Subtract(midDate).TotalMinutes / breadthPicture);
+                        intWidth = Convert.ToSingle(x2 - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalMinutes / breadthPicture + midDate.AddMonths((c + 1) * moisParBande).Subtract(midDate).TotalMinutes / breadthPicture) - xBande;
                     }
                     //REMPLISSAGE DU FOND SEPARE D'UN INTERVALLE A L'AUTRE SI NECESSAIRE
                     SmoothingMode savedSmoothingMode = g.SmoothingMode;
@@ -242,17 +242,17 @@ namespace ElvaLia
                         if (Graph3D)
                         {
                             if (!(printing && !paintBackground))
-                                g.FillRectangle(areaVerticalGradientBrush, intThick, graphRegion.GetBounds(g).Top, intWidth, graphRegion.GetBounds(g).Bottom - graphRegion.GetBounds(g).Top - 1);
+                                g.FillRectangle(areaVerticalGradientBrush, xBande, graphRegion.GetBounds(g).Top, intWidth, graphRegion.GetBounds(g).Bottom - graphRegion.GetBounds(g).Top - 1);
                             // A band's 3D axis face is drawn only if the band overlaps the axis.
                             // Its ends are clamped to x2 and x2 + graphWidth.
-                            if ((intThick + unitBreadth) > x2 & intThick < (x2 + graphWidth))
+                            if ((xBande + unitBreadth) > x2 & xBande < (x2 + graphWidth))
                             {
                                 g.Clip = rg;
                                 g.SmoothingMode = SmoothingMode.AntiAlias;
-                                bigAxisAbsPoints[0] = new Point((int)Math.Max(intThick, x2), (int)x1);
-                                bigAxisAbsPoints[1] = new Point((int)Math.Min(intThick + Convert.ToInt32(unitBreadth), x2 + graphWidth), (int)x1);
-                                bigAxisAbsPoints[2] = new Point(Convert.ToInt32(Math.Min(intThick + Convert.ToInt32(unitBreadth), x2 + graphWidth) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2));
-                                bigAxisAbsPoints[3] = new Point(Convert.ToInt32(Math.Max(intThick, x2) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2));
+                                bigAxisAbsPoints[0] = new Point((int)Math.Max(xBande, x2), (int)x1);
+                                bigAxisAbsPoints[1] = new Point((int)Math.Min(xBande + Convert.ToInt32(unitBreadth), x2 + graphWidth), (int)x1);
+                                bigAxisAbsPoints[2] = new Point(Convert.ToInt32(Math.Min(xBande + Convert.ToInt32(unitBreadth), x2 + graphWidth) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2));
+                                bigAxisAbsPoints[3] = new Point(Convert.ToInt32(Math.Max(xBande, x2) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2));
                                 if (!(printing && !paintBackground) )g.FillPolygon(areaVerticalGradientBrush, bigAxisAbsPoints);
                                 g.DrawPolygon(axisPen, bigAxisAbsPoints);
                             }
@@ -260,10 +260,10 @@ namespace ElvaLia
                         else
                         {
                             if (!(printing && !paintBackground))
-                                g.FillRectangle(areabgGradientBrush, intThick, graphRegion.GetBounds(g).Top, intWidth, graphRegion.GetBounds(g).Bottom - graphRegion.GetBounds(g).Top - 1);
+                                g.FillRectangle(areabgGradientBrush, xBande, graphRegion.GetBounds(g).Top, intWidth, graphRegion.GetBounds(g).Bottom - graphRegion.GetBounds(g).Top - 1);
                         }
                         g.Clip = graphRegion;
-                        g.DrawLine(dotpen,intThick,graphRegion.GetBounds(g).Top,intThick + Convert.ToSingle(unitBreadth),graphRegion.GetBounds(g).Top);
+                        g.DrawLine(dotpen,xBande,graphRegion.GetBounds(g).Top,xBande + Convert.ToSingle(unitBreadth),graphRegion.GetBounds(g).Top);
                     }
                     //LIGNES REFERENCES Z
                     if (Graph3D)
@@ -276,23 +276,23 @@ namespace ElvaLia
                     // Only interior ticks are drawn here, since both axis ends already have their
                     // own marks. The comparison is strict, so a tick sitting exactly on an end is
                     // skipped.
-                    if (intThick > x2 & intThick < (x2 + graphWidth))
+                    if (xBande > x2 & xBande < (x2 + graphWidth))
                     {
                         if (pChartXAxis.GridLines)
                         {
                             g.SmoothingMode = SmoothingMode.Default;
-                            g.DrawLine(dotpen, intThick, graphRegion.GetBounds(g).Top, intThick, graphRegion.GetBounds(g).Bottom);
+                            g.DrawLine(dotpen, xBande, graphRegion.GetBounds(g).Top, xBande, graphRegion.GetBounds(g).Bottom);
                             g.SmoothingMode = savedSmoothingMode;
                         }
                         if (Graph3D)
                         {
                             g.SmoothingMode = SmoothingMode.AntiAlias;
-                            g.DrawLine(axisPen, new Point((int)Math.Max(intThick, x2), (int)x1), new Point(Convert.ToInt32(Math.Max(intThick, x2) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2)));
+                            g.DrawLine(axisPen, new Point((int)Math.Max(xBande, x2), (int)x1), new Point(Convert.ToInt32(Math.Max(xBande, x2) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2)));
                             g.SmoothingMode = savedSmoothingMode;
                         }
                         else
                         {
-                            g.DrawLine(axisPen, intThick , x1, intThick , x1 + 5.0f);
+                            g.DrawLine(axisPen, xBande , x1, xBande , x1 + 5.0f);
                         }
                     }
                     //CALCUL DT DE LA DATE AU NIVEAU DE L'INTERVALLE
@@ -304,11 +304,11 @@ namespace ElvaLia
                     }
                     else
                     {
-                        intervalleTimeOfThreshold = midDate.AddMonths(c * breadthRYFQ);
+                        intervalleTimeOfThreshold = midDate.AddMonths(c * moisParBande);
                     }
                     distToNewIntTimeStr = g.MeasureString(intervalleTimeOfThreshold.ToString(GraphicModule.DATE_FORMAT), associatedFont).Width;
                     //ECRITURE DES TEXTES SUR L'AXE DES TEMPS
-                    if ((intThick > x2 + distToNewIntTimeStr / 2 + 10) & (intThick <   (x2 + graphWidth - (distToNewIntTimeStr / 2 + 5))))
+                    if ((xBande > x2 + distToNewIntTimeStr / 2 + 10) & (xBande <   (x2 + graphWidth - (distToNewIntTimeStr / 2 + 5))))
                     {
                         if (pChartXAxis.TempsRelatif)
                         {
@@ -333,9 +333,9 @@ namespace ElvaLia
                             }
                         }
                         if (Graph3D)
-                            GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, d2Font, new Point(Convert.ToInt32(intThick - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2)), -5, 5);
+                            GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, d2Font, new Point(Convert.ToInt32(xBande - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2)), -5, 5);
                         else
-                            GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, d2Font, new Point((int)intThick, (int)x1 + 5), 0, 0); //on rajoute 5 pour ajouter un peu d'espace entre l'axe des abscisses et le texte
+                            GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, d2Font, new Point((int)xBande, (int)x1 + 5), 0, 0); //on rajoute 5 pour ajouter un peu d'espace entre l'axe des abscisses et le texte
                     }
                     c++;
                 }
@@ -427,8 +427,8 @@ namespace ElvaLia
                 int c = deb - 1;
                 while( c <= fin )
                 {
-                    float intThick = 0;
-                    intThick = Convert.ToSingle(x2 + c * unitBreadth - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalSeconds / breadthPicture);
+                    float xBande = 0;
+                    xBande = Convert.ToSingle(x2 + c * unitBreadth - pChartXAxis.decalageX - pChartXAxis.originX + midDate.Subtract(debutPeriode).TotalSeconds / breadthPicture);
                     SmoothingMode savedSmoothingMode = g.SmoothingMode;
                     if (Graph3D)
                     {
@@ -439,12 +439,12 @@ namespace ElvaLia
                     g.Clip = rg;
                     // Unlike the time axis, this test is inclusive, so ticks exactly on the axis
                     // ends are drawn too.
-                    if (intThick >= x2 && intThick <= (x2 + graphWidth))
+                    if (xBande >= x2 && xBande <= (x2 + graphWidth))
                     {
                         if (pChartXAxis.GridLines && c % slideBreadth == 0)
                         {
                             g.SmoothingMode = SmoothingMode.Default;
-                            g.DrawLine(dotpen, intThick, graphRegion.GetBounds(g).Top, intThick, graphRegion.GetBounds(g).Bottom);
+                            g.DrawLine(dotpen, xBande, graphRegion.GetBounds(g).Top, xBande, graphRegion.GetBounds(g).Bottom);
                             g.SmoothingMode = savedSmoothingMode;
                         }
                         if (Graph3D)
@@ -452,7 +452,7 @@ namespace ElvaLia
                             if (c % slideBreadth == 0)
                             {
                                 g.SmoothingMode = SmoothingMode.AntiAlias;
-                                g.DrawLine(axisPen, new Point((int)Math.Max(intThick, x2), (int)x1), new Point(Convert.ToInt32(Math.Max(intThick, x2) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2)));
+                                g.DrawLine(axisPen, new Point((int)Math.Max(xBande, x2), (int)x1), new Point(Convert.ToInt32(Math.Max(xBande, x2) - 20 * Math.Sqrt(2) / 2), Convert.ToInt32(x1 + 20 * Math.Sqrt(2) / 2)));
                                 g.SmoothingMode = savedSmoothingMode;
                             }
                         }
@@ -460,12 +460,12 @@ namespace ElvaLia
                         {
                             if (c % slideBreadth == 0)
                             {
-                                g.DrawLine(axisPen, intThick, x1, intThick, x1 + 5.0f);
+                                g.DrawLine(axisPen, xBande, x1, xBande, x1 + 5.0f);
                             }
                             else
                             {
                                 // Sites that fall between labelled ticks get a shorter 3 px tick.
-                                g.DrawLine(axisPen, intThick, x1, intThick, x1 + 3.0f);
+                                g.DrawLine(axisPen, xBande, x1, xBande, x1 + 3.0f);
                             }
                         }
                         // With a single site, its name is placed at index 1 rather than 0.
@@ -475,9 +475,9 @@ namespace ElvaLia
                             {
                                 str = LieuxMesures[0].NomLieu;
                                 if (Graph3D)
-                                    GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)(intThick - 20 * Math.Sqrt(2) / 2), (int)(x1 + 20 * Math.Sqrt(2) / 2)), -5, 5);
+                                    GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)(xBande - 20 * Math.Sqrt(2) / 2), (int)(x1 + 20 * Math.Sqrt(2) / 2)), -5, 5);
                                 else
-                                    GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)intThick, (int)x1 + 5), 0, 0);
+                                    GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)xBande, (int)x1 + 5), 0, 0);
                             }
                         }
                         else
@@ -491,9 +491,9 @@ namespace ElvaLia
                                     str = LieuxMesures[c].NomLieu;
 
                                     if (Graph3D)
-                                        GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)(intThick - 20 * Math.Sqrt(2) / 2), (int)(x1 + 20 * Math.Sqrt(2) / 2)), -5, 5);
+                                        GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)(xBande - 20 * Math.Sqrt(2) / 2), (int)(x1 + 20 * Math.Sqrt(2) / 2)), -5, 5);
                                     else
-                                        GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)intThick, (int)x1 + 5), 0, 0);
+                                        GraphicModule.TraceTexteInclinePos(g, str, 45, axisBrush, font, new Point((int)xBande, (int)x1 + 5), 0, 0);
                                 }
                             }
                         }

@@ -61,17 +61,17 @@ namespace ElvaLia {
                     else
                         pChartSeries[i].pValMoy = 98765.43f;
 
-                    double vmari = 0;
+                    double sommeCarres = 0;
 
                     if (n > 0) {
                         for (int k = 0; k <= pChartSeries[i].pointsEnregistres.Count - 1; k++) {
                             if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
-                                vmari = vmari + System.Math.Pow((pChartSeries[i].GetValueAt(k) - pChartSeries[i].pValMoy), 2);
+                                sommeCarres = sommeCarres + System.Math.Pow((pChartSeries[i].GetValueAt(k) - pChartSeries[i].pValMoy), 2);
                             }
                         }
                         // Population deviation, dividing by n and not n-1. For the values 1 and 3
                         // the mean is 2 and the result is 1.
-                        pChartSeries[i].pEcartType = (float)System.Math.Sqrt(vmari / n);
+                        pChartSeries[i].pEcartType = (float)System.Math.Sqrt(sommeCarres / n);
                     } else {
                         pChartSeries[i].pEcartType = 98765.43f;
                     }
@@ -198,15 +198,15 @@ namespace ElvaLia {
                                     pChartSeries[i].pValMoy_t = 98765.43f;
                                 }
 
-                                double vmari = 0;
+                                double sommeCarres = 0;
 
                                 if (n > 0) {
                                     for (int k = pChartSeries[i].indiceMin; k <= pChartSeries[i].indiceMax; k++) {
                                         if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
-                                            vmari = vmari + System.Math.Pow((pChartSeries[i].GetValueAt(k) - pChartSeries[i].pValMoy_t), 2);
+                                            sommeCarres = sommeCarres + System.Math.Pow((pChartSeries[i].GetValueAt(k) - pChartSeries[i].pValMoy_t), 2);
                                         }
                                     }
-                                    pChartSeries[i].pEcartType_t = (float)System.Math.Sqrt(vmari / n);
+                                    pChartSeries[i].pEcartType_t = (float)System.Math.Sqrt(sommeCarres / n);
                                 } else {
                                     pChartSeries[i].pEcartType_t = 98765.43f;
                                 }

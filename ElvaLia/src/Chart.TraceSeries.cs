@@ -598,8 +598,8 @@ namespace ElvaLia
                                 //calcul de l'abscisse du centre du cercle de valeur théorique
                                 try
                                 {
-                                    DateTime dsj = this.pChartSeries[0].pointsEnregistres[j].d;
-                                    centreCercle.X = (int)(this.graphRegion.GetBounds(gr).X + dsj.Subtract(this.debutPeriode).TotalSeconds * this.pChartXAxis.pasW - this.pChartXAxis.decalageX - this.pChartXAxis.originX);
+                                    DateTime datePoint = this.pChartSeries[0].pointsEnregistres[j].d;
+                                    centreCercle.X = (int)(this.graphRegion.GetBounds(gr).X + datePoint.Subtract(this.debutPeriode).TotalSeconds * this.pChartXAxis.pasW - this.pChartXAxis.decalageX - this.pChartXAxis.originX);
             
             
                                     

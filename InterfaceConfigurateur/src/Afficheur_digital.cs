@@ -573,7 +573,7 @@ namespace InterfaceConfigurateur
         {
             //On vérifie qu'il ne s'agit pas de plusieurs segment :
             int D1 = (int)D;
-            Segment menor;
+            Segment segmentCourant;
             Segment D2 = Segment.Aucun;
             // Any value above 16384 takes this branch. That includes Segment_All and also any
             // combination of Segment_P with another segment, which therefore sets all fifteen
@@ -583,8 +583,8 @@ namespace InterfaceConfigurateur
             {
                 foreach (var enu in Enum.GetValues(typeof(Segment)))
                 {
-                    menor = (Segment)enu;
-                    lock (_verrou) _etat[Position][menor] = Valeur; //important les segments ne sont pas dans l'ordre croissant d'où la necessite  de cet for.
+                    segmentCourant = (Segment)enu;
+                    lock (_verrou) _etat[Position][segmentCourant] = Valeur; //important les segments ne sont pas dans l'ordre croissant d'où la necessite  de cet for.
                 }
             }
             else {
@@ -597,18 +597,18 @@ namespace InterfaceConfigurateur
                 {
                     foreach (var enu in Enum.GetValues(typeof(Segment)))
                     {
-                        menor = (Segment)enu;
+                        segmentCourant = (Segment)enu;
 
                         // In this branch D1 is at most 16384, and Segment_All (32767) is always
                         // greater, so the break is always reached. D2 starts at Aucun and then
                         // follows each value not above D1.
-                        if (D1 < (int)menor)
+                        if (D1 < (int)segmentCourant)
                         {
                             lock (_verrou) _etat[Position][D2] = Valeur;
                             D1 = D1 - (int)D2;
                             break;
                         }
-                        D2 = menor;
+                        D2 = segmentCourant;
                     }
                 }
             }

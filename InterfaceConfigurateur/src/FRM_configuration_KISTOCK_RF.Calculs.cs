@@ -299,7 +299,7 @@ namespace InterfaceConfigurateur
             double time = 5.0; // temps de réveil
             double IModif = 1.0 / 1000.0; // 1mA consommation sur maj HORLOGE et autres à chaque minute
             double tanalogue = 900.0;
-            double traetagegeradio_Memoire = 900.0; // valeur par défaut
+            double intervalleMemoire = 900.0; // valeur par défaut
             // This is the base average current in amperes. Standby is always drawn, and the radio
             // burst plus the 1 mA clock update last timeRF seconds in every 5 s wake period, so
             // they are scaled by timeRF / time.
@@ -336,17 +336,17 @@ namespace InterfaceConfigurateur
                     // measurement and recording periods. The analogue cost is averaged over 1 s.
                     if (Convert.ToInt32(NUD_intervalleMesure.Value) * Math.Pow(60, CMB_intervalleMesure.SelectedIndex) < Convert.ToInt32(NUD_intervalleEnreg.Value) * Math.Pow(60, CMB_intervalleEnreg.SelectedIndex))
                     {
-                        traetagegeradio_Memoire = Convert.ToInt64(Convert.ToInt32(NUD_intervalleMesure.Value) * Math.Pow(60, CMB_intervalleMesure.SelectedIndex));
+                        intervalleMemoire = Convert.ToInt64(Convert.ToInt32(NUD_intervalleMesure.Value) * Math.Pow(60, CMB_intervalleMesure.SelectedIndex));
                     }
                     else
                     {
-                        traetagegeradio_Memoire = Convert.ToInt64(Convert.ToInt32(NUD_intervalleEnreg.Value) * Math.Pow(60, CMB_intervalleEnreg.SelectedIndex));
+                        intervalleMemoire = Convert.ToInt64(Convert.ToInt32(NUD_intervalleEnreg.Value) * Math.Pow(60, CMB_intervalleEnreg.SelectedIndex));
                     }
                 }
                 else{
                     // Outside modes 5 and 10, measurement costs use the measurement interval and
                     // memory costs use the recording interval.
-                    traetagegeradio_Memoire = Convert.ToInt64(Convert.ToInt32(NUD_intervalleEnreg.Value) * Math.Pow(60, CMB_intervalleEnreg.SelectedIndex));
+                    intervalleMemoire = Convert.ToInt64(Convert.ToInt32(NUD_intervalleEnreg.Value) * Math.Pow(60, CMB_intervalleEnreg.SelectedIndex));
                     tanalogue = Convert.ToInt64(Convert.ToInt32(NUD_intervalleMesure.Value) * Math.Pow(60, CMB_intervalleMesure.SelectedIndex));
                 }
 
@@ -576,22 +576,22 @@ namespace InterfaceConfigurateur
                     // gives an average current in A. The memory write is averaged the same way
                     // over the recording period.
                     currentMesureRadio_Memoire += (ConsommationsPile.timing1voiethermocouple * 0.001 * ConsommationsPile.courant1voiethermocouple * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001) / traetagegeradio_Memoire;
+                    currentMesureRadio_Memoire += (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001) / intervalleMemoire;
                 }
                 if (voie2EnregThermocouple)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timing2voiethermocouple * 0.001 * ConsommationsPile.courant2voiethermocouple * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += (2 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire;
+                    currentMesureRadio_Memoire += (2 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire;
                 }
                 if (voie1EnregPT)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timing1voiept100 * 0.001 * ConsommationsPile.courant1voiept100 * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001) / traetagegeradio_Memoire;
+                    currentMesureRadio_Memoire += (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001) / intervalleMemoire;
                 }
                 if (voie2EnregPT)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timing2voiept100 * 0.001 * ConsommationsPile.courant2voiept100 * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += (2 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire;
+                    currentMesureRadio_Memoire += (2 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire;
                 }
                 double NbMemoire = 0;
                 if (voie1EnregHumiditeSensiron)
@@ -608,64 +608,64 @@ namespace InterfaceConfigurateur
                         NbMemoire = 2;
                     else
                         NbMemoire = 1;
-                    currentMesureRadio_Memoire += (NbMemoire * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire;
+                    currentMesureRadio_Memoire += (NbMemoire * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire;
                 }
                 if (voie1EnregNTC)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie1CTN * 0.001 * ConsommationsPile.courantvoie1CTN * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie2EnregCourantTension)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie2couranttension * 0.001 * ConsommationsPile.courantvoie2couranttension * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie2EnregNTC)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie2CTN * 0.001 * ConsommationsPile.courantvoie2CTN * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie2EnregContact)
                 {
                     // Contact channels are costed as a constant current, not divided by any
                     // interval.
                     currentMesureRadio_Memoire += (ConsommationsPile.courantvoie2contact * 0.001);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie1EnregPressionAtm)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingpression * 0.001 * ConsommationsPile.courantpression * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie2EnregUniversel)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie2universelcouranttension * 0.001 * ConsommationsPile.courantvoie2universelcouranttension * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie1EnregUniversel)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie1universelcouranttension * 0.001 * ConsommationsPile.courantvoie1universelcouranttension * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie2EnregUniverselCTN)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie2universelCTN * 0.001 * ConsommationsPile.courantvoie2universelCTN * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie1EnregUniverselCTN)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.timingvoie1universelCTN * 0.001 * ConsommationsPile.courantvoie1universelCTN * 0.001) / (tanalogue);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie2EnregUniverselContact)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.courantvoie2universelcontact * 0.001);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
                 if (voie1EnregUniverselContact)
                 {
                     currentMesureRadio_Memoire += (ConsommationsPile.courantvoie1universelcontact * 0.001);
-                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / traetagegeradio_Memoire);
+                    currentMesureRadio_Memoire += ((1 * (ConsommationsPile.generaltimingmemoire4octet * 0.001 * ConsommationsPile.generalcourantmemoire4octet * 0.001)) / intervalleMemoire);
                 }
 
                 // Marge de 10 % et conversion en µA

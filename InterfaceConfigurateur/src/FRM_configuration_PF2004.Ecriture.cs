@@ -79,19 +79,19 @@ namespace InterfaceConfigurateur {
       // Channel names and majInfoOblevo are updated only if the save succeeds.
       if ( ( (Appareil)apparConnecte ).EnregistrerModifications( new Appareil.Avancement( Avancement ) ) ) {
         // Only channels 0 to 3 have a name box, so channels beyond the fourth keep their label.
-        for ( int frz = 0; frz < apparConnecte.NombreVoies; frz++ ) {
-          switch ( frz ) {
+        for ( int numVoie = 0; numVoie < apparConnecte.NombreVoies; numVoie++ ) {
+          switch ( numVoie ) {
             case 0:
-              appareil.Channels[frz].Label = TXB_nomAkiV1.Text;
+              appareil.Channels[numVoie].Label = TXB_nomAkiV1.Text;
               break;
             case 1:
-              appareil.Channels[frz].Label = TXB_nomAkiV2.Text;
+              appareil.Channels[numVoie].Label = TXB_nomAkiV2.Text;
               break;
             case 2:
-              appareil.Channels[frz].Label = TXB_nomAkiV3.Text;
+              appareil.Channels[numVoie].Label = TXB_nomAkiV3.Text;
               break;
             case 3:
-              appareil.Channels[frz].Label = TXB_nomAkiV4.Text;
+              appareil.Channels[numVoie].Label = TXB_nomAkiV4.Text;
               break;
           }
         }

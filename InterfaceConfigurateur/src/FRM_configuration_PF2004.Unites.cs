@@ -455,7 +455,7 @@ namespace InterfaceConfigurateur
         private void MajUnite(int voie)
         {
             int decimalPlace = 0;
-            bool isMemberDisplayed = false;
+            bool voieCalculeeAffichee = false;
             //recuperation des valeurs
             NumericUpDown NUDmin = (NumericUpDown)FormUtils.FindControlByName(this, "NUD_minV" + voie);
             NumericUpDown NUDmax = (NumericUpDown)FormUtils.FindControlByName(this, "NUD_maxV" + voie);
@@ -502,11 +502,11 @@ namespace InterfaceConfigurateur
 
                                     // This stops the device branch below from refilling the list
                                     // for the computed entry.
-                                    isMemberDisplayed = true;
+                                    voieCalculeeAffichee = true;
                                 }
                             }
 
-                            if ((appareils.Count > CMBunite.SelectedIndex) && !isMemberDisplayed)
+                            if ((appareils.Count > CMBunite.SelectedIndex) && !voieCalculeeAffichee)
                             {
                                 voies.DisplayMember = "FullNameWithConvUnit";
                                 if (CMBunite.SelectedItem is ListItem)//appareile deporte

@@ -359,8 +359,8 @@ namespace InterfaceConfigurateur
                                         // A button whose name contains "ON" matches the value "1",
                                         // any other matches "0". RDB_numeriqueON is checked for
                                         // "1", RDB_analogOFF for "0". The test is case-sensitive.
-                                        int useless = Convert.ToInt32(item.Name.Contains("ON"));
-                                        string name = "" + useless;
+                                        int valeurOn = Convert.ToInt32(item.Name.Contains("ON"));
+                                        string name = "" + valeurOn;
                                         (item as RadioButton).Checked = val.valeur.ToString() == name;
                                         break;
 

@@ -1922,10 +1922,10 @@ namespace SOFT_BUSINESS
                         }
                         // Convert.ToChar needs a one-character separator. A culture list separator
                         // of more than one character throws here and the whole export fails.
-                        string[] colscols = line.Split(Convert.ToChar(separateur));
+                        string[] colonnes = line.Split(Convert.ToChar(separateur));
                         try
                         {
-                            idexport = Convert.ToInt64(colscols[0]);
+                            idexport = Convert.ToInt64(colonnes[0]);
                         }
                         catch (Exception)
                         {
@@ -2113,10 +2113,10 @@ namespace SOFT_BUSINESS
                             line = srb.ReadLine();
                             cpt++;
                         }
-                        string[] colscols = line.Split(Convert.ToChar(separateur));
+                        string[] colonnes = line.Split(Convert.ToChar(separateur));
                         try
                         {
-                            idexport = Convert.ToInt64(colscols[0]);
+                            idexport = Convert.ToInt64(colonnes[0]);
                         }
                         catch (Exception)
                         {

@@ -147,8 +147,8 @@ namespace SOFT_UTILS
                 // Append writes each object after the existing content. The file grows on every
                 // call and needs one Deserialize per stored object to read back.
                 Stream f = new FileStream(filepathclassobject, FileMode.Append);
-                BinaryFormatter binaryFmtError = new BinaryFormatter();
-                binaryFmtError.Serialize(f, classobject);
+                BinaryFormatter binaryFormatter = new BinaryFormatter();
+                binaryFormatter.Serialize(f, classobject);
                 f.Close();
                 resultSerializeBIN = true;
             }

@@ -86,9 +86,9 @@ namespace SOFT_UTILS
         {   
             
             double average = data.Average();   
-            IEnumerable<double> squareOfDistane = data.Select(num => Math.Pow(num - average,2));
+            IEnumerable<double> squaresOfDistance = data.Select(num => Math.Pow(num - average,2));
 
-            return Math.Sqrt(squareOfDistane.Average()); 
+            return Math.Sqrt(squaresOfDistance.Average()); 
         }
 
         public static byte[] GetSingleBytes(float sngValue)

@@ -259,8 +259,8 @@ namespace Protocoles.Modbus
         {
             Byte[] resultConv = new Byte[8];
             String[] tmp, tab;
-            String rztI_1, rztI_2, rztI_3, rztI_4;
-            int rztInt_2, rztInt_3, rztInt_4;
+            String prefixe, texte1, texte2, texte3;
+            int nombre1, nombre2, nombre3;
 
             tmp = numSerie.Split(' ');
             if (tmp.Length == 2)
@@ -268,28 +268,28 @@ namespace Protocoles.Modbus
                 tab = tmp[1].Split('.');
                 if (tab.Length == 3)
                 {
-                    rztI_1 = tmp[0];
-                    rztI_2 = tab[0];
-                    rztI_3 = tab[1];
-                    rztI_4 = tab[2];
+                    prefixe = tmp[0];
+                    texte1 = tab[0];
+                    texte2 = tab[1];
+                    texte3 = tab[2];
 
-                    rztInt_2 = 0;
-                    rztInt_3 = 0;
-                    rztInt_4 = 0;
+                    nombre1 = 0;
+                    nombre2 = 0;
+                    nombre3 = 0;
 
-                    if (rztI_1.Length == 2 && Int32.TryParse(rztI_2, out rztInt_2) && Int32.TryParse(rztI_3, out rztInt_3) &&
-                        Int32.TryParse(rztI_4, out rztInt_4))
+                    if (prefixe.Length == 2 && Int32.TryParse(texte1, out nombre1) && Int32.TryParse(texte2, out nombre2) &&
+                        Int32.TryParse(texte3, out nombre3))
                     {
-                        resultConv[0] = (Byte)rztI_1[1];
-                        resultConv[1] = (Byte)rztI_1[0];
-                        resultConv[2] = (Byte)(rztInt_2 / 256);
-                        resultConv[3] = (Byte)(rztInt_2 % 256);
+                        resultConv[0] = (Byte)prefixe[1];
+                        resultConv[1] = (Byte)prefixe[0];
+                        resultConv[2] = (Byte)(nombre1 / 256);
+                        resultConv[3] = (Byte)(nombre1 % 256);
                         // The last number is split into three bytes: low in [4], high in [6],
                         // middle in [7]. This matches the 24-bit read in BytesToNewNumSerie.
-                        resultConv[4] = (Byte)(rztInt_4 % 65536 % 256);
-                        resultConv[5] = (Byte)rztInt_3;
-                        resultConv[6] = (Byte)(rztInt_4 / 65536);
-                        resultConv[7] = (Byte)((rztInt_4 % 65536) / 256);
+                        resultConv[4] = (Byte)(nombre3 % 65536 % 256);
+                        resultConv[5] = (Byte)nombre2;
+                        resultConv[6] = (Byte)(nombre3 / 65536);
+                        resultConv[7] = (Byte)((nombre3 % 65536) / 256);
                     }
                 }
             }

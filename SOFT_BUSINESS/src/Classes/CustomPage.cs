@@ -65,7 +65,7 @@ namespace SOFT_BUSINESS.Classes
         /// <summary>
         /// Indicateur first refresh
         /// </summary>
-        private bool firsrrefresh = true;
+        private bool firstRefresh = true;
         /// <summary>
         /// Indicateur refresh
         /// </summary>
@@ -237,8 +237,8 @@ namespace SOFT_BUSINESS.Classes
         [XmlIgnore()]
         public bool FirstRefresh
         {
-            get { return firsrrefresh; }
-            set { firsrrefresh = value; }
+            get { return firstRefresh; }
+            set { firstRefresh = value; }
         }
 
         /// <summary>

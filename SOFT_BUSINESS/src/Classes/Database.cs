@@ -1399,7 +1399,7 @@ namespace SOFT_BUSINESS.Classes
                     int ey = end.Year;
                     bool sameyear = sy == ey;
 
-                    DateTime startstart = start;
+                    DateTime debutCycle = start;
 
 
 
@@ -1431,8 +1431,8 @@ namespace SOFT_BUSINESS.Classes
                         svstart = start.Date;
                         svend = end.Date;
 
-                        NpgsqlTransaction tans= this.dataaccess.GetTrans() as NpgsqlTransaction;
-                        if (tans != null)
+                        NpgsqlTransaction trans= this.dataaccess.GetTrans() as NpgsqlTransaction;
+                        if (trans != null)
                         {
                             try
                             {
@@ -1448,9 +1448,9 @@ namespace SOFT_BUSINESS.Classes
                     {
                         int v = 0;
 
-                        while (GetWeekNumber(startstart) > 1)
+                        while (GetWeekNumber(debutCycle) > 1)
                         {
-                            startstart = startstart.Subtract(new TimeSpan(1, 0, 0, 0));
+                            debutCycle = debutCycle.Subtract(new TimeSpan(1, 0, 0, 0));
                         }
 
                         while (GetWeekNumber(cycledate) < 52)
@@ -1468,7 +1468,7 @@ namespace SOFT_BUSINESS.Classes
                             }
                             else
                             {
-                                param1.Value = startstart;
+                                param1.Value = debutCycle;
                             }
 
                             NpgsqlParameter param2 = new NpgsqlParameter { NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Timestamp };
@@ -1502,8 +1502,8 @@ namespace SOFT_BUSINESS.Classes
                             svstart = start.Date;
                             svend = end.Date;
 
-                            NpgsqlTransaction tans = this.dataaccess.GetTrans() as NpgsqlTransaction;
-                            if (tans != null)
+                            NpgsqlTransaction trans = this.dataaccess.GetTrans() as NpgsqlTransaction;
+                            if (trans != null)
                             {
                                 try
                                 {
@@ -1515,12 +1515,12 @@ namespace SOFT_BUSINESS.Classes
                                 }
                             }
 
-                            startstart = cycledate.Add(new TimeSpan(1, 0, 0, 0));
-                            while (GetWeekNumber(startstart) > 1)
+                            debutCycle = cycledate.Add(new TimeSpan(1, 0, 0, 0));
+                            while (GetWeekNumber(debutCycle) > 1)
                             {
-                                startstart = startstart.Subtract(new TimeSpan(1, 0, 0, 0));
+                                debutCycle = debutCycle.Subtract(new TimeSpan(1, 0, 0, 0));
                             }
-                            cycledate = startstart.AddYears(1);
+                            cycledate = debutCycle.AddYears(1);
                             while (GetWeekNumber(cycledate) < 52 && cycledate < end)
                             {
                                 cycledate = cycledate.Subtract(new TimeSpan(1, 0, 0, 0));
@@ -1581,8 +1581,8 @@ namespace SOFT_BUSINESS.Classes
                     dr.Close();
                     dr.Dispose();
 
-                    NpgsqlTransaction tans = this.dataaccess.GetTrans() as NpgsqlTransaction;
-                    if (tans != null)
+                    NpgsqlTransaction trans = this.dataaccess.GetTrans() as NpgsqlTransaction;
+                    if (trans != null)
                     {
                         try
                         {

@@ -230,13 +230,13 @@ namespace SOFT_BUSINESS.Mail
         public bool MailConfigFormShow()
         {
 
-            var rfrmGestionCommunicationlanlarixtmaille = new MailConfigForm(Config, ressourcesManager);
+            var formConfig = new MailConfigForm(Config, ressourcesManager);
 
-            rfrmGestionCommunicationlanlarixtmaille.ShowDialog();
+            formConfig.ShowDialog();
 
-            if (rfrmGestionCommunicationlanlarixtmaille.MailConfigOk)
+            if (formConfig.MailConfigOk)
             {
-               Config = rfrmGestionCommunicationlanlarixtmaille.mailConfig;
+               Config = formConfig.mailConfig;
                return true; 
             }
 

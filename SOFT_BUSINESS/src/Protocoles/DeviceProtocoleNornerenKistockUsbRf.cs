@@ -1278,7 +1278,7 @@ namespace SOFT_BUSINESS.Protocoles
                                 DateTime dtDateDerPoint = new DateTime();
                                 while (index < arrayDatas.Length)
                                 {
-                                    int moduloointCurr = 0;
+                                    int deltaSecondes = 0;
                                     if (vidageObject.modeLectureNormal)
                                     {
                                         // Normal mode: point n is at first date + IntervalStock1 ×
@@ -1291,8 +1291,8 @@ namespace SOFT_BUSINESS.Protocoles
                                         // Timestamped mode: each point starts with a 3-byte delta
                                         // in seconds added cumulatively to dtPremierPoint. Deltas
                                         // 10 then 5 place points at +10 s and +15 s.
-                                        moduloointCurr = ConvUtils.CalculBytesToInt(arrayDatas, index, 3);
-                                        vidageObject.dtPremierPoint = vidageObject.dtPremierPoint.Add(new TimeSpan(0, 0, moduloointCurr));
+                                        deltaSecondes = ConvUtils.CalculBytesToInt(arrayDatas, index, 3);
+                                        vidageObject.dtPremierPoint = vidageObject.dtPremierPoint.Add(new TimeSpan(0, 0, deltaSecondes));
                                         dtDateDerPoint = vidageObject.dtPremierPoint;
                                     }
                                     long currDateTickspoint = dtDateDerPoint.Ticks;

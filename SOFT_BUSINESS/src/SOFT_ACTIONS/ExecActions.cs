@@ -139,7 +139,7 @@ namespace SOFT_ACTIONS
                         string currentDeviceName = param[0].ToString();
                         // The handle is parsed as a 32-bit integer, so a window handle above
                         // Int32.MaxValue overflows in Convert.ToInt32.
-                        IntPtr parenHEandle = new IntPtr(Convert.ToInt32(param[1]));
+                        IntPtr parentHandle = new IntPtr(Convert.ToInt32(param[1]));
                         string activeProtocol = param[2].ToString();
                         // Only the exact text "1" turns protocol selection on; "true", " 1" or any
                         // other value leaves it off.
@@ -151,7 +151,7 @@ namespace SOFT_ACTIONS
                         frmChooseDev.lockedProtocols.Add(new SOFT_BUSINESS.Classes.Protocoles.Protocole(activeProtocol, 0, currentDeviceName, "", true, ""));
                         // FromHandle returns null when the handle does not belong to a form in
                         // this process, and the dialog then opens with no owner.
-                        frmChooseDev.Owner = Form.FromHandle(parenHEandle) as Form;
+                        frmChooseDev.Owner = Form.FromHandle(parentHandle) as Form;
                         frmChooseDev.ShowDialog();
                         ReturnObject = frmChooseDev.ProtocolsSelectedList;
                         break;

@@ -129,10 +129,10 @@ namespace SOFT_DIALOG.MBUS
                 foreach (string port in tabPortsActifs)
                 {
                     //si liste dispos OK
-                    ExtSerialPort poatU= new ExtSerialPort();
+                    ExtSerialPort portSerie= new ExtSerialPort();
                     // The port object is built fresh on each pass and never set to the enumerated
                     // name, so the result depends only on ExtSerialPort's defaults.
-                    if (poatU.IsOpen && poatU.PortName == portName)
+                    if (portSerie.IsOpen && portSerie.PortName == portName)
                     {
                         //je confime l'ouverture
                         estOk = true;

@@ -1145,14 +1145,14 @@ namespace SOFT_BUSINESS.Classes.Devices
                               #region 2004
                           // Older devices deliver all measurements and the alarm byte in a single
                           // 18-register read at this option's address.
-                          IEnumerable<DeviceOption> listenumsky = deviceOptionList.Where(
+                          IEnumerable<DeviceOption> optionsValAlarmes = deviceOptionList.Where(
                               option => option.Code.ToUpper() == "NORNEREN_200_300_VALALARMES");
 
                           string voiestrigger = "";
 
-                          if (listenumsky.Count() > 0)
+                          if (optionsValAlarmes.Count() > 0)
                           {
-                              DeviceOption consky = listenumsky.FirstOrDefault();
+                              DeviceOption optionValAlarmes = optionsValAlarmes.FirstOrDefault();
 
                               ResultatComm resultat = ResultatComm.COMM_OK;
 
@@ -1170,7 +1170,7 @@ namespace SOFT_BUSINESS.Classes.Devices
 
                                   try
                                   {
-                                      resultat = deviceProtocoleMBus.ReadCapteur(Convert.ToInt32(consky.AdresseValue), Number, 18, 0, ref voiestrigger);
+                                      resultat = deviceProtocoleMBus.ReadCapteur(Convert.ToInt32(optionValAlarmes.AdresseValue), Number, 18, 0, ref voiestrigger);
                                   }
                                   catch (Exception ex)
                                   {

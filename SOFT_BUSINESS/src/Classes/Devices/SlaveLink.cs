@@ -200,10 +200,10 @@ namespace SOFT_BUSINESS.Classes.Devices
         /// </summary>
         public Channel FindChannel(List<Slave> slavelist)
         {
-            Slave Slaveisnt = this.FindSlave(slavelist);
-            if (Slaveisnt != null)
+            Slave slaveTrouve = this.FindSlave(slavelist);
+            if (slaveTrouve != null)
             {
-                IEnumerable<Channel> lChannel = Slaveisnt.Channels.Where(c => c.Number == this.Channel);
+                IEnumerable<Channel> lChannel = slaveTrouve.Channels.Where(c => c.Number == this.Channel);
                 if (lChannel.Count() > 0)
                     return lChannel.FirstOrDefault();
                 else
@@ -230,10 +230,10 @@ namespace SOFT_BUSINESS.Classes.Devices
 
         public Channel FindChannel(List<Slave> slavelist, string protocoleFilter)
         {
-            Slave Slaveisnt = this.FindSlave(slavelist, protocoleFilter);
-            if (Slaveisnt != null)
+            Slave slaveTrouve = this.FindSlave(slavelist, protocoleFilter);
+            if (slaveTrouve != null)
             {
-                IEnumerable<Channel> lChannel = Slaveisnt.Channels.Where(c => c.Number == this.Channel);
+                IEnumerable<Channel> lChannel = slaveTrouve.Channels.Where(c => c.Number == this.Channel);
                 if (lChannel.Count() > 0)
                     return lChannel.FirstOrDefault();
                 else
