@@ -278,20 +278,20 @@ namespace EVBEBEX.Panel
                 Pen pen = new Pen(this.p_borderColor, (float)this.p_borderWidth);
                 graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-                int num = 0;
+                int largeurOmbre = 0;
                 if (this.p_ombre)
                 {
-                    num = 10;
+                    largeurOmbre = OMBRE_W;
                 }
                 pen.Alignment = System.Drawing.Drawing2D.PenAlignment.Center;
                 // When the shadow is on, the box is 10 pixels narrower and shorter, which leaves
                 // room for the copy offset by 10 down and right. For example, a 200 x 100 panel
                 // with a shadow gives a 188 x 88 box at (1, 1).
-                float num2 = (float)(this.Width - 2 - num);
-                float num3 = (float)(this.Height - 2 - num);
+                float largeurCadre = this.Width - 2 - largeurOmbre;
+                float hauteurCadre = this.Height - 2 - largeurOmbre;
                 // The box starts at (1, 1) and the pen is centred on the path, so borders wider
                 // than about 2 pixels spill past the control edge and are cut off there.
-                Rectangle rectangle = new Rectangle(1, 1, unchecked((int)Math.Round((double)num2)), unchecked((int)Math.Round((double)num3)));
+                Rectangle rectangle = new Rectangle(1, 1, (int)Math.Round(largeurCadre), (int)Math.Round(hauteurCadre));
                 GraphicsPath graphicsPath = new GraphicsPath();
                 // The path runs clockwise from the top-left corner, and each corner is a quarter
                 // arc of diameter 2 x RayonArc. Some straight segments end a full diameter before
@@ -311,7 +311,7 @@ namespace EVBEBEX.Panel
                     Matrix matrix = new Matrix();
                     // Moves the shadow copy by 10 pixels, the same amount as the shadow margin
                     // that was subtracted from the box size.
-                    matrix.Translate(10f, 10f);
+                    matrix.Translate(OMBRE_W, OMBRE_W);
                     graphicsPath2.Transform(matrix);
                     SolidBrush solidBrush = new SolidBrush(Color.FromArgb(60, Color.Gray));
                     // The shadow fades from DimGray at the centre to fully transparent at the
@@ -329,17 +329,17 @@ namespace EVBEBEX.Panel
                     // Width / 10000 is integer division, so the addend is 0 for any width under
                     // 10000 and the focus scale stays at 0.9; the 0.98 clamps below only matter
                     // for very large panels.
-                    float num4 = 0.9f + this.Width / 10000;
-                    float num5 = 0.9f + this.Height / 10000;
-                    if (num4 >= 0.98f)
+                    float focusX = 0.9f + this.Width / 10000;
+                    float focusY = 0.9f + this.Height / 10000;
+                    if (focusX >= 0.98f)
                     {
-                        num4 = 0.98f;
+                        focusX = 0.98f;
                     }
-                    if (num5 >= 0.98f)
+                    if (focusY >= 0.98f)
                     {
-                        num5 = 0.98f;
+                        focusY = 0.98f;
                     }
-                    pathGradientBrush.FocusScales = new PointF(num4, num5);
+                    pathGradientBrush.FocusScales = new PointF(focusX, focusY);
                     graphics.FillPath(pathGradientBrush, graphicsPath2);
                     graphicsPath2.Dispose();
                     matrix.Dispose();
@@ -365,40 +365,38 @@ namespace EVBEBEX.Panel
                 string text = this.p_title;
                 // Truncation only starts once the measured title reaches the box width minus 30
                 // pixels, leaving room for the margin and the collapse button.
-                if (text.Length > 0 && graphics.MeasureString(text, this.p_titleFont).Width >= num2 - 30f)
+                if (text.Length > 0 && graphics.MeasureString(text, this.p_titleFont).Width >= largeurCadre - 30f)
                 {
                     // One character is added per pass until the text plus "..." reaches the limit,
                     // so the result can end up one character past it. The length check stops
                     // Substring from throwing when the whole title fits with the ellipsis added.
-                    int num6 = 0;
+                    int nbCaracteres = 0;
                     do
                     {
-                        num6++;
-                        text = this.p_title.Substring(0, num6) + "...";
+                        nbCaracteres++;
+                        text = this.p_title.Substring(0, nbCaracteres) + "...";
                     }
-                    while (graphics.MeasureString(text, this.p_titleFont).Width < num2 - 30f && num6 < this.p_title.Length);
+                    while (graphics.MeasureString(text, this.p_titleFont).Width < largeurCadre - 30f && nbCaracteres < this.p_title.Length);
                 }
-                int num7 = 0;
+                int xTitre = 0;
                 if (this.p_titleAlignement == eAlignement.Left)
                 {
-                    num7 = 20;
+                    xTitre = 20;
                 }
                 else if (this.p_titleAlignement == eAlignement.Center)
                 {
-                    int num8 = this.Width / 2;
                     // Centring and right alignment measure the full title rather than the
                     // shortened text, so a truncated title is placed as if it were its full width.
-                    num7 = num8 - (int)graphics.MeasureString(this.p_title, this.p_titleFont).Width / 2;
+                    xTitre = this.Width / 2 - (int)graphics.MeasureString(this.p_title, this.p_titleFont).Width / 2;
                 }
                 else if (this.p_titleAlignement == eAlignement.Right)
                 {
-                    int num9 = this.Width;
-                    num7 = num9 - (int)graphics.MeasureString(this.p_title, this.p_titleFont).Width;
+                    xTitre = this.Width - (int)graphics.MeasureString(this.p_title, this.p_titleFont).Width;
                 }
                 // When an image is set, the text moves 24 pixels right to clear the 26-pixel icon
                 // drawn at x = 10. The vertical offset centres one line of the title font in the
                 // 30-pixel title bar, shifted down by 2.
-                graphics.DrawString(text, this.p_titleFont, solidBrush3, (float)(((this.p_image != null) ? 24 : 0) + num7), 2f + (30f - graphics.MeasureString(this.p_title, this.p_titleFont).Height) / 2f);
+                graphics.DrawString(text, this.p_titleFont, solidBrush3, (float)(((this.p_image != null) ? 24 : 0) + xTitre), 2f + (TITRE_H - graphics.MeasureString(this.p_title, this.p_titleFont).Height) / 2f);
                 if (this.p_image != null)
                 {
                     graphics.DrawImage(this.p_image, new Rectangle(10, 3, 26, 26));
