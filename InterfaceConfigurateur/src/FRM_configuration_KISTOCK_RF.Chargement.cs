@@ -312,8 +312,8 @@ namespace InterfaceConfigurateur
                     TLP_principal.Enabled = false;
                     PNL_Generalite.Enabled = false;
                 }
-                // After a failure, chargement may be null or closed, yet the Refresh call below
-                // still runs on the error path.
+                // chargement is opened by DetecterAppareil or ecrire before any progress is
+                // reported, so here it is closed; the Refresh call below then runs on it closed.
                 if (chargement != null) chargement.Close();
             }
             else
@@ -489,7 +489,7 @@ namespace InterfaceConfigurateur
                                                     if (option.valeur.ToString().Contains(","))
                                                         bar.Value = Convert.ToDecimal(option.valeur);
                                                     else
-                                                        bar.Value = (Int32)Convert.ToInt32(option.valeur);
+                                                        bar.Value = Convert.ToInt32(option.valeur);
                                                 }
                                                 else
                                                 {
