@@ -45,7 +45,7 @@ namespace Tests.HOTE_ADAM
         [InlineData(3, "CTRL_CourantTension", "Type_Code_Channel2", 7, 8)]
         [InlineData(5, "CTRL_temperature", "Type_Code_Channel2", 14, 18)]
         [InlineData(6, "CTRL_tor", "Channel_EnableV4", 0, 1)]
-        public void H3_voies_lues_modifiees_ecrites_et_relues(int esclave, string editeur, string option, int lu, int ecrit)
+        public void voies_lues_modifiees_ecrites_et_relues(int esclave, string editeur, string option, int lu, int ecrit)
         {
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "adam", banc.NumCom, esclave))
             {
@@ -66,7 +66,7 @@ namespace Tests.HOTE_ADAM
         /// says so in words.
         /// </summary>
         [Fact]
-        public void H3_lecture_impossible_dite_en_clair()
+        public void lecture_impossible_dite_en_clair()
         {
             Slave module = Exemple.Program.Appareil(s.Business, new DeviceAdamMBus(), banc.NumCom, 3);
             Tests.INTERFACE.DemarrageTests.AvecLesTextes(() =>

@@ -83,7 +83,7 @@ namespace Tests.HOTE_KISTOCK
         /// and closes the screen; opened again, the screen shows what was written.
         /// </summary>
         [Fact]
-        public void H4_enregistreur_lu_modifie_ecrit_et_relu()
+        public void enregistreur_lu_modifie_ecrit_et_relu()
         {
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 5))
             {
@@ -112,7 +112,7 @@ namespace Tests.HOTE_KISTOCK
         /// its thresholds, and its recording interval in the unit it was shown in (10 min).
         /// </summary>
         [Fact]
-        public void H4_configuration_enregistree_puis_chargee()
+        public void configuration_enregistree_puis_chargee()
         {
             string nom = "essai" + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 5))
@@ -155,7 +155,7 @@ namespace Tests.HOTE_KISTOCK
         /// The pulse counter of a logger whose channel has a counter probe is read, then reset (the logger answers 0).
         /// </summary>
         [Fact]
-        public void H4_compteur_d_impulsions_lu_et_remis_a_zero()
+        public void compteur_d_impulsions_lu_et_remis_a_zero()
         {
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 6))
             {
@@ -173,7 +173,7 @@ namespace Tests.HOTE_KISTOCK
         /// and its device object; the screen opened again reads them back.
         /// </summary>
         [Fact]
-        public void H5_parametres_IP_de_la_passerelle_lus_et_ecrits()
+        public void parametres_IP_de_la_passerelle_lus_et_ecrits()
         {
             int support = (int)SOFT_BUSINESS.Protocoles.Module_ProtocolesUSbRf.SupportsComm.RFENTERNET;
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "configdevice", support, 5))

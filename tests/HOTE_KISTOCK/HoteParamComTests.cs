@@ -52,7 +52,7 @@ namespace Tests.HOTE_KISTOCK
         /// radio number, to which it then answers; FRM_ParamCom closes behind the wizard.
         /// </summary>
         [Fact]
-        public void H6_kistock_appaire_sous_un_nouveau_numero_radio()
+        public void kistock_appaire_sous_un_nouveau_numero_radio()
         {
             string message = null, numero = null, nom = null;
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", 1, 0))
@@ -80,7 +80,7 @@ namespace Tests.HOTE_KISTOCK
         /// station at its slave number and its new speed (list index) is written.
         /// </summary>
         [Fact]
-        public void H6_station_2004_reglee_a_une_nouvelle_vitesse()
+        public void station_2004_reglee_a_une_nouvelle_vitesse()
         {
             string message = null, numSerie = null;
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "paramcom", banc.NumCom, 0))
@@ -112,7 +112,7 @@ namespace Tests.HOTE_KISTOCK
         /// Modbus; its new speed (list index) is written.
         /// </summary>
         [Fact]
-        public void H6_station_2013_reglee_a_une_nouvelle_vitesse()
+        public void station_2013_reglee_a_une_nouvelle_vitesse()
         {
             string nom = null, numSerie = null;
             List<string> messages = new List<string>();
@@ -144,7 +144,7 @@ namespace Tests.HOTE_KISTOCK
         /// it keeps; the new address and speed are written (checksum on).
         /// </summary>
         [Fact]
-        public void H6_module_adam_en_mode_init_readresse()
+        public void module_adam_en_mode_init_readresse()
         {
             string module = null, vitesse = null;
             decimal adresse = 0;
@@ -178,7 +178,7 @@ namespace Tests.HOTE_KISTOCK
         /// network settings; the new IP address is written and read back.
         /// </summary>
         [Fact]
-        public void H6_station_ethernet_recoit_une_nouvelle_adresse_IP()
+        public void station_ethernet_recoit_une_nouvelle_adresse_IP()
         {
             // the station LCC S starts with (InterfaceConfigurateur/station.txt): CA310 at 127.0.0.2, mask 255.0.0.0, slave 1
             Process station = Process.Start(new ProcessStartInfo("mono", $"\"{typeof(DeviceStandIn.Program).Assembly.Location}\" --data \"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "station.txt")}\" --tcp 65432")

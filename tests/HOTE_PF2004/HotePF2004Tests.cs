@@ -50,7 +50,7 @@ namespace Tests.HOTE_PF2004
         }
 
         [Fact]
-        public void H1_etat_et_historique_puis_configurer()
+        public void etat_et_historique_puis_configurer()
         {
             DateTime t0 = DateTime.Now.AddMinutes(-5);
             decimal id = 0;
@@ -85,7 +85,7 @@ namespace Tests.HOTE_PF2004
         }
 
         [Fact]
-        public void H2_unite_et_vitesse_ecrites_et_relues_acquittement_rendu()
+        public void unite_et_vitesse_ecrites_et_relues_acquittement_rendu()
         {
             DateTime debut = DateTime.Now.AddSeconds(-1);
             using (FRM_configuration_PF2004 ecran = (FRM_configuration_PF2004)Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 1))
@@ -120,7 +120,7 @@ namespace Tests.HOTE_PF2004
         /// screen opened again on the supervision's objects restores it.
         /// </summary>
         [Fact]
-        public void H2_voies_deportees_ATT_avec_module_ADAM()
+        public void voies_deportees_ATT_avec_module_ADAM()
         {
             DeviceNornerenMBus att;
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "pf2004", banc.NumCom, 2, 3, 1))

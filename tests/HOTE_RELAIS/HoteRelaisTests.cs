@@ -55,7 +55,7 @@ namespace Tests.HOTE_RELAIS
         }
 
         [Fact]
-        public void H7_conditions_du_relais_ajoutees_modifiees_supprimees()
+        public void conditions_du_relais_ajoutees_modifiees_supprimees()
         {
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "relais", banc.NumCom, 1, 4))
             {
@@ -102,7 +102,7 @@ namespace Tests.HOTE_RELAIS
         /// choice of sources goes back to the supervision's device.
         /// </summary>
         [Fact]
-        public void H8_station_2013_depuis_la_supervision_voies_deportees()
+        public void station_2013_depuis_la_supervision_voies_deportees()
         {
             try
             {

@@ -12,7 +12,7 @@ using N = Protocoles.Norneren;
 namespace Tests.LCCS
 {
     /// <summary>
-    /// The jobs of LCC S (JOBS.md L1–L14), through its screen started on the 2013 station stand-in; modal windows are
+    /// LCC S through its screen started on the 2013 station stand-in; modal windows are
     /// answered by the bench (BancStation.Dialogue) or opened by the handler the screen wires to its menu.
     /// </summary>
     public class LccsTests
@@ -30,7 +30,7 @@ namespace Tests.LCCS
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void L1_LitLaStationAuDemarrage(bool ethernet)
+        public void LitLaStationAuDemarrage(bool ethernet)
         {
             using (BancStation banc = new BancStation(ethernet))
             {
@@ -54,7 +54,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L2_EcritLaConfiguration()
+        public void EcritLaConfiguration()
         {
             using (BancStation banc = new BancStation())
             {
@@ -81,7 +81,7 @@ namespace Tests.LCCS
         // Also: the grid keeps one row per channel however many times a configuration is loaded, and an ON/OFF option
         // (Type entrée: Analogique) comes back checked.
         [Fact]
-        public void L3_EnregistreEtRechargeUnFichierDeConfiguration()
+        public void EnregistreEtRechargeUnFichierDeConfiguration()
         {
             using (BancStation banc = new BancStation())
             {
@@ -129,7 +129,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L4_AfficheLesMesuresEnDirect()
+        public void AfficheLesMesuresEnDirect()
         {
             using (BancStation banc = new BancStation())
             {
@@ -145,7 +145,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L5_TesteUnRelaisEtUneSortie()
+        public void TesteUnRelaisEtUneSortie()
         {
             using (BancStation banc = new BancStation())
             {
@@ -163,7 +163,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L6_AjusteLaSortieAnalogique()
+        public void AjusteLaSortieAnalogique()
         {
             using (BancStation banc = new BancStation())
             {
@@ -182,7 +182,7 @@ namespace Tests.LCCS
 
         // The offset goes to the channel shown, also when a channel before it has no reference unit (UniteRef 0).
         [Fact]
-        public void L7_EcritLaCorrectionDeLaVoieChoisie()
+        public void EcritLaCorrectionDeLaVoieChoisie()
         {
             using (BancStation banc = new BancStation())
             {
@@ -202,7 +202,7 @@ namespace Tests.LCCS
 
         // The APV station's option code and options are shown, over Ethernet; a key is refused (no key algorithm: purchase check).
         [Fact]
-        public void L8_MontreLesOptionsEtRefuseLaCle()
+        public void MontreLesOptionsEtRefuseLaCle()
         {
             using (BancStation banc = new BancStation(true, donnees: "station_apv.txt"))
             {
@@ -229,7 +229,7 @@ namespace Tests.LCCS
         // Mono lists /dev/ttyS*, /dev/ttyUSB* and /dev/ttyACM* (never COMn): the station's pty is linked as /dev/ttyUSBn.
         // Detection finds it from another port, and the screen then reads the station through the chosen port.
         [Fact]
-        public void L9_DetecteEtChoisitLePortDeLaStation()
+        public void DetecteEtChoisitLePortDeLaStation()
         {
             using (BancStation banc = new BancStation(com: "/dev/ttyUSB" + System.Diagnostics.Process.GetCurrentProcess().Id))
             {
@@ -248,7 +248,7 @@ namespace Tests.LCCS
         // (The language switch is checked by Tests.INTERFACE.DemarrageTests.) The help menu opens
         // Documentation/<language>/NT_LCCS.pdf next to the program in the desktop's PDF viewer.
         [Fact]
-        public void L10_OuvreLaBoiteAProposEtLAide()
+        public void OuvreLaBoiteAProposEtLAide()
         {
             string documentation = Path.Combine(Application.StartupPath, "Documentation"), source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documentation");
             bool copie = !Directory.Exists(documentation);
@@ -291,7 +291,7 @@ namespace Tests.LCCS
         [Theory]
         [InlineData(false, 0, N.Module.Destinations.Appareil_classe_x)]
         [InlineData(true, 1, N.Module.Destinations.Sonde_Module)]
-        public void L11_MetAJourLeMicrologicielDeLaStationOuDeSaSonde(bool ethernet, byte adresse, N.Module.Destinations destination)
+        public void MetAJourLeMicrologicielDeLaStationOuDeSaSonde(bool ethernet, byte adresse, N.Module.Destinations destination)
         {
             using (BancStation banc = new BancStation(ethernet))
             {
@@ -331,7 +331,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L12_ChoisitLaBaseDeReference()
+        public void ChoisitLaBaseDeReference()
         {
             using (BancStation banc = new BancStation())
             {
@@ -344,7 +344,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L13_ChangeLeCodeClavierALEcriture()
+        public void ChangeLeCodeClavierALEcriture()
         {
             using (BancStation banc = new BancStation())
             {
@@ -359,7 +359,7 @@ namespace Tests.LCCS
         }
 
         [Fact]
-        public void L14_ModifieLesConditionsDAlarme()
+        public void ModifieLesConditionsDAlarme()
         {
             using (BancStation banc = new BancStation())
             {
@@ -381,7 +381,7 @@ namespace Tests.LCCS
         [Theory]
         [InlineData("CTRL_Batterie", "NiveauPile", 10, 60)]
         [InlineData("CTRL_Signal", "ForceSignal", 25, 40)]
-        public void C7_LesJaugesDessinentLeurNiveau(string nom, string niveau, int xRempli, int xVide)
+        public void LesJaugesDessinentLeurNiveau(string nom, string niveau, int xRempli, int xVide)
         {
             using (Control controle = (Control)Activator.CreateInstance(typeof(FRM_configuration_PF2013).Assembly.GetType("InterfaceConfigurateur." + nom), true))
             using (Bitmap image = new Bitmap(81, 60))

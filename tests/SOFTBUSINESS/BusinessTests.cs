@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.SOFTBUSINESS
 {
-    // Jobs B1, B3-B10 (shared/JOBS.md) through Business, on PostgreSQL (MESURE) and the GLOBAL stand-in.
+    // Business through its public API, on PostgreSQL (MESURE) and the GLOBAL stand-in.
     public class BusinessTests : IClassFixture<Supervision>
     {
         private readonly Supervision s;
@@ -21,7 +21,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B1_bases_semaines_versions()
+        public void bases_semaines_versions()
         {
             Business b = new Business(s.Configuration);
             Assert.Matches("^s[0-9]{6}$", b.Database.Week);
@@ -46,7 +46,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B3_mesures_ecrites_cherchees_purgees()
+        public void mesures_ecrites_cherchees_purgees()
         {
             DateTime t0 = DateTime.Now.AddMinutes(-10);
             decimal id = 0;
@@ -72,7 +72,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B4_acquisitions_ajoutees_cherchees_mises_a_jour()
+        public void acquisitions_ajoutees_cherchees_mises_a_jour()
         {
             DateTime debut = DateTime.Now.AddSeconds(-1);
             decimal id = business.AddAcquisition(Acquisition.eType.LectureMesure, "operateur B4");
@@ -95,7 +95,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B5_alarmes_enregistrees_acquittees_cherchees()
+        public void alarmes_enregistrees_acquittees_cherchees()
         {
             DateTime debut = DateTime.Now.AddSeconds(-1);
             decimal id = business.AddAlarm(Alarm.eAlarmMode.FrontMontant, Alarm.eTypeAlarm.Relais, Alarm.eAlarmState.Alarm, 9, 2, DateTime.Now, AlarmConfig.eAlarmConfigType.Materiel);
@@ -126,7 +126,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B6_journal_et_notes()
+        public void journal_et_notes()
         {
             DateTime debut = DateTime.Now.AddSeconds(-1);
             Log journal = new Log(business.Database, s.Ressources);
@@ -144,7 +144,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B7_configurations_et_elements()
+        public void configurations_et_elements()
         {
             SOFT_BUSINESS.Classes.Configuration vue = new SOFT_BUSINESS.Classes.Configuration { Name = "Vue B7", TypeConfiguration = eTypeConfiguration.Visualisation };
             vue.DeviceNornerenMBusList.Add(new SOFT_BUSINESS.Classes.Devices.DeviceNornerenMBus { Code = "NORNEREN_300", Number = 3, Channels = { new SOFT_BUSINESS.Classes.Devices.Channel(1, "V1") } });
@@ -174,7 +174,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B8_unites_protocoles_classes_vitesses()
+        public void unites_protocoles_classes_vitesses()
         {
             Assert.Equal(new[] { "MODBUS", "RADIO FREQUENCE", "TCP MODBUS" }, business.SoftProtocoleList("OBLEVO").Select(p => p.Name).OrderBy(n => n));
             Assert.Equal("P2", business.SearchProtocol(business.ProtocoleList, "TCP MODBUS").Key);
@@ -194,7 +194,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B9_service_d_acquisition()
+        public void service_d_acquisition()
         {
             string services = System.IO.Path.Combine(s.Dossier, "services");
             System.IO.Directory.CreateDirectory(services);
@@ -221,7 +221,7 @@ namespace Tests.SOFTBUSINESS
         }
 
         [Fact]
-        public void B10_export_csv_et_sauvegarde_planifiee()
+        public void export_csv_et_sauvegarde_planifiee()
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("Date", typeof(DateTime));

@@ -69,7 +69,7 @@ namespace Tests.SOFTBUSINESS_DEVICES
         }
 
         [Fact]
-        public void H9_B2_serie_identification_et_valeurs()
+        public void serie_identification_et_valeurs()
         {
             Piloter<MBUS_IdentificationForm>(f => { f.nudPortCom.Value = banc.NumCom; f.btnOk.PerformClick(); });
             object proprietes = s.Business.DoAction("MODBUS", ExecActions.eActions.IdentificationForm, null);
@@ -119,7 +119,7 @@ namespace Tests.SOFTBUSINESS_DEVICES
         }
 
         [Fact]
-        public void H9_B2_tcp_identification_et_valeurs()
+        public void tcp_identification_et_valeurs()
         {
             Piloter<TCPIP_IdentificationForm>(f => { f.txtIpAdress.Text = "127.0.0.1"; f.nudPort.Value = banc.PortTcp; f.btnOk.PerformClick(); });
             object proprietes = s.Business.DoAction("TCP MODBUS", ExecActions.eActions.IdentificationForm, null);
@@ -143,7 +143,7 @@ namespace Tests.SOFTBUSINESS_DEVICES
         }
 
         [Fact]
-        public void H9_B2_usbrf_identification_et_valeurs()
+        public void usbrf_identification_et_valeurs()
         {
             Piloter<USBRF_IdentificationForm>(f => { f.nudNumero.Value = 5; f.btnOk.PerformClick(); });
             object numero = s.Business.DoAction("RADIO FREQUENCE", ExecActions.eActions.IdentificationForm, null);
@@ -176,7 +176,7 @@ namespace Tests.SOFTBUSINESS_DEVICES
         }
 
         [Fact]
-        public void H9_choix_des_protocoles_de_la_base_protocole_actif_verrouille()
+        public void choix_des_protocoles_de_la_base_protocole_actif_verrouille()
         {
             // "Tous" checked then unchecked: the device's active protocol (P2) stays checked; with MODBUS (P0) checked, OK returns both.
             int nombre = 0;

@@ -122,7 +122,7 @@ namespace Tests.SOFTBUSINESS_MAIL
         }
 
         [Fact]
-        public void H10_MessageAlarmeDeLExemple_AUnContactEtUneListe_ArriveAuPuits()
+        public void MessageAlarmeDeLExemple_AUnContactEtUneListe_ArriveAuPuits()
         {
             Ajouter("Alice", ModuleMessagerie.typesContactMail.contactSimple, "alice@exemple.info");
             long bob = Ajouter("Bob", ModuleMessagerie.typesContactMail.contactSimple, "bob@exemple.com");
