@@ -420,7 +420,7 @@ namespace Appareils
                                 // bool[] values are stored as "1;0;1". Only "1" counts as true,
                                 // and any other token reads as false.
                                 string[] liste = ligne.ItemArray[2].ToString().Split( new char[] { ';' } );
-                                bool[] bol = liste.Select( str => str == "1" ? true : false ).ToArray();
+                                bool[] bol = liste.Select( str => str == "1" ).ToArray();
                                 p.SetValue( this, Convert.ChangeType( bol, ligne.ItemArray[1] as Type ), null );
                             }
                             else

@@ -716,7 +716,7 @@ namespace Appareils
                                         _activerVoie.Add(!(unite == 0));
 
 
-                                        if ((byte)unite == 7 || (byte)unite == 8)
+                                        if (unite == 7 || unite == 8)
                                             precision = 1;
 
                                         option.format = RecupFormat(precision);
@@ -734,7 +734,7 @@ namespace Appareils
                                         _activerVoie.Add(!(unite == 0));
 
 
-                                        if ((byte)unite == 7 || (byte)unite == 8)
+                                        if (unite == 7 || unite == 8)
                                             precision = 1;
 
                                         option.format = RecupFormat(precision);
@@ -752,7 +752,7 @@ namespace Appareils
                                         _activerVoie.Add(!(unite == 0));
 
 
-                                        if ((byte)unite == 7 || (byte)unite == 8)
+                                        if (unite == 7 || unite == 8)
                                             precision = 1;
 
                                         option.format = RecupFormat(precision);
@@ -3603,8 +3603,8 @@ namespace Appareils
             trameEnvoi[1] = (byte)CodesCommandesRF.DepartOuArret_Campagne;    // Code Fonction
             trameEnvoi[2] = (byte)((trameEnvoi.Length - 6) / 256);   // Taille de la trame sur 1 octet de poids fort
             trameEnvoi[3] = (byte)((trameEnvoi.Length - 6) % 256);   // Taille de la trame sur 1 octet de poids faible
-            trameEnvoi[4] = (byte)_numeroRF;                           // Numero de la base RF 
-            trameEnvoi[5] = (byte)departOuArret;
+            trameEnvoi[4] = _numeroRF;                           // Numero de la base RF 
+            trameEnvoi[5] = departOuArret;
 
             checkSum = CalculCheckSum(trameEnvoi);
             trameEnvoi[(trameEnvoi.Length - 2)] = (byte)((checkSum / 256));
@@ -3651,7 +3651,7 @@ namespace Appareils
                 trameEnvoi[1] = (byte)CodesCommandesRF.Lecture_EnteteCampagne;    // Code Fonction
                 trameEnvoi[2] = (byte)((trameEnvoi.Length - 6) / 256);   // Taille de la trame sur 1 octet de poids fort
                 trameEnvoi[3] = (byte)((trameEnvoi.Length - 6) % 256);   // Taille de la trame sur 1 octet de poids faible
-                trameEnvoi[4] = (byte)_numeroRF;                           // Numero de la base RF 
+                trameEnvoi[4] = _numeroRF;                           // Numero de la base RF 
                 trameEnvoi[5] = 0x00;                                                        // Index de la campagne navette
 
                 checkSum = CalculCheckSum(trameEnvoi);
@@ -3722,7 +3722,7 @@ namespace Appareils
                         trameEnvoi[1] = commandeLecture;
                         trameEnvoi[2] = (byte)((trameEnvoi.Length - 6) / 256);
                         trameEnvoi[3] = (byte)((trameEnvoi.Length - 6) % 256);
-                        trameEnvoi[4] = (byte)_numeroRF;
+                        trameEnvoi[4] = _numeroRF;
                         trameEnvoi[5] = 0x00;
                         if (commandeLectureAvecIndicesEtTaille)
                         {
@@ -3745,7 +3745,7 @@ namespace Appareils
                             if (trameRecue.Length > 0)
                             {
                                 Array.Resize(ref trameRecue, (trameRecue[2] * 256) + trameRecue[3] + 6);
-                                resultat = VerificationTrameRecue((byte)_support, (byte)commandeLecture, trameRecue);
+                                resultat = VerificationTrameRecue((byte)_support, commandeLecture, trameRecue);
 
                                 if (resultat)
                                 {

@@ -738,13 +738,13 @@ namespace Appareils
                 if (this.Communication.Ouvrir())
                 {
                     _convertisseur = true;
-                    Lire_Memoire_Convertisseur(0, out _codeAppTmp);
+                    Lire_Memoire_Convertisseur(ADRESSE_IDENTIFICATION_CONVERTISSEUR, out _codeAppTmp);
 
                     // A code of 0 is read once more after 1 s.
                     if (_codeAppTmp == 0) // Si 0 alors on refait une lecture.
                     {
                         System.Threading.Thread.Sleep(1000);
-                        Lire_Memoire_Convertisseur(0, out _codeAppTmp);
+                        Lire_Memoire_Convertisseur(ADRESSE_IDENTIFICATION_CONVERTISSEUR, out _codeAppTmp);
                     }
 
                     DecodeCodeAppareilConvertisseur(_codeAppTmp);
@@ -1398,9 +1398,7 @@ namespace Appareils
 
         public float RecupCoeffTempoRedem()
         {
-            float value = 1;
-
-            return value;
+            return 1;
         }
 
         /// <summary>

@@ -115,10 +115,10 @@ namespace ElvaLia
                     Point[] graphParallelogram = new Point[4];
                     // x = region X + 55 - 1 is the right edge of the 55 px scale column. The back
                     // edge of the parallelogram is shifted left and down by deltaX/deltaY.
-                    graphParallelogram[0] = new Point((int)(echRegions[numEch].GetBounds(gr).X + 55 - 1), (int)echRegions[numEch].GetBounds(gr).Y);
-                    graphParallelogram[1] = new Point((int)(echRegions[numEch].GetBounds(gr).X + 55 - 1), (int)(echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height));
-                    graphParallelogram[2] = new Point((int)(echRegions[numEch].GetBounds(gr).X + 55 - 1 - deltaX), (int)(echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height + deltaY));
-                    graphParallelogram[3] = new Point((int)(echRegions[numEch].GetBounds(gr).X + 55 - 1 - deltaX), (int)(echRegions[numEch].GetBounds(gr).Y + deltaY));
+                    graphParallelogram[0] = new Point((int)(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1), (int)echRegions[numEch].GetBounds(gr).Y);
+                    graphParallelogram[1] = new Point((int)(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1), (int)(echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height));
+                    graphParallelogram[2] = new Point((int)(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - deltaX), (int)(echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height + deltaY));
+                    graphParallelogram[3] = new Point((int)(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - deltaX), (int)(echRegions[numEch].GetBounds(gr).Y + deltaY));
 
                     gr.DrawLine(echPen, graphParallelogram[0], graphParallelogram[1]);
                     gr.DrawLine(echPen, graphParallelogram[2], graphParallelogram[3]);
@@ -170,8 +170,8 @@ namespace ElvaLia
                                 // 3D ticks slant down-left from the front edge, and the matching
                                 // ticks slant up-right from the back edge, so each pair follows
                                 // the 45° depth.
-                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 55 - 1, axeY, Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + 55 - 1 - longueurTiret), Convert.ToSingle(axeY + longueurTiret));
-                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 55 - 1 - deltaX, Convert.ToSingle(axeY + deltaY), Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + 55 - 1 - deltaX + longueurTiret), Convert.ToSingle(axeY + deltaY - longueurTiret));
+                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1, axeY, Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - longueurTiret), Convert.ToSingle(axeY + longueurTiret));
+                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - deltaX, Convert.ToSingle(axeY + deltaY), Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - deltaX + longueurTiret), Convert.ToSingle(axeY + deltaY - longueurTiret));
                             }
                         }
 
@@ -185,8 +185,8 @@ namespace ElvaLia
                             // = 0 the loop does not run, so the division is never reached.
                             if (axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions >= echRegions[numEch].GetBounds(gr).Top & axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions < echRegions[numEch].GetBounds(gr).Bottom)
                             {
-                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 55 - 1, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions, Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + 55 - 1 - longueurTiret), Convert.ToSingle(axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions + longueurTiret));
-                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 55 - 1 - deltaX, Convert.ToSingle(axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions + deltaY), Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + 55 - 1 - deltaX + longueurTiret), Convert.ToSingle(axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions + deltaY - longueurTiret));
+                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions, Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - longueurTiret), Convert.ToSingle(axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions + longueurTiret));
+                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - deltaX, Convert.ToSingle(axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions + deltaY), Convert.ToSingle(echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - deltaX + longueurTiret), Convert.ToSingle(axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions + deltaY - longueurTiret));
 
                                 if (pChartYAxis[selectedEchelles[numEch]].GridLines == true)
                                 {
@@ -211,7 +211,7 @@ namespace ElvaLia
                     gr.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
                     // In 2D both borders of the scale column are drawn, at X + 55 - 1 and X + 1.
                     // Ticks go inward from each border.
-                    gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 55 - 1, echRegions[numEch].GetBounds(gr).Y, echRegions[numEch].GetBounds(gr).X + 55 - 1, echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height);
+                    gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1, echRegions[numEch].GetBounds(gr).Y, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1, echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height);
                     gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 1, echRegions[numEch].GetBounds(gr).Y, echRegions[numEch].GetBounds(gr).X + 1, echRegions[numEch].GetBounds(gr).Y + echRegions[numEch].GetBounds(gr).Height);
 
                     for (double y = y1 - 1; y <= y2; y++)
@@ -250,7 +250,7 @@ namespace ElvaLia
                                     echRegions[numEch].GetBounds(gr).Left + (echRegions[numEch].GetBounds(gr).Width - gr.MeasureString(valYStr, fntEch).Width) / 2,
                                     axeY - gr.MeasureString("A", fntEch).Height / 2);
 
-                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 55 - 1, axeY, echRegions[numEch].GetBounds(gr).X + 55 - 1 - longueurTiret, axeY);
+                                gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1, axeY, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - longueurTiret, axeY);
                                 gr.DrawLine(echPen, echRegions[numEch].GetBounds(gr).X + 1, axeY, echRegions[numEch].GetBounds(gr).X + longueurTiret, axeY);
                             }
                         }
@@ -261,7 +261,7 @@ namespace ElvaLia
                         {
                             if (axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions >= echRegions[numEch].GetBounds(gr).Top & axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions < echRegions[numEch].GetBounds(gr).Bottom)
                             {
-                                gr.DrawLine(subdivPen, echRegions[numEch].GetBounds(gr).X + 55 - 1, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions, echRegions[numEch].GetBounds(gr).X + 55 - 1 - longueurTiret, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions);
+                                gr.DrawLine(subdivPen, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions, echRegions[numEch].GetBounds(gr).X + GraphicModule.ECHELLE_WIDTH - 1 - longueurTiret, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions);
                                 gr.DrawLine(subdivPen, echRegions[numEch].GetBounds(gr).X + 1, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions, echRegions[numEch].GetBounds(gr).X + 1 + longueurTiret, axeY + sub * pasSubdivision / pChartYAxis[selectedEchelles[numEch]].Subdivisions);
 
                                 if (pChartYAxis[selectedEchelles[numEch]].GridLines == true)

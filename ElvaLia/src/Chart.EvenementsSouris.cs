@@ -19,11 +19,11 @@ namespace ElvaLia {
             for (int i = 0; i <= pChartSeries.Count - 1; i++) {
                 // 98765.43 is the "no value" marker for every statistic. Points holding it are
                 // skipped, and readers of these fields must test for it before showing a number.
-                pChartSeries[i].pValMin = 98765.43f;
-                pChartSeries[i].pValMax = 98765.43f;
-                pChartSeries[i].pValMoy = 98765.43f;
-                pChartSeries[i].pEcartType = 98765.43f;
-                pChartSeries[i].pValMKT = 98765.43f;
+                pChartSeries[i].pValMin = GraphicModule.VALEUR_NULLE;
+                pChartSeries[i].pValMax = GraphicModule.VALEUR_NULLE;
+                pChartSeries[i].pValMoy = GraphicModule.VALEUR_NULLE;
+                pChartSeries[i].pEcartType = GraphicModule.VALEUR_NULLE;
+                pChartSeries[i].pValMKT = GraphicModule.VALEUR_NULLE;
 
                 if (pChartSeries[i].pointsEnregistres.Count > 0) {
                     n = 0;
@@ -36,15 +36,15 @@ namespace ElvaLia {
                     val = 0;
 
                     for (int k = 0; k <= pChartSeries[i].pointsEnregistres.Count - 1; k++) {
-                        if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
+                        if (pChartSeries[i].GetValueAt(k) != GraphicModule.VALEUR_NULLE) {
                             val = val + pChartSeries[i].GetValueAt(k);
-                            if (vmin == 98765.43f) {
+                            if (vmin == GraphicModule.VALEUR_NULLE) {
                                 vmin = pChartSeries[i].GetValueAt(k);
                             }
                             if (pChartSeries[i].GetValueAt(k) < vmin) {
                                 vmin = pChartSeries[i].GetValueAt(k);
                             }
-                            if (vmax == 98765.43f) {
+                            if (vmax == GraphicModule.VALEUR_NULLE) {
                                 vmax = pChartSeries[i].GetValueAt(k);
                             }
                             if (pChartSeries[i].GetValueAt(k) > vmax) {
@@ -59,13 +59,13 @@ namespace ElvaLia {
                     if (n > 0)
                         pChartSeries[i].pValMoy = (float)(val / n);
                     else
-                        pChartSeries[i].pValMoy = 98765.43f;
+                        pChartSeries[i].pValMoy = GraphicModule.VALEUR_NULLE;
 
                     double sommeCarres = 0;
 
                     if (n > 0) {
                         for (int k = 0; k <= pChartSeries[i].pointsEnregistres.Count - 1; k++) {
-                            if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
+                            if (pChartSeries[i].GetValueAt(k) != GraphicModule.VALEUR_NULLE) {
                                 sommeCarres = sommeCarres + System.Math.Pow((pChartSeries[i].GetValueAt(k) - pChartSeries[i].pValMoy), 2);
                             }
                         }
@@ -73,7 +73,7 @@ namespace ElvaLia {
                         // the mean is 2 and the result is 1.
                         pChartSeries[i].pEcartType = (float)System.Math.Sqrt(sommeCarres / n);
                     } else {
-                        pChartSeries[i].pEcartType = 98765.43f;
+                        pChartSeries[i].pEcartType = GraphicModule.VALEUR_NULLE;
                     }
 
                     try { 
@@ -84,7 +84,7 @@ namespace ElvaLia {
 
                         if (pChartSeries[i].CalculPossibleMKT == true && n > 0) {
                             for (int k = 0; k <= pChartSeries[i].pointsEnregistres.Count - 1; k++) {
-                                if (pChartSeries[i].GetValueAt(k) == 98765.43f) continue;
+                                if (pChartSeries[i].GetValueAt(k) == GraphicModule.VALEUR_NULLE) continue;
                                 if (pChartSeries[i].Unite == GraphicModule.UniteTemperatureF) {
                                     // Fahrenheit to kelvin: (F + 459.67) / 1.8, so 32 °F gives
                                     // 273.15 K. Any other unit that is not Celsius is used as is
@@ -120,11 +120,11 @@ namespace ElvaLia {
                                 }
                             }
                         } else {
-                            pChartSeries[i].pValMKT = 98765.43f;
+                            pChartSeries[i].pValMKT = GraphicModule.VALEUR_NULLE;
                         }
 
                     } catch (Exception e) {
-                        pChartSeries[i].pValMKT = 98765.43f;
+                        pChartSeries[i].pValMKT = GraphicModule.VALEUR_NULLE;
                     }
 
                 } // if pointsenregistres
@@ -146,11 +146,11 @@ namespace ElvaLia {
             if (pUseStatsAffichage == true) {
                 n = 0;
                 for (i = 0; i <= pChartSeries.Count - 1; i++) {
-                    pChartSeries[i].pValMin_t = 98765.43f;
-                    pChartSeries[i].pValMax_t = 98765.43f;
-                    pChartSeries[i].pValMoy_t = 98765.43f;
-                    pChartSeries[i].pEcartType_t = 98765.43f;
-                    pChartSeries[i].pValMKT_t = 98765.43f;
+                    pChartSeries[i].pValMin_t = GraphicModule.VALEUR_NULLE;
+                    pChartSeries[i].pValMax_t = GraphicModule.VALEUR_NULLE;
+                    pChartSeries[i].pValMoy_t = GraphicModule.VALEUR_NULLE;
+                    pChartSeries[i].pEcartType_t = GraphicModule.VALEUR_NULLE;
+                    pChartSeries[i].pValMKT_t = GraphicModule.VALEUR_NULLE;
 
                     if (pChartSeries[i].pointsEnregistres.Count > 0) {
                         n = 0;
@@ -163,23 +163,23 @@ namespace ElvaLia {
                         // If the whole series lies before or after the visible date range, no
                         // statistic applies, so every field keeps the sentinel.
                         if ((pChartSeries[i].pointsEnregistres[0].d > lastVisibleDate) || (pChartSeries[i].pointsEnregistres[pChartSeries[i].pointsEnregistres.Count - 1].d < firstVisibleDate)) {
-                            pChartSeries[i].pValMin_t = 98765.43f;
-                            pChartSeries[i].pValMax_t = 98765.43f;
-                            pChartSeries[i].pValMoy_t = 98765.43f;
-                            pChartSeries[i].pEcartType_t = 98765.43f;
-                            pChartSeries[i].pValMKT_t = 98765.43f;
+                            pChartSeries[i].pValMin_t = GraphicModule.VALEUR_NULLE;
+                            pChartSeries[i].pValMax_t = GraphicModule.VALEUR_NULLE;
+                            pChartSeries[i].pValMoy_t = GraphicModule.VALEUR_NULLE;
+                            pChartSeries[i].pEcartType_t = GraphicModule.VALEUR_NULLE;
+                            pChartSeries[i].pValMKT_t = GraphicModule.VALEUR_NULLE;
                         } else {
                             if (pChartSeries[i].indiceMin <= pChartSeries[i].indiceMax) {
                                 for (int k = pChartSeries[i].indiceMin; k <= pChartSeries[i].indiceMax; k++) {
-                                    if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
+                                    if (pChartSeries[i].GetValueAt(k) != GraphicModule.VALEUR_NULLE) {
                                         val = val + pChartSeries[i].GetValueAt(k);
-                                        if (vmin == 98765.43f) {
+                                        if (vmin == GraphicModule.VALEUR_NULLE) {
                                             vmin = pChartSeries[i].GetValueAt(k);
                                         }
                                         if (pChartSeries[i].GetValueAt(k) < vmin) {
                                             vmin = pChartSeries[i].GetValueAt(k);
                                         }
-                                        if (vmax == 98765.43f) {
+                                        if (vmax == GraphicModule.VALEUR_NULLE) {
                                             vmax = pChartSeries[i].GetValueAt(k);
                                         }
                                         if (pChartSeries[i].GetValueAt(k) > vmax) {
@@ -195,20 +195,20 @@ namespace ElvaLia {
                                 if (n > 0) {
                                     pChartSeries[i].pValMoy_t = (float)(val / n);
                                 } else {
-                                    pChartSeries[i].pValMoy_t = 98765.43f;
+                                    pChartSeries[i].pValMoy_t = GraphicModule.VALEUR_NULLE;
                                 }
 
                                 double sommeCarres = 0;
 
                                 if (n > 0) {
                                     for (int k = pChartSeries[i].indiceMin; k <= pChartSeries[i].indiceMax; k++) {
-                                        if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
+                                        if (pChartSeries[i].GetValueAt(k) != GraphicModule.VALEUR_NULLE) {
                                             sommeCarres = sommeCarres + System.Math.Pow((pChartSeries[i].GetValueAt(k) - pChartSeries[i].pValMoy_t), 2);
                                         }
                                     }
                                     pChartSeries[i].pEcartType_t = (float)System.Math.Sqrt(sommeCarres / n);
                                 } else {
-                                    pChartSeries[i].pEcartType_t = 98765.43f;
+                                    pChartSeries[i].pEcartType_t = GraphicModule.VALEUR_NULLE;
                                 }
 
                                 // n is reused as the point count for MKT, because that count must
@@ -221,9 +221,9 @@ namespace ElvaLia {
                                     float sigma = 0;
 
                                     // A mean still at the sentinel means no valid point to sum.
-                                    if (pChartSeries[i].CalculPossibleMKT == true && pChartSeries[i].pValMoy_t != 98765.43f) {
+                                    if (pChartSeries[i].CalculPossibleMKT == true && pChartSeries[i].pValMoy_t != GraphicModule.VALEUR_NULLE) {
                                         for (int k = pChartSeries[i].indiceMin; k <= pChartSeries[i].indiceMax; k++) {
-                                            if (pChartSeries[i].GetValueAt(k) != 98765.43f) {
+                                            if (pChartSeries[i].GetValueAt(k) != GraphicModule.VALEUR_NULLE) {
                                                 if (pChartSeries[i].Unite == GraphicModule.UniteTemperatureF) {
                                                     tC = (pChartSeries[i].GetValueAt(k) + (float)459.67) / (float)1.8;
                                                 } else {
@@ -250,19 +250,19 @@ namespace ElvaLia {
                                             }
                                         }
                                     } else {
-                                        pChartSeries[i].pValMKT_t = 98765.43f;
+                                        pChartSeries[i].pValMKT_t = GraphicModule.VALEUR_NULLE;
                                     }
 
                                 } catch (Exception e) {
-                                    pChartSeries[i].pValMKT_t = 98765.43f;
+                                    pChartSeries[i].pValMKT_t = GraphicModule.VALEUR_NULLE;
                                 }
                             }  // si on a des points dans la plage de date visible
                             else {
-                                pChartSeries[i].pValMin_t = 98765.43f;
-                                pChartSeries[i].pValMax_t = 98765.43f;
-                                pChartSeries[i].pValMoy_t = 98765.43f;
-                                pChartSeries[i].pEcartType_t = 98765.43f;
-                                pChartSeries[i].pValMKT_t = 98765.43f;
+                                pChartSeries[i].pValMin_t = GraphicModule.VALEUR_NULLE;
+                                pChartSeries[i].pValMax_t = GraphicModule.VALEUR_NULLE;
+                                pChartSeries[i].pValMoy_t = GraphicModule.VALEUR_NULLE;
+                                pChartSeries[i].pEcartType_t = GraphicModule.VALEUR_NULLE;
+                                pChartSeries[i].pValMKT_t = GraphicModule.VALEUR_NULLE;
                             }
                         }
                     } // if pointsenregistres

@@ -504,8 +504,8 @@ namespace ElvaLia
                                                     // angle de fuite de 45°                                               
                                                     xFlecheLength = (float)(55 * (Math.Sqrt(2) / 2));
                                                     yFlecheLength = (float)(55 * (Math.Sqrt(2) / 2));
-                                                    pts[0] = new Point((int)(echRegions[pos].GetBounds(g).Left + 55 - 1), (int)(yValeur - (g.MeasureString(toolTipText, f).Height)));
-                                                    pts[1] = new Point((int)(echRegions[pos].GetBounds(g).Left + 55 - 1), (int)(yValeur + (g.MeasureString(toolTipText, f).Height)));
+                                                    pts[0] = new Point((int)(echRegions[pos].GetBounds(g).Left + GraphicModule.ECHELLE_WIDTH - 1), (int)(yValeur - (g.MeasureString(toolTipText, f).Height)));
+                                                    pts[1] = new Point((int)(echRegions[pos].GetBounds(g).Left + GraphicModule.ECHELLE_WIDTH - 1), (int)(yValeur + (g.MeasureString(toolTipText, f).Height)));
                                                     pts[2] = new Point((int)(pts[1].X - yFlecheLength), (int)(pts[1].Y + xFlecheLength));
                                                     pts[3] = new Point((int)(pts[0].X - yFlecheLength), (int)(pts[0].Y + xFlecheLength));
 

@@ -114,7 +114,7 @@ namespace ElvaLia
 
 
                     //calcul de l'ordonnée
-                    if (aChart.GetValueAt(k2) == 98765.43f)
+                    if (aChart.GetValueAt(k2) == GraphicModule.VALEUR_NULLE)
                     {//point de mesure non acquis, on estime la valeur par interpolation linéaire
                         try
                         {
@@ -593,7 +593,7 @@ namespace ElvaLia
                         {
                             // 98765.43f marks a place with no theoretical value; such places are
                             // skipped.
-                            if (this.pLieuxMesures[j].ValeurTheoriqueModifiee != 98765.43f)
+                            if (this.pLieuxMesures[j].ValeurTheoriqueModifiee != GraphicModule.VALEUR_NULLE)
                             {
                                 //calcul de l'abscisse du centre du cercle de valeur théorique
                                 try

@@ -551,10 +551,10 @@ namespace ElvaLia
             {
                 //On prend tout d'abord le 1er point associé à la série associée à l'échelle
                 // pour que les mins/max soient bien déterminés
-                if (this.pChartSeries[(int)this.selectedSeries[j]].Ech == idEchelle && this.pChartSeries[(int)this.selectedSeries[j]].IsVisible)
+                if (this.pChartSeries[this.selectedSeries[j]].Ech == idEchelle && this.pChartSeries[this.selectedSeries[j]].IsVisible)
                 {
-                    this.pChartYAxis[(int)idEchelle].Min = pChartSeries[(int)this.selectedSeries[j]].pValMin;
-                    this.pChartYAxis[(int)idEchelle].Max = pChartSeries[(int)this.selectedSeries[j]].pValMax;
+                    this.pChartYAxis[idEchelle].Min = pChartSeries[this.selectedSeries[j]].pValMin;
+                    this.pChartYAxis[idEchelle].Max = pChartSeries[this.selectedSeries[j]].pValMax;
 
                     break;
                 }
@@ -564,67 +564,67 @@ namespace ElvaLia
             {
                 // Valeur Min
 
-                if (this.pChartSeries[(int)this.selectedSeries[j]].Ech == idEchelle && this.pChartSeries[(int)this.selectedSeries[j]].IsVisible)
+                if (this.pChartSeries[this.selectedSeries[j]].Ech == idEchelle && this.pChartSeries[this.selectedSeries[j]].IsVisible)
                 {
                     // 98765.43F marks a missing value: a series whose min still holds it is
                     // skipped, and an axis Min still holding it takes the first real series min.
                     // The double literal is the same float widened, so the equality can match.
-                    if ((this.pChartSeries[(int)this.selectedSeries[j]].pValMin != 98765.43F && this.pChartSeries[(int)this.selectedSeries[j]].pValMin < this.pChartYAxis[(int)idEchelle].Min) | this.pChartYAxis[(int)idEchelle].Min == 98765.429687500)
+                    if ((this.pChartSeries[this.selectedSeries[j]].pValMin != GraphicModule.VALEUR_NULLE && this.pChartSeries[this.selectedSeries[j]].pValMin < this.pChartYAxis[idEchelle].Min) | this.pChartYAxis[idEchelle].Min == GraphicModule.VALEUR_NULLE)
                     {
-                        this.pChartYAxis[(int)idEchelle].Min = this.pChartSeries[(int)this.selectedSeries[j]].pValMin;
+                        this.pChartYAxis[idEchelle].Min = this.pChartSeries[this.selectedSeries[j]].pValMin;
                     }
 
                     // Valeur Max
-                    if ((this.pChartSeries[(int)this.selectedSeries[j]].pValMax != 98765.43F && this.pChartSeries[(int)this.selectedSeries[j]].pValMax > this.pChartYAxis[(int)idEchelle].Max) | this.pChartYAxis[(int)idEchelle].Max == 98765.429687500)
+                    if ((this.pChartSeries[this.selectedSeries[j]].pValMax != GraphicModule.VALEUR_NULLE && this.pChartSeries[this.selectedSeries[j]].pValMax > this.pChartYAxis[idEchelle].Max) | this.pChartYAxis[idEchelle].Max == GraphicModule.VALEUR_NULLE)
                     {
-                        this.pChartYAxis[(int)idEchelle].Max = this.pChartSeries[(int)this.selectedSeries[j]].pValMax;
+                        this.pChartYAxis[idEchelle].Max = this.pChartSeries[this.selectedSeries[j]].pValMax;
                     }
                 }
             }
 
 
             // Sécurisation afin de ne pas prendre de valeurs nulles
-            if (this.pChartYAxis[(int)idEchelle].Min == 98765.429687500)
+            if (this.pChartYAxis[idEchelle].Min == GraphicModule.VALEUR_NULLE)
             {
-                this.pChartYAxis[(int)idEchelle].Min = 0;
+                this.pChartYAxis[idEchelle].Min = 0;
             }
 
-            if (this.pChartYAxis[(int)idEchelle].Max == 98765.429687500)
+            if (this.pChartYAxis[idEchelle].Max == GraphicModule.VALEUR_NULLE)
             {
-                this.pChartYAxis[(int)idEchelle].Max = 0;
+                this.pChartYAxis[idEchelle].Max = 0;
             }
 
             // De même pour des valeurs infinies ou NaN
-            if (double.IsNaN(this.pChartYAxis[(int)idEchelle].Min) || double.IsInfinity(this.pChartYAxis[(int)idEchelle].Min))
-            { this.pChartYAxis[(int)idEchelle].Min = 0; }
+            if (double.IsNaN(this.pChartYAxis[idEchelle].Min) || double.IsInfinity(this.pChartYAxis[idEchelle].Min))
+            { this.pChartYAxis[idEchelle].Min = 0; }
 
-            if (double.IsNaN(this.pChartYAxis[(int)idEchelle].Max) || double.IsInfinity(this.pChartYAxis[(int)idEchelle].Max))
-            { this.pChartYAxis[(int)idEchelle].Max = 0; }
+            if (double.IsNaN(this.pChartYAxis[idEchelle].Max) || double.IsInfinity(this.pChartYAxis[idEchelle].Max))
+            { this.pChartYAxis[idEchelle].Max = 0; }
 
             // Gérer les valeurs égales
-            if (this.pChartYAxis[(int)idEchelle].Min == this.pChartYAxis[(int)idEchelle].Max)
+            if (this.pChartYAxis[idEchelle].Min == this.pChartYAxis[idEchelle].Max)
             {
-                this.pChartYAxis[(int)idEchelle].Min = this.pChartYAxis[(int)idEchelle].Min - 0.01;
-                this.pChartYAxis[(int)idEchelle].Max = this.pChartYAxis[(int)idEchelle].Max + 0.01;
+                this.pChartYAxis[idEchelle].Min = this.pChartYAxis[idEchelle].Min - 0.01;
+                this.pChartYAxis[idEchelle].Max = this.pChartYAxis[idEchelle].Max + 0.01;
             }
 
             // echelles en nombres entiers
-            this.pChartYAxis[(int)idEchelle].Min = Math.Floor(this.pChartYAxis[(int)idEchelle].Min);
-            this.pChartYAxis[(int)idEchelle].Max = Math.Ceiling(this.pChartYAxis[(int)idEchelle].Max);
+            this.pChartYAxis[idEchelle].Min = Math.Floor(this.pChartYAxis[idEchelle].Min);
+            this.pChartYAxis[idEchelle].Max = Math.Ceiling(this.pChartYAxis[idEchelle].Max);
 
             // Min is rounded down and then stepped down to the next even integer, e.g. 3.2 becomes
             // 3 then 2, and -0.01 becomes -1 then -2. This widens the scale and never narrows it.
-            while (!(this.pChartYAxis[(int)idEchelle].Min % 2 == 0))
+            while (!(this.pChartYAxis[idEchelle].Min % 2 == 0))
             {
-                this.pChartYAxis[(int)idEchelle].Min = this.pChartYAxis[(int)idEchelle].Min - 1;
+                this.pChartYAxis[idEchelle].Min = this.pChartYAxis[idEchelle].Min - 1;
             }
 
             // Max is stepped up to the next even integer, e.g. 4.1 becomes 5 then 6. Each loop
             // runs at most once after Floor or Ceiling, since a whole number is either even or one
             // away from even.
-            while (!(this.pChartYAxis[(int)idEchelle].Max % 2 == 0))
+            while (!(this.pChartYAxis[idEchelle].Max % 2 == 0))
             {
-                this.pChartYAxis[(int)idEchelle].Max = this.pChartYAxis[(int)idEchelle].Max + 1;
+                this.pChartYAxis[idEchelle].Max = this.pChartYAxis[idEchelle].Max + 1;
             }
 
         }
@@ -720,11 +720,11 @@ namespace ElvaLia
                 Int32 i;
                 for (i = 0; i <= selectedSeries.Count - 1; i++)
                 {
-                    myS = this.pChartSeries[(Int32)selectedSeries[i]];
+                    myS = this.pChartSeries[selectedSeries[i]];
                     myE = this.pChartYAxis[(Int32)myS.Ech];
                     // Vertical scale in units per value unit. Max and Min are kept apart by
                     // MajMinMaxEchelle, so this is finite.
-                    heigthSerie = (Single)graphPictHeight / (Single)Math.Abs(myE.Max - myE.Min);
+                    heigthSerie = graphPictHeight / (Single)Math.Abs(myE.Max - myE.Min);
 
                     // Si si graphique final on prend tous les points, sinon juste les visibles
                     if (onlyAffichage)
@@ -746,7 +746,7 @@ namespace ElvaLia
 
                         // Points holding the missing-value sentinel are plotted at an estimated
                         // value, which keeps the line continuous.
-                        if (!(myS.GetValueAt(k0 + j) == 98765.43F))
+                        if (!(myS.GetValueAt(k0 + j) == GraphicModule.VALEUR_NULLE))
                         {
                             yPos = (Single)((graphRegion.GetBounds(g).Height) + myE.Min * heigthSerie - myS.GetValueAt(k0 + j) * heigthSerie);
                         }

@@ -295,7 +295,7 @@ namespace ElvaLia
             float f = pointsEnregistres[indexValue].p;
             if (float.IsNaN(f) == true)
             {
-                f = 98765.43f;
+                f = GraphicModule.VALEUR_NULLE;
             }
             return (f);
         }
@@ -314,8 +314,8 @@ namespace ElvaLia
             {
                 f = GetValueAt(nbC);
                 nbC--;
-            } while ((f == 98765.43f) && (nbC >= 0));
-            if ((f == 98765.43f) && (nbC < 0))
+            } while ((f == GraphicModule.VALEUR_NULLE) && (nbC >= 0));
+            if ((f == GraphicModule.VALEUR_NULLE) && (nbC < 0))
             {
                 // aucune valeur connue, la valeur est nulle
                 f = 0;

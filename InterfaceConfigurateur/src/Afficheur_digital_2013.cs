@@ -606,25 +606,24 @@ namespace InterfaceConfigurateur
             _ambit.SetAll(false); // Remise a zero total de toutes les valeurs
             int[] _amarray = new int[1];
 
-            int valeur = partie;
 
-            if (GetDigit(Segment.Segment_H , valeur)) _ambit.Set(0, true);
-            if (GetDigit(Segment.Segment_HD , valeur)) _ambit.Set(1, true);
-            if (GetDigit(Segment.Segment_BD , valeur)) _ambit.Set(2, true);
-            if (GetDigit(Segment.Segment_B, valeur)) _ambit.Set(3, true);
-            if (GetDigit(Segment.Segment_BG , valeur)) _ambit.Set(4, true);
-            if (GetDigit(Segment.Segment_HG , valeur)) _ambit.Set(5, true);
+            if (GetDigit(Segment.Segment_H , partie)) _ambit.Set(0, true);
+            if (GetDigit(Segment.Segment_HD , partie)) _ambit.Set(1, true);
+            if (GetDigit(Segment.Segment_BD , partie)) _ambit.Set(2, true);
+            if (GetDigit(Segment.Segment_B, partie)) _ambit.Set(3, true);
+            if (GetDigit(Segment.Segment_BG , partie)) _ambit.Set(4, true);
+            if (GetDigit(Segment.Segment_HG , partie)) _ambit.Set(5, true);
 
-            if (GetDigit(Segment.Segment_MH , valeur)) _ambit.Set(6, true);
-            if (GetDigit(Segment.Segment_P, valeur)) _ambit.Set(7, true);
+            if (GetDigit(Segment.Segment_MH , partie)) _ambit.Set(6, true);
+            if (GetDigit(Segment.Segment_P, partie)) _ambit.Set(7, true);
 
-            if (GetDigit(Segment.Segment_DHD , valeur)) _ambit.Set(8, true);
-            if (GetDigit(Segment.Segment_MD , valeur)) _ambit.Set(9, true);
-            if (GetDigit(Segment.Segment_DBD , valeur)) _ambit.Set(10, true);
-            if (GetDigit(Segment.Segment_MB , valeur)) _ambit.Set(11, true);
-            if (GetDigit(Segment.Segment_DBG , valeur)) _ambit.Set(12, true);
-            if (GetDigit(Segment.Segment_MG , valeur)) _ambit.Set(13, true);
-            if (GetDigit(Segment.Segment_DHG , valeur)) _ambit.Set(14, true);
+            if (GetDigit(Segment.Segment_DHD , partie)) _ambit.Set(8, true);
+            if (GetDigit(Segment.Segment_MD , partie)) _ambit.Set(9, true);
+            if (GetDigit(Segment.Segment_DBD , partie)) _ambit.Set(10, true);
+            if (GetDigit(Segment.Segment_MB , partie)) _ambit.Set(11, true);
+            if (GetDigit(Segment.Segment_DBG , partie)) _ambit.Set(12, true);
+            if (GetDigit(Segment.Segment_MG , partie)) _ambit.Set(13, true);
+            if (GetDigit(Segment.Segment_DHG , partie)) _ambit.Set(14, true);
 
             // CopyTo packs the BitArray into the int with bit 0 as the least significant bit.
             _ambit.CopyTo(_amarray, 0);
@@ -644,7 +643,6 @@ namespace InterfaceConfigurateur
             // The BitArray is built from one int, so index 0 is the least significant bit of
             // valeur.
             BitArray _ambit = new BitArray(new int [1] {valeur});
-            int valeurs = partie;
 
             Boolean[] bits = new Boolean[2 * 16];
 
@@ -652,24 +650,24 @@ namespace InterfaceConfigurateur
 
             // The digit is cleared first, so segments whose bit is 0 end up off, and only the set
             // bits need a call. For valeur = 6, only HD and BD end up lit.
-            SetDigits(Segment.Segment_All, valeurs, false); // Reset digits values
-            if (_ambit[0]) SetDigits(Segment.Segment_H, valeurs, _ambit[0]);
-            if (_ambit[1]) SetDigits(Segment.Segment_HD, valeurs, _ambit[1]);
-            if (_ambit[2]) SetDigits(Segment.Segment_BD, valeurs, _ambit[2]);
-            if (_ambit[3]) SetDigits(Segment.Segment_B, valeurs, _ambit[3]);
-            if (_ambit[4]) SetDigits(Segment.Segment_BG, valeurs, _ambit[4]);
-            if (_ambit[5]) SetDigits(Segment.Segment_HG, valeurs, _ambit[5]);
+            SetDigits(Segment.Segment_All, partie, false); // Reset digits values
+            if (_ambit[0]) SetDigits(Segment.Segment_H, partie, _ambit[0]);
+            if (_ambit[1]) SetDigits(Segment.Segment_HD, partie, _ambit[1]);
+            if (_ambit[2]) SetDigits(Segment.Segment_BD, partie, _ambit[2]);
+            if (_ambit[3]) SetDigits(Segment.Segment_B, partie, _ambit[3]);
+            if (_ambit[4]) SetDigits(Segment.Segment_BG, partie, _ambit[4]);
+            if (_ambit[5]) SetDigits(Segment.Segment_HG, partie, _ambit[5]);
 
-            if (_ambit[6]) SetDigits(Segment.Segment_MH, valeurs, _ambit[6]);
-            if (_ambit[7]) SetDigits(Segment.Segment_P, valeurs, _ambit[7]);
+            if (_ambit[6]) SetDigits(Segment.Segment_MH, partie, _ambit[6]);
+            if (_ambit[7]) SetDigits(Segment.Segment_P, partie, _ambit[7]);
 
-            if (_ambit[8]) SetDigits(Segment.Segment_DHD, valeurs, _ambit[8]);
-            if (_ambit[9]) SetDigits(Segment.Segment_MD, valeurs, _ambit[9]);
-            if (_ambit[10]) SetDigits(Segment.Segment_DBD, valeurs, _ambit[10]);
-            if (_ambit[11]) SetDigits(Segment.Segment_MB, valeurs, _ambit[11]);
-            if (_ambit[12]) SetDigits(Segment.Segment_DBG, valeurs, _ambit[12]);
-            if (_ambit[13]) SetDigits(Segment.Segment_MG, valeurs, _ambit[13]);
-            if (_ambit[14]) SetDigits(Segment.Segment_DHG, valeurs, _ambit[14]);
+            if (_ambit[8]) SetDigits(Segment.Segment_DHD, partie, _ambit[8]);
+            if (_ambit[9]) SetDigits(Segment.Segment_MD, partie, _ambit[9]);
+            if (_ambit[10]) SetDigits(Segment.Segment_DBD, partie, _ambit[10]);
+            if (_ambit[11]) SetDigits(Segment.Segment_MB, partie, _ambit[11]);
+            if (_ambit[12]) SetDigits(Segment.Segment_DBG, partie, _ambit[12]);
+            if (_ambit[13]) SetDigits(Segment.Segment_MG, partie, _ambit[13]);
+            if (_ambit[14]) SetDigits(Segment.Segment_DHG, partie, _ambit[14]);
             
         }
 

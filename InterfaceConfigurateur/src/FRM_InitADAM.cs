@@ -271,7 +271,6 @@ namespace InterfaceConfigurateur
                             retVal += 15 * (int)Math.Pow(16, i);
                             break;
                         default:
-                            retVal = retVal;
                             break;
                     }
                 }

@@ -14,8 +14,7 @@ namespace EVBEBEX.DataGrid
         public string itemTag;
 		public override string ToString()
 		{
-			string str = this.itemObject.ToString();
-			return str;
+			return this.itemObject.ToString();
 		}
 	}
 

@@ -453,7 +453,7 @@ namespace SOFT_BUSINESS.Classes
                         if (hostname == "") hostname = System.Environment.MachineName;
                         
                         connectionString = string.Format("SERVER={0};initial catalog={1};User Id={2};Password={3};MultipleActiveResultSets={4}", 
-                            string.Format("{0}\\{1}", hostname, instancename), "APPAREILS", username, passwordSql, marsactive =="1"?true:false);
+                            string.Format("{0}\\{1}", hostname, instancename), "APPAREILS", username, passwordSql, marsactive == "1");
                        
                         dataaccess = new DataAccess(connectionString);
                         return dataaccess.SqlConnection();

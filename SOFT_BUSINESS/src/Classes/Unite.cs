@@ -719,7 +719,7 @@ namespace SOFT_BUSINESS.Classes
 									// The unit is a reference unit only when the second field
 									// contains UTREF_YES. With a single field the flag stays
 									// false.
-									unit.info_UniteReference=voieinfo[1].IndexOf("UTREF_YES")<0 ? false:true ;
+									unit.info_UniteReference=voieinfo[1].IndexOf("UTREF_YES") >= 0;
 								}
 
 								#endregion

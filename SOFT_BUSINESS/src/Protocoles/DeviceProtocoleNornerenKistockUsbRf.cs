@@ -1036,8 +1036,7 @@ namespace SOFT_BUSINESS.Protocoles
 
         private static int GetMaxTry()
         {
-            int addTry = 3;
-            return addTry;
+            return 3;
         }
 
         bool vidagestop = false;
@@ -1704,7 +1703,6 @@ namespace SOFT_BUSINESS.Protocoles
                 }
 
                 byte[] data = new byte[0];
-                bool gotpadl = false;
                 Dialog.DialogReadInStruct inRead = new Dialog.DialogReadInStruct();
                 inRead.mode = Dialog.eDialogMode.READ;
                 inRead.timeout = CommUSBRFTempsReveil(Module_ProtocolesUSbRf.CodesCommandesRF.Lecture_Ordre, support, true);
@@ -1784,7 +1782,6 @@ namespace SOFT_BUSINESS.Protocoles
             }
 
             data = new byte[0];
-            bool gotpadl = false;
 
             Dialog.DialogReadInStruct inRead = new Dialog.DialogReadInStruct();
             inRead.mode = Dialog.eDialogMode.READ;

@@ -75,7 +75,7 @@ namespace SOFT_BUSINESS.Protocoles
                 if (ret0 == Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK)
                 {
                     numslave = Value;
-                    int ADR_DEVICECODE = 1020;
+                    int ADR_DEVICECODE = DeviceProtocoleNornerenMBus.ADR_DEVICECODE2013;
                     var code_options = deviceOptionList.Where(option => option.Code.ToUpper() == "NORNEREN_PF2013_DEVICECODE");
                     if (code_options.Count() > 0)
                     {
@@ -89,7 +89,7 @@ namespace SOFT_BUSINESS.Protocoles
                         PF2013.GetCode(Value, ref Code, ref Domaine, ref Afficheur, ref Gamme);
                     }
 
-                    int ADR_OPTIONS = 1700;
+                    int ADR_OPTIONS = DeviceProtocoleNornerenMBus.ADR_OPTIONS2013;
                     var option_options = deviceOptionList.Where(option => option.Code.ToUpper() == "NORNEREN_PF2013_OPTIONS");
                     if (option_options.Count() > 0)
                     {
@@ -102,7 +102,7 @@ namespace SOFT_BUSINESS.Protocoles
                         PF2013.GetOptions(Value, ref Sqr, ref Psychro, ref DixiemePa, ref Modbus, ref AjoutSortiesAnalogic, ref Relais);
                     }
 
-                    int ADR_VERSION = 1010;
+                    int ADR_VERSION = DeviceProtocoleNornerenMBus.ADR_VERSION2013;
                     var version_options = deviceOptionList.Where(option => option.Code.ToUpper() == "NORNEREN_PF2013_VERSION");
                     if (version_options.Count() > 0)
                     {
@@ -141,7 +141,7 @@ namespace SOFT_BUSINESS.Protocoles
                 int numslave =(int)deviceinfo;
                 if (deviceinfo != null)
                 {
-                    int modbusadress = 7000;
+                    int modbusadress = DeviceProtocoleNornerenMBus.ADR_MODBUS2013;
                     var modbus_options = deviceOptionList.Where(option => option.Code.ToUpper() == "NORNEREN_PF2013_MODBUS");
                     if (modbus_options.Count() > 0)
                     {

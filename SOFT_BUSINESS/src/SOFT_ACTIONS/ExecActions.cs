@@ -136,14 +136,14 @@ namespace SOFT_ACTIONS
                         // fields; fewer throws IndexOutOfRangeException, and a non-numeric handle
                         // throws FormatException.
                         string[] param = InObject.ToString().Split(';');
-                        string currentDeviceName = param[0].ToString();
+                        string currentDeviceName = param[0];
                         // The handle is parsed as a 32-bit integer, so a window handle above
                         // Int32.MaxValue overflows in Convert.ToInt32.
                         IntPtr parentHandle = new IntPtr(Convert.ToInt32(param[1]));
-                        string activeProtocol = param[2].ToString();
+                        string activeProtocol = param[2];
                         // Only the exact text "1" turns protocol selection on; "true", " 1" or any
                         // other value leaves it off.
-                        bool enabledSelectionProtocols = (param[3].ToString() == "1" ? true : false);
+                        bool enabledSelectionProtocols = param[3] == "1";
 
                         // The protocols of the software come from the global base; the device's active
                         // protocol cannot be unchecked.

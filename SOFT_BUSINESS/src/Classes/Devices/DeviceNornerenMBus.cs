@@ -986,10 +986,9 @@ namespace SOFT_BUSINESS.Classes.Devices
               // cycle.
               if (this.AlarmOnList.Count > 0 && mesurelist.Count>0)
               {
-                  var listmesuarlmoniteur = mesurelist;
 
                   var variablesArlams = from al in this.AlarmOnList
-                                        join m in listmesuarlmoniteur on
+                                        join m in mesurelist on
                                         new { Prop1 = al.Numslave.ToString(), Prop2 = al.Numchannel, Prop3 =al.Numslave, Prop4=al.Numchannel } 
                                         equals new { Prop1 = m.NumSlave.ToString(), Prop2 = alarmConfig.AlarmConfigConditionList[0].Channel, 
                                         Prop3 = alarmConfig.AlarmConfigConditionList[0].Esclave, Prop4 = m.NumChannel } 
@@ -1291,7 +1290,7 @@ namespace SOFT_BUSINESS.Classes.Devices
 
                               // 7000 is only a starting value; the method throws when the
                               // NORNEREN_PF2013_MODBUS key is absent.
-                              int baseAdressePF2013=7000;
+                              int baseAdressePF2013=DeviceProtocoleNornerenMBus.ADR_MODBUS2013;
 
 
                               IEnumerable<DeviceOption> listenumpf2013 = deviceOptionList.Where(

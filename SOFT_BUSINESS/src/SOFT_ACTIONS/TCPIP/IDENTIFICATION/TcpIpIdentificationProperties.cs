@@ -18,7 +18,7 @@ namespace SOFT_ACTIONS.TCPIP.IDENTIFICATION
         /// <summary>
         /// Numéro de port
         /// </summary>
-        private int numPortCom = 502;
+        private int numPortCom = cstDefautNumPort;
         /// <summary>
         /// Type de recherche dans le réseau TPC-IP
         /// </summary>
