@@ -89,15 +89,12 @@ namespace InterfaceConfigurateur
                 if (value > _etat.Length)
                 {
                     int ancienne = _etat.Length;
-                    Dictionary<Segment, bool>[] etat = new Dictionary<Segment, bool>[value];
-                    Array.Copy(_etat, etat, ancienne);
+                    Array.Resize(ref _etat, value);
                     for (int cpt = ancienne; cpt < value; cpt++)
                     {
-                        etat[cpt] = new Dictionary<Segment, bool>();
-                        foreach (Segment s in Enum.GetValues(typeof(Segment)))
-                            etat[cpt][s] = false;
+                        _etat[cpt] = new Dictionary<Segment, bool>();
+                        SetDigits(Segment.Segment_All, cpt, false);
                     }
-                    _etat = etat;
                 }
                 _taille = value; Refresh();
             }

@@ -63,27 +63,22 @@ namespace SOFT_DAL
 			{
 				lock (dblock)
 				{
+					// A connection that was only stored (file constructor) is opened first.
+					if (pCeConnection != null && pCeConnection.State != ConnectionState.Open)
+						pCeConnection.Open();
 					if (MultiThread == false)
 					{
 						// This returns null when no CE connection has been created, so callers
 						// must check the result before using it.
 						if (pCeConnection != null)
-						{
-							if (pCeConnection.State != ConnectionState.Open)
-								pCeConnection.Open();
 							return pCeConnection.BeginTransaction();
-						}
 						else
 							return null;
 					}
 					else
 					{
 						if (pCeConnection != null)
-						{
-							if (pCeConnection.State != ConnectionState.Open)
-								pCeConnection.Open();
 							return pCeConnection.BeginTransaction();
-						}
 						else
 							return null;
 					}

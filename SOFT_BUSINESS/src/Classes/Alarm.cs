@@ -553,7 +553,6 @@ namespace SOFT_BUSINESS.Classes
                      searchlibre = true;
                      System.Diagnostics.Debug.Print("Fin SqlSearchAlarms :" + DateTime.Now.ToString(""));
                  }
-                searchlibre = true;
              }
             return ds;
         }
