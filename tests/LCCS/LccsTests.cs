@@ -87,6 +87,9 @@ namespace Tests.LCCS
             {
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 string fichier = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+                // Mono's file dialog reopens its last folder (~/.mono/mwf_config); one that no longer exists (an earlier
+                // checkout's) leaves it on a missing Desktop where nothing is saved, so it starts without that setting.
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
                 // Mono's file dialog: the file name typed in its name box, then Save or Open
                 Action<Form> choisir = f => { f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fichier; ((Button)f.AcceptButton).PerformClick(); };
                 try
