@@ -582,12 +582,12 @@ namespace InterfaceConfigurateur
                                             // load.
                                             if (Convert.ToDecimal(champs.valeur) >= nud.Minimum && Convert.ToDecimal(champs.valeur) <= nud.Maximum)
                                             {
-                                                // A comma in the text is taken as a decimal value
-                                                // such as "12,5". Anything else goes through
-                                                // Convert.ToInt32, so a non-integer without a comma
-                                                // throws and lands in the catch below.
-                                                if (champs.valeur.ToString().Contains(","))
-                                                    nud.Value = Convert.ToDecimal(champs.valeur);
+                                                // A ',' or '.' in the text is taken as a decimal
+                                                // value such as "12,5" or "12.5", read with the
+                                                // current culture's separator. Anything else goes
+                                                // through Convert.ToInt32.
+                                                if (champs.valeur.ToString().Contains(",") || champs.valeur.ToString().Contains("."))
+                                                    nud.Value = Convert.ToDecimal(champs.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
                                                 else
                                                     nud.Value = Convert.ToInt32(champs.valeur);
                                             }

@@ -296,10 +296,11 @@ namespace InterfaceConfigurateur
                                         // place, since Initialisation runs first.
                                         if (Convert.ToDecimal(opt.valeur) >= numUpDown.Minimum && Convert.ToDecimal(opt.valeur) <= numUpDown.Maximum)
                                         {
-                                            // A comma in the stored text marks a decimal value.
-                                            // Otherwise it is read as an integer.
-                                            if (opt.valeur.ToString().Contains(","))
-                                                numUpDown.Value = Convert.ToDecimal(opt.valeur);
+                                            // A ',' or '.' in the stored text marks a decimal value,
+                                            // read with the current culture's separator. Otherwise it
+                                            // is read as an integer.
+                                            if (opt.valeur.ToString().Contains(",") || opt.valeur.ToString().Contains("."))
+                                                numUpDown.Value = Convert.ToDecimal(opt.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
                                             else
                                                 numUpDown.Value = Convert.ToInt32(opt.valeur);
                                         }

@@ -37,6 +37,7 @@ namespace Tests.LCCS
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
                 Assert.Equal(2, Contraste(ecran).Value);
+                Assert.Equal(36.5m, Champ<NumericUpDown>(ecran, "NUD_seuil1Alarme1").Value);
                 // Options of the other tabs: communication (IP address) and channels: on the Voies tab, the unit list of
                 // channel 2 is the control shown at its place, usable, with the unit of its probe
                 Assert.Equal("127.0.0.2", Champ<Control>(ecran, "TXB_adresseIP").Text);
@@ -75,6 +76,7 @@ namespace Tests.LCCS
                 Assert.Equal((byte)3, relu.Configurations.First(o => o.nom == "Contraste").valeur);
                 Assert.Equal("127.0.0.3", relu.Configurations.First(o => o.nom == "AdresseIP").valeur.ToString());
                 Assert.Equal((byte)0x10, relu.Configurations.First(o => o.nom == "uniteV2").valeur);
+                Assert.Equal(36.5f, relu.Configurations.First(o => o.nom == "seuil1Alarme1").valeur);
             }
         }
 
