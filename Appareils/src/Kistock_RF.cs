@@ -1630,8 +1630,10 @@ namespace Appareils
                                     condition = (!(option.control is System.Windows.Forms.NumericUpDown));
                                     if (!condition)
                                     {
-                                        int val = Convert.ToInt32(((NumericUpDown)option.control).Value);
-                                        val *= Convert.ToInt32(Math.Pow(10, decimalPlace));
+                                        // The decimals of the channel's DecimalConvVn list, which the loop meets after its bounds
+                                        Option decimales = Configurations.Find(o => o.nom == "DecimalConv" + option.nom.Substring(7));
+                                        decimalPlace = decimales.control is ComboBox ? (decimales.control as ComboBox).SelectedIndex : _mapping[decimales.adresseMemoire];
+                                        int val = Convert.ToInt32(((NumericUpDown)option.control).Value * (decimal)Math.Pow(10, decimalPlace));
                                         if (val < 0)
                                             val = Convert.ToInt32(Math.Abs(val) + Math.Pow(2, 23));
                                         _mapping[(option.adresseMemoire)] = (byte)(((val) / 65536));

@@ -177,10 +177,10 @@ namespace InterfaceConfigurateur
                 // which charger writes as "name|value". A Tag with no '|' throws here.
                 decimal valSreshBasCalc = System.Convert.ToDecimal(NUD_seuilBasV1.Tag.ToString().Split('|')[1]);
                 decimal valSreshHautCalc = System.Convert.ToDecimal(NUD_seuilHautV1.Tag.ToString().Split('|')[1]);
-                // The scaled result is assigned without clamping, so a converted threshold outside
-                // the ±1000000 bounds set above throws from the NumericUpDown.
-                NUD_seuilHautV1.Value = (decimal)coefCorrecteur * valSreshHautCalc + (decimal)offsetEtendu;
-                NUD_seuilBasV1.Value = (decimal)coefCorrecteur * valSreshBasCalc + (decimal)offsetEtendu;
+                // The scaled result is rounded to the conversion's decimals, so that a threshold at a
+                // conversion bound is not pushed past it by the float arithmetic; it is not clamped.
+                NUD_seuilHautV1.Value = Math.Round((decimal)coefCorrecteur * valSreshHautCalc + (decimal)offsetEtendu, CMB_DecimalesConvV1.SelectedIndex);
+                NUD_seuilBasV1.Value = Math.Round((decimal)coefCorrecteur * valSreshBasCalc + (decimal)offsetEtendu, CMB_DecimalesConvV1.SelectedIndex);
                 LV_voie.Items[0].SubItems[4].Text = CMB_UniteConvV1.SelectedItem.ToString();
             }
             else
@@ -211,8 +211,8 @@ namespace InterfaceConfigurateur
                 offsetEtendu = (float)NUD_MinConversionV2.Value - (coefCorrecteur * gammeSonde.gammeMini);
                 decimal valSreshBasCalc = System.Convert.ToDecimal(NUD_seuilBasV2.Tag.ToString().Split('|')[1]);
                 decimal valSreshHautCalc = System.Convert.ToDecimal(NUD_seuilHautV2.Tag.ToString().Split('|')[1]);
-                NUD_seuilHautV2.Value = (decimal)coefCorrecteur * valSreshHautCalc + (decimal)offsetEtendu;
-                NUD_seuilBasV2.Value = (decimal)coefCorrecteur * valSreshBasCalc + (decimal)offsetEtendu;
+                NUD_seuilHautV2.Value = Math.Round((decimal)coefCorrecteur * valSreshHautCalc + (decimal)offsetEtendu, CMB_DecimalesConvV2.SelectedIndex);
+                NUD_seuilBasV2.Value = Math.Round((decimal)coefCorrecteur * valSreshBasCalc + (decimal)offsetEtendu, CMB_DecimalesConvV2.SelectedIndex);
                 LV_voie.Items[1].SubItems[4].Text = CMB_UniteConvV2.SelectedItem.ToString();
             }
             else if (CMB_sondeV2.SelectedItem != null)
@@ -237,8 +237,8 @@ namespace InterfaceConfigurateur
                 offsetEtendu = (float)NUD_MinConversionV3.Value - (coefCorrecteur * gammeSonde.gammeMini);
                 decimal valSreshBasCalc = System.Convert.ToDecimal(NUD_seuilBasV3.Tag.ToString().Split('|')[1]);
                 decimal valSreshHautCalc = System.Convert.ToDecimal(NUD_seuilHautV3.Tag.ToString().Split('|')[1]);
-                NUD_seuilHautV3.Value = (decimal)coefCorrecteur * valSreshHautCalc + (decimal)offsetEtendu;
-                NUD_seuilBasV3.Value = (decimal)coefCorrecteur * valSreshBasCalc + (decimal)offsetEtendu;
+                NUD_seuilHautV3.Value = Math.Round((decimal)coefCorrecteur * valSreshHautCalc + (decimal)offsetEtendu, CMB_DecimalesConvV3.SelectedIndex);
+                NUD_seuilBasV3.Value = Math.Round((decimal)coefCorrecteur * valSreshBasCalc + (decimal)offsetEtendu, CMB_DecimalesConvV3.SelectedIndex);
                 LV_voie.Items[2].SubItems[4].Text = CMB_UniteConvV3.SelectedItem.ToString();
             }
             else if (CMB_sondeV3.SelectedItem != null)
@@ -481,13 +481,14 @@ namespace InterfaceConfigurateur
                                             {
                                                 // An out-of-range stored value falls back to the
                                                 // control minimum rather than throwing. A value with
-                                                // a ',' decimal separator is read as decimal, and
-                                                // anything else as an integer.
+                                                // a ',' or '.' decimal separator is read as decimal,
+                                                // with the current culture's separator, and anything
+                                                // else as an integer.
                                                 if ((Convert.ToDecimal(option.valeur) >= bar.Minimum) &&
                                                     (Convert.ToDecimal(option.valeur) <= bar.Maximum))
                                                 {
-                                                    if (option.valeur.ToString().Contains(","))
-                                                        bar.Value = Convert.ToDecimal(option.valeur);
+                                                    if (option.valeur.ToString().Contains(",") || option.valeur.ToString().Contains("."))
+                                                        bar.Value = Convert.ToDecimal(option.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
                                                     else
                                                         bar.Value = Convert.ToInt32(option.valeur);
                                                 }

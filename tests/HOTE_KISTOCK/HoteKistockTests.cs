@@ -79,8 +79,8 @@ namespace Tests.HOTE_KISTOCK
         }
 
         /// <summary>
-        /// Read over the USB base, the campaign name and start type edited, "Valider" on the summary writes the logger
-        /// and closes the screen; opened again, the screen shows what was written.
+        /// Read over the USB base, the campaign name, start type and channel 1's conversion bounds edited, "Valider" on the
+        /// summary writes the logger and closes the screen; opened again, the screen shows what was written.
         /// </summary>
         [Fact]
         public void enregistreur_lu_modifie_ecrit_et_relu()
@@ -93,6 +93,11 @@ namespace Tests.HOTE_KISTOCK
                 Controle<TextBox>(ecran, "TXB_nomCampagne").Text = "ESSAI";
                 Controle<ComboBox>(ecran, "CMB_typeDepart").SelectedIndex = 1;
                 ecran.Show();
+                // channel 1 converted, with 1 decimal
+                Controle<CheckBox>(ecran, "CHB_convertirV1").Checked = true;
+                Controle<ComboBox>(ecran, "CMB_DecimalesConvV1").SelectedIndex = 1;
+                Controle<NumericUpDown>(ecran, "NUD_MinConversionV1").Value = 4.5m;
+                Controle<NumericUpDown>(ecran, "NUD_MaxConversionV1").Value = 19.5m;
                 Cliquer(ecran, "BTN_enregistrement");
                 // battery life in days, from the consumption constants of the shipped consommation.ini
                 Assert.Equal("3756", Controle<Label>(ecran, "LBL_capacite").Text);
@@ -104,6 +109,7 @@ namespace Tests.HOTE_KISTOCK
             {
                 Assert.Equal("ESSAI", Controle<TextBox>(relu, "TXB_nomCampagne").Text);
                 Assert.Equal(1, Controle<ComboBox>(relu, "CMB_typeDepart").SelectedIndex);
+                Assert.Equal(new[] { 4.5m, 19.5m }, new[] { Controle<NumericUpDown>(relu, "NUD_MinConversionV1").Value, Controle<NumericUpDown>(relu, "NUD_MaxConversionV1").Value });
             }
         }
 
@@ -119,18 +125,20 @@ namespace Tests.HOTE_KISTOCK
             {
                 TextBox campagne = Controle<TextBox>(ecran, "TXB_nomCampagne");
                 CheckBox voyant = Controle<CheckBox>(ecran, "CB_on");
-                NumericUpDown bas = Controle<NumericUpDown>(ecran, "NUD_seuilBasV1"), haut = Controle<NumericUpDown>(ecran, "NUD_seuilHautV1");
+                NumericUpDown bas = Controle<NumericUpDown>(ecran, "NUD_seuilBasV1"), haut = Controle<NumericUpDown>(ecran, "NUD_seuilHautV1"), borne = Controle<NumericUpDown>(ecran, "NUD_MaxConversionV1");
                 campagne.Text = "SAUVEE";
                 voyant.Checked = true;
                 ecran.Show();
                 bas.Value = 2;
                 haut.Value = 8;
+                borne.Value = 19.5m;
                 Piloter("FRM_saisieNom", f => { Controle<TextBox>(f, "TXB_saisie").Text = nom; Cliquer(f, "BTN_valider"); });
                 Cliquer(ecran, "Button_SaveConfig");
                 campagne.Text = "AUTRE";
                 voyant.Checked = false;
                 bas.Value = 3;
                 haut.Value = 7;
+                borne.Value = 7;
                 Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value = 25;
                 Piloter("FRM_configKistock", f =>
                 {
@@ -144,8 +152,8 @@ namespace Tests.HOTE_KISTOCK
                 Assert.Empty(messages);
                 Assert.Equal("SAUVEE", campagne.Text);
                 Assert.True(voyant.Checked);
-                // the thresholds, in the probe's unit (the file holds no conversion for the channel)
-                Assert.Equal(new object[] { 2m, 8m, false }, new object[] { bas.Value, haut.Value, Controle<CheckBox>(ecran, "CHB_convertirV1").Checked });
+                // the thresholds, in the probe's unit (the file holds no conversion for the channel), and a conversion bound
+                Assert.Equal(new object[] { 2m, 8m, false, 19.5m }, new object[] { bas.Value, haut.Value, Controle<CheckBox>(ecran, "CHB_convertirV1").Checked, borne.Value });
                 Assert.Equal(new object[] { 10m, "min" }, new object[] { Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value, Controle<ComboBox>(ecran, "CMB_intervalleEnreg").Text });
             }
             File.Delete(Path.Combine(global::Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF", nom + ".config"));
