@@ -62,6 +62,8 @@ namespace InterfaceConfigurateur
 			// Requis pour la prise en charge du Concepteur Windows Form
 			//
 			InitializeComponent();
+			global::Configuration.PreLoadAppSettings();
+			Traduction.ressourceTraduction = System.Resources.ResourceManager.CreateFileBasedResourceManager(Application.StartupPath + @"\Langues\LCCS." + global::Configuration.GetConfigSetting("Langue"), ".", null);
 
 			appareilConfigure = appConnecte;
 			supportUtilise = supportChoisi;
