@@ -255,7 +255,7 @@ namespace InterfaceConfigurateur
         {
             ComboBox CMBunite = (ComboBox)Controle("CMB_unitV" + voie);
             if (!(CMBunite.SelectedItem is Global.ListItem)) return;
-            int decimales = Decimales((Global.ListItem)CMBunite.SelectedItem);
+            int decimales = Decimales(CMBunite);
             (Controle("NUD_minV" + voie) as NumericUpDown).DecimalPlaces = decimales;
             (Controle("NUD_maxV" + voie) as NumericUpDown).DecimalPlaces = decimales;
             Controle("LBL_UminV" + voie).Text = CMBunite.Text;
@@ -264,11 +264,13 @@ namespace InterfaceConfigurateur
                 if (relais.Value == voie) changementVoie(relais, EventArgs.Empty);
         }
 
-        //Nombre de décimales du format de l'unité ("0,00" : 2)
-        private int Decimales(Global.ListItem unite)
+        //Nombre de décimales du format de l'unité choisie pour la voie ("0,00" : 2) ; sf001 : parmi les unités de sa sonde (UnitesSonde)
+        private int Decimales(ComboBox unite)
         {
-            foreach (SOFT_BUSINESS.Classes.Unite u in apparConnecte.Unites)
-                if (u.Indice == unite.Constant) return u.Format.Replace("0,", "").Length;
+            bool sondes = apparConnecte.Type == Poste_fixe_2013.Classe.sf001;
+            IEnumerable<SOFT_BUSINESS.Classes.Unite> unites = sondes ? apparConnecte.RecupUnites(0, CodeSonde((ComboBox)Controle("CMB_sondeV" + unite.Name.Substring(unite.Name.Length - 1)))) : apparConnecte.Unites;
+            foreach (SOFT_BUSINESS.Classes.Unite u in unites)
+                if ((sondes ? (int)u.Id : u.Indice) == ((Global.ListItem)unite.SelectedItem).Constant) return u.Format.Replace("0,", "").Length;
             return 0;
         }
 
@@ -278,7 +280,7 @@ namespace InterfaceConfigurateur
             string numero = (sender as NumericUpDown).Name.Substring(14, 1);
             ComboBox voie = Controle("CMB_unitV" + (sender as NumericUpDown).Value) as ComboBox;
             string uniteString = voie != null ? voie.Text : "";
-            int nbDecimale = voie != null && voie.SelectedItem is Global.ListItem && apparConnecte != null ? Decimales((Global.ListItem)voie.SelectedItem) : 0;
+            int nbDecimale = voie != null && voie.SelectedItem is Global.ListItem && apparConnecte != null ? Decimales(voie) : 0;
 
             Controle("LBL_unitAlarme" + numero).Text = uniteString;
             Controle("LBL_unitSeuil1Alarme" + numero).Text = uniteString;

@@ -144,7 +144,7 @@ namespace Tests.LCCS
                 Champ<Button>(ecran, "BTN_start").PerformClick();
                 Assert.True(Attendre(() => grille.Rows[0].Cells[1].Value != null));
                 Champ<Button>(ecran, "BTN_stop").PerformClick();
-                Assert.Equal("22 °C", grille.Rows[0].Cells[1].Value);
+                Assert.Equal("21.5 °C", grille.Rows[0].Cells[1].Value);
                 Assert.Equal(21.5f, Champ<ElvaLia.UserChartControl>(ecran, "UCC_mesure").Graphique.ChartSeries[0].pointsEnregistres.Single().p);
             }
         }
