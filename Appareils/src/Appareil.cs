@@ -736,6 +736,13 @@ namespace Appareils
                                         // value.
                                         valeur = Convert.ToInt32( optionDonnees.control.Tag );
                                     }
+                                    // A threshold whose Tag holds "name|value" (Kistock RF) is saved with that value, on the
+                                    // probe's scale as the load expects it, not with the shown (converted) one.
+                                    else if ( ( optionDonnees.nom.StartsWith( "SeuilBas" ) || optionDonnees.nom.StartsWith( "SeuilHaut" ) )
+                                            && optionDonnees.control.Tag is string && optionDonnees.control.Tag.ToString().Contains( "|" ) )
+                                    {
+                                        valeur = Convert.ToSingle( optionDonnees.control.Tag.ToString().Split( '|' )[1] );
+                                    }
 
                                     // Minimum and maximum are taken only from NumericUpDown
                                     // controls. Every other option is saved with null bounds.

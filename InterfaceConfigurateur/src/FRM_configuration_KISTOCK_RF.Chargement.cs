@@ -160,6 +160,11 @@ namespace InterfaceConfigurateur
             CMB_intervalleMesure.Visible = apparConnecte.Afficheur;
             LBL_intervalleMesure.Visible = apparConnecte.Afficheur;
             #region valeur seuil + conversion
+            // The threshold Tags take back the values read (device or file): the bounds set since then may have
+            // moved the thresholds into their range, and their ValueChanged handlers rewritten the Tags.
+            foreach (Appareil.Option seuil in apparConnecte.Configurations)
+                if (seuil.nom.StartsWith("SeuilBas") || seuil.nom.StartsWith("SeuilHaut"))
+                    foreach (Control controle in FormUtils.FindControlByTag(this, seuil.nom)) controle.Tag = seuil.nom + "|" + seuil.valeur;
             Appareils.Kistock_RF.Gamme_Sonde gammeSonde;
             float coefCorrecteur;
             float offsetEtendu;

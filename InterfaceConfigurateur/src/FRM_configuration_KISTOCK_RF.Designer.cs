@@ -93,7 +93,8 @@ namespace InterfaceConfigurateur
             this.CHB_afficherV1 = new CheckBox() { Name = "CHB_afficherV1", Location = new Point(180, 20), AutoSize = true, Text = "Afficher", Tag = "AffV1" };
             this.label157 = new Label() { Name = "label157", Location = new Point(10, 48), AutoSize = true, Text = "Nom :" };
             this.TXB_nomV1 = new TextBox() { Name = "TXB_nomV1", Location = new Point(110, 45), Size = new Size(230, 20), MaxLength = 15, Tag = "NomV1" };
-            this.GB_V1.Controls.AddRange(new Control[] { this.CHB_enregistrerV1, this.CHB_afficherV1, this.label157, this.TXB_nomV1 });
+            this.CHB_convertirV1 = new CheckBox() { Name = "CHB_convertirV1", Location = new Point(270, 20), AutoSize = true, Text = "Convertir" };
+            this.GB_V1.Controls.AddRange(new Control[] { this.CHB_enregistrerV1, this.CHB_afficherV1, this.CHB_convertirV1, this.label157, this.TXB_nomV1 });
             this.GB_mesuresV1 = new GroupBox() { Name = "GB_mesuresV1", Location = new Point(5, 85), Size = new Size(360, 75), Text = "Mesures" };
             this.label41 = new Label() { Name = "label41", Location = new Point(10, 23), AutoSize = true, Text = "Sonde :" };
             this.CMB_sondeV1 = new ComboBox() { Name = "CMB_sondeV1", Location = new Point(110, 20), Size = new Size(230, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "SondeV1" };
@@ -101,7 +102,6 @@ namespace InterfaceConfigurateur
             this.CMB_uniteV1 = new ComboBox() { Name = "CMB_uniteV1", Location = new Point(110, 45), Size = new Size(230, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "UniteV1" };
             this.GB_mesuresV1.Controls.AddRange(new Control[] { this.label41, this.CMB_sondeV1, this.label40, this.CMB_uniteV1 });
             this.GB_ConversionV1 = new GroupBox() { Name = "GB_ConversionV1", Location = new Point(375, 5), Size = new Size(370, 155), Text = "Conversion" };
-            this.CHB_convertirV1 = new CheckBox() { Name = "CHB_convertirV1", Location = new Point(10, 20), AutoSize = true, Text = "Convertir" };
             this.Label_MinConversionVoie = new Label() { Name = "Label_MinConversionVoie", Location = new Point(10, 48), AutoSize = true, Text = "Min :" };
             this.NUD_MinConversionV1 = new NumericUpDown() { Name = "NUD_MinConversionV1", Location = new Point(110, 45), Size = new Size(100, 20), Minimum = -99999, Maximum = 99999, Tag = "MinConvV1" };
             this.Label_MaxConversionVoie = new Label() { Name = "Label_MaxConversionVoie", Location = new Point(10, 73), AutoSize = true, Text = "Max :" };
@@ -112,7 +112,7 @@ namespace InterfaceConfigurateur
             this.Label_DecimalesConv = new Label() { Name = "Label_DecimalesConv", Location = new Point(10, 123), AutoSize = true, Text = "Décimales :" };
             this.CMB_DecimalesConvV1 = new ComboBox() { Name = "CMB_DecimalesConvV1", Location = new Point(110, 120), Size = new Size(60, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "DecimalConvV1" };
             this.CMB_DecimalesConvV1.Items.AddRange(new object[] { "0", "1", "2", "3" });
-            this.GB_ConversionV1.Controls.AddRange(new Control[] { this.CHB_convertirV1, this.Label_MinConversionVoie, this.NUD_MinConversionV1, this.Label_MaxConversionVoie, this.NUD_MaxConversionV1, this.Label_UniteConv, this.CMB_UniteConvV1, this.TXB_UniteLibreV1, this.Label_DecimalesConv, this.CMB_DecimalesConvV1 });
+            this.GB_ConversionV1.Controls.AddRange(new Control[] { this.Label_MinConversionVoie, this.NUD_MinConversionV1, this.Label_MaxConversionVoie, this.NUD_MaxConversionV1, this.Label_UniteConv, this.CMB_UniteConvV1, this.TXB_UniteLibreV1, this.Label_DecimalesConv, this.CMB_DecimalesConvV1 });
             this.GB_seuilV1 = new GroupBox() { Name = "GB_seuilV1", Location = new Point(5, 165), Size = new Size(740, 120), Text = "Seuils d'alarme" };
             this.CHB_activationSeuilV1 = new CheckBox() { Name = "CHB_activationSeuilV1", Location = new Point(10, 20), AutoSize = true, Text = "Activer" };
             this.label55 = new Label() { Name = "label55", Location = new Point(10, 48), AutoSize = true, Text = "Seuil bas :" };
@@ -140,7 +140,8 @@ namespace InterfaceConfigurateur
             this.CHB_afficherV2 = new CheckBox() { Name = "CHB_afficherV2", Location = new Point(180, 20), AutoSize = true, Text = "Afficher", Tag = "AffV2" };
             this.label147 = new Label() { Name = "label147", Location = new Point(10, 48), AutoSize = true, Text = "Nom :" };
             this.TXB_nomV2 = new TextBox() { Name = "TXB_nomV2", Location = new Point(110, 45), Size = new Size(230, 20), MaxLength = 15, Tag = "NomV2" };
-            this.GB_V2.Controls.AddRange(new Control[] { this.CHB_enregistrerV2, this.CHB_afficherV2, this.label147, this.TXB_nomV2 });
+            this.CHB_convertirV2 = new CheckBox() { Name = "CHB_convertirV2", Location = new Point(270, 20), AutoSize = true, Text = "Convertir" };
+            this.GB_V2.Controls.AddRange(new Control[] { this.CHB_enregistrerV2, this.CHB_afficherV2, this.CHB_convertirV2, this.label147, this.TXB_nomV2 });
             this.GB_mesuresV2 = new GroupBox() { Name = "GB_mesuresV2", Location = new Point(5, 85), Size = new Size(360, 75), Text = "Mesures" };
             this.label145 = new Label() { Name = "label145", Location = new Point(10, 23), AutoSize = true, Text = "Sonde :" };
             this.CMB_sondeV2 = new ComboBox() { Name = "CMB_sondeV2", Location = new Point(110, 20), Size = new Size(230, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "SondeV2" };
@@ -148,7 +149,6 @@ namespace InterfaceConfigurateur
             this.CMB_uniteV2 = new ComboBox() { Name = "CMB_uniteV2", Location = new Point(110, 45), Size = new Size(230, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "UniteV2" };
             this.GB_mesuresV2.Controls.AddRange(new Control[] { this.label145, this.CMB_sondeV2, this.label146, this.CMB_uniteV2 });
             this.GB_ConversionV2 = new GroupBox() { Name = "GB_ConversionV2", Location = new Point(375, 5), Size = new Size(370, 155), Text = "Conversion" };
-            this.CHB_convertirV2 = new CheckBox() { Name = "CHB_convertirV2", Location = new Point(10, 20), AutoSize = true, Text = "Convertir" };
             this.label37 = new Label() { Name = "label37", Location = new Point(10, 48), AutoSize = true, Text = "Min :" };
             this.NUD_MinConversionV2 = new NumericUpDown() { Name = "NUD_MinConversionV2", Location = new Point(110, 45), Size = new Size(100, 20), Minimum = -99999, Maximum = 99999, Tag = "MinConvV2" };
             this.label62 = new Label() { Name = "label62", Location = new Point(10, 73), AutoSize = true, Text = "Max :" };
@@ -159,7 +159,7 @@ namespace InterfaceConfigurateur
             this.label68 = new Label() { Name = "label68", Location = new Point(10, 123), AutoSize = true, Text = "Décimales :" };
             this.CMB_DecimalesConvV2 = new ComboBox() { Name = "CMB_DecimalesConvV2", Location = new Point(110, 120), Size = new Size(60, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "DecimalConvV2" };
             this.CMB_DecimalesConvV2.Items.AddRange(new object[] { "0", "1", "2", "3" });
-            this.GB_ConversionV2.Controls.AddRange(new Control[] { this.CHB_convertirV2, this.label37, this.NUD_MinConversionV2, this.label62, this.NUD_MaxConversionV2, this.label63, this.CMB_UniteConvV2, this.TXB_UniteLibreV2, this.label68, this.CMB_DecimalesConvV2 });
+            this.GB_ConversionV2.Controls.AddRange(new Control[] { this.label37, this.NUD_MinConversionV2, this.label62, this.NUD_MaxConversionV2, this.label63, this.CMB_UniteConvV2, this.TXB_UniteLibreV2, this.label68, this.CMB_DecimalesConvV2 });
             this.GB_seuilV2 = new GroupBox() { Name = "GB_seuilV2", Location = new Point(5, 165), Size = new Size(740, 120), Text = "Seuils d'alarme" };
             this.CHB_activationSeuilV2 = new CheckBox() { Name = "CHB_activationSeuilV2", Location = new Point(10, 20), AutoSize = true, Text = "Activer" };
             this.label72 = new Label() { Name = "label72", Location = new Point(10, 48), AutoSize = true, Text = "Seuil bas :" };
@@ -187,7 +187,8 @@ namespace InterfaceConfigurateur
             this.CHB_afficherV3 = new CheckBox() { Name = "CHB_afficherV3", Location = new Point(180, 20), AutoSize = true, Text = "Afficher", Tag = "AffV3" };
             this.label156 = new Label() { Name = "label156", Location = new Point(10, 48), AutoSize = true, Text = "Nom :" };
             this.TXB_nomV3 = new TextBox() { Name = "TXB_nomV3", Location = new Point(110, 45), Size = new Size(230, 20), MaxLength = 15, Tag = "NomV3" };
-            this.GB_V3.Controls.AddRange(new Control[] { this.CHB_enregistrerV3, this.CHB_afficherV3, this.label156, this.TXB_nomV3 });
+            this.CHB_convertirV3 = new CheckBox() { Name = "CHB_convertirV3", Location = new Point(270, 20), AutoSize = true, Text = "Convertir" };
+            this.GB_V3.Controls.AddRange(new Control[] { this.CHB_enregistrerV3, this.CHB_afficherV3, this.CHB_convertirV3, this.label156, this.TXB_nomV3 });
             this.GB_mesuresV3 = new GroupBox() { Name = "GB_mesuresV3", Location = new Point(5, 85), Size = new Size(360, 75), Text = "Mesures" };
             this.label154 = new Label() { Name = "label154", Location = new Point(10, 23), AutoSize = true, Text = "Sonde :" };
             this.CMB_sondeV3 = new ComboBox() { Name = "CMB_sondeV3", Location = new Point(110, 20), Size = new Size(230, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "SondeV3" };
@@ -195,7 +196,6 @@ namespace InterfaceConfigurateur
             this.CMB_uniteV3 = new ComboBox() { Name = "CMB_uniteV3", Location = new Point(110, 45), Size = new Size(230, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "UniteV3" };
             this.GB_mesuresV3.Controls.AddRange(new Control[] { this.label154, this.CMB_sondeV3, this.label155, this.CMB_uniteV3 });
             this.GB_ConversionV3 = new GroupBox() { Name = "GB_ConversionV3", Location = new Point(375, 5), Size = new Size(370, 155), Text = "Conversion" };
-            this.CHB_convertirV3 = new CheckBox() { Name = "CHB_convertirV3", Location = new Point(10, 20), AutoSize = true, Text = "Convertir" };
             this.label71 = new Label() { Name = "label71", Location = new Point(10, 48), AutoSize = true, Text = "Min :" };
             this.NUD_MinConversionV3 = new NumericUpDown() { Name = "NUD_MinConversionV3", Location = new Point(110, 45), Size = new Size(100, 20), Minimum = -99999, Maximum = 99999, Tag = "MinConvV3" };
             this.label148 = new Label() { Name = "label148", Location = new Point(10, 73), AutoSize = true, Text = "Max :" };
@@ -206,7 +206,7 @@ namespace InterfaceConfigurateur
             this.label158 = new Label() { Name = "label158", Location = new Point(10, 123), AutoSize = true, Text = "Décimales :" };
             this.CMB_DecimalesConvV3 = new ComboBox() { Name = "CMB_DecimalesConvV3", Location = new Point(110, 120), Size = new Size(60, 21), DropDownStyle = ComboBoxStyle.DropDownList, Tag = "DecimalConvV3" };
             this.CMB_DecimalesConvV3.Items.AddRange(new object[] { "0", "1", "2", "3" });
-            this.GB_ConversionV3.Controls.AddRange(new Control[] { this.CHB_convertirV3, this.label71, this.NUD_MinConversionV3, this.label148, this.NUD_MaxConversionV3, this.label149, this.CMB_UniteConvV3, this.TXB_UniteLibreV3, this.label158, this.CMB_DecimalesConvV3 });
+            this.GB_ConversionV3.Controls.AddRange(new Control[] { this.label71, this.NUD_MinConversionV3, this.label148, this.NUD_MaxConversionV3, this.label149, this.CMB_UniteConvV3, this.TXB_UniteLibreV3, this.label158, this.CMB_DecimalesConvV3 });
             this.GB_seuilV3 = new GroupBox() { Name = "GB_seuilV3", Location = new Point(5, 165), Size = new Size(740, 120), Text = "Seuils d'alarme" };
             this.CHB_activationSeuilV3 = new CheckBox() { Name = "CHB_activationSeuilV3", Location = new Point(10, 20), AutoSize = true, Text = "Activer" };
             this.label150 = new Label() { Name = "label150", Location = new Point(10, 48), AutoSize = true, Text = "Seuil bas :" };

@@ -371,8 +371,8 @@ namespace InterfaceConfigurateur
                 // decimals.
                 if (CMB_DecimalesConvV1.SelectedIndex == -1) CMB_DecimalesConvV1.SelectedIndex = 0;
 
-                NUD_seuilBasV1.DecimalPlaces = CMB_DecimalesConvV1.SelectedIndex;
-                NUD_seuilHautV1.DecimalPlaces = CMB_DecimalesConvV1.SelectedIndex;
+                NUD_seuilBasV1.DecimalPlaces = NUD_MinConversionV1.DecimalPlaces = CMB_DecimalesConvV1.SelectedIndex;
+                NUD_seuilHautV1.DecimalPlaces = NUD_MaxConversionV1.DecimalPlaces = CMB_DecimalesConvV1.SelectedIndex;
 
                 if (CMB_UniteConvV1.Items.Count > 0 && CMB_UniteConvV1.SelectedItem == null) CMB_UniteConvV1.SelectedIndex = 0;
 
@@ -444,8 +444,8 @@ namespace InterfaceConfigurateur
 
                 if (CMB_DecimalesConvV2.SelectedIndex == -1) CMB_DecimalesConvV2.SelectedIndex = 0;
 
-                NUD_seuilBasV2.DecimalPlaces = CMB_DecimalesConvV2.SelectedIndex;
-                NUD_seuilHautV2.DecimalPlaces = CMB_DecimalesConvV2.SelectedIndex;
+                NUD_seuilBasV2.DecimalPlaces = NUD_MinConversionV2.DecimalPlaces = CMB_DecimalesConvV2.SelectedIndex;
+                NUD_seuilHautV2.DecimalPlaces = NUD_MaxConversionV2.DecimalPlaces = CMB_DecimalesConvV2.SelectedIndex;
 
                 if (CMB_UniteConvV2.Items.Count > 0 && CMB_UniteConvV2.SelectedItem == null) CMB_UniteConvV2.SelectedIndex = 0;
 
@@ -506,8 +506,8 @@ namespace InterfaceConfigurateur
 
                 if (CMB_DecimalesConvV3.SelectedIndex == -1) CMB_DecimalesConvV3.SelectedIndex = 0;
 
-                NUD_seuilBasV3.DecimalPlaces = CMB_DecimalesConvV3.SelectedIndex;
-                NUD_seuilHautV3.DecimalPlaces = CMB_DecimalesConvV3.SelectedIndex;
+                NUD_seuilBasV3.DecimalPlaces = NUD_MinConversionV3.DecimalPlaces = CMB_DecimalesConvV3.SelectedIndex;
+                NUD_seuilHautV3.DecimalPlaces = NUD_MaxConversionV3.DecimalPlaces = CMB_DecimalesConvV3.SelectedIndex;
 
                 if (CMB_UniteConvV3.Items.Count > 0 && CMB_UniteConvV3.SelectedItem == null) CMB_UniteConvV3.SelectedIndex = 0;
 

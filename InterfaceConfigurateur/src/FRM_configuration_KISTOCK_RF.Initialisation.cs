@@ -427,6 +427,11 @@ namespace InterfaceConfigurateur
             this.CMB_sondeV1.Items.Clear();
             this.CMB_sondeV2.Items.Clear();
             this.CMB_sondeV3.Items.Clear();
+            // The unit lists go with their probe (a probe chosen rebuilds its list), so that a conversion still ticked
+            // finds no unit and reads no probe until the probe is chosen again.
+            this.CMB_uniteV1.Items.Clear();
+            this.CMB_uniteV2.Items.Clear();
+            this.CMB_uniteV3.Items.Clear();
 
             // The recording mode handler is run once with null arguments before the lists are
             // filled, so its dependent controls start in a consistent state.

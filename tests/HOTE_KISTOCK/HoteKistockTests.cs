@@ -15,7 +15,7 @@ namespace Tests.HOTE_KISTOCK
     /// <summary>
     /// The device stand-in with the memory of example/kistock.txt: behind the USB base, the Kistock RF loggers 5 (KT60 RF IN,
     /// serial 20.07.0042, version 2.5, battery 90, recording every 600 s; Ethernet gateway 10.0.0.5 port 8080, on the base's
-    /// cable) and 6 (KTU210 RF EN, pulse counter 1234 on channel 1).
+    /// cable), 6 (KTU210 RF EN, pulse counter 1234 on channel 1) and 7 (KP110 RF IN, 4-20 mA input on channel 1).
     /// </summary>
     public class BancKistock : BancDonnees
     {
@@ -79,49 +79,62 @@ namespace Tests.HOTE_KISTOCK
         }
 
         /// <summary>
-        /// Read over the USB base, the campaign name, start type and channel 1's conversion bounds edited, "Valider" on the
-        /// summary writes the logger and closes the screen; opened again, the screen shows what was written.
+        /// Read over the USB base, the campaign name, start type and channel 1's conversion (bounds, thresholds) edited,
+        /// "Valider" on the summary writes the logger and closes the screen; opened again, the screen shows what was written.
         /// </summary>
         [Fact]
         public void enregistreur_lu_modifie_ecrit_et_relu()
         {
-            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 5))
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 7))
             {
-                Assert.Equal("KT60 RF IN", Controle<Label>(ecran, "LBL_designation").Text);
-                Assert.Equal("20070042", Controle<Label>(ecran, "LBL_numSerie").Text);
+                Assert.Equal("KP110 RF IN", Controle<Label>(ecran, "LBL_designation").Text);
+                Assert.Equal("20070044", Controle<Label>(ecran, "LBL_numSerie").Text);
                 Assert.Equal("2.5", Controle<Label>(ecran, "LBL_vSoft").Text);
                 Controle<TextBox>(ecran, "TXB_nomCampagne").Text = "ESSAI";
                 Controle<ComboBox>(ecran, "CMB_typeDepart").SelectedIndex = 1;
                 ecran.Show();
-                // channel 1 converted, with 1 decimal
-                Controle<CheckBox>(ecran, "CHB_convertirV1").Checked = true;
-                Controle<ComboBox>(ecran, "CMB_DecimalesConvV1").SelectedIndex = 1;
-                Controle<NumericUpDown>(ecran, "NUD_MinConversionV1").Value = 4.5m;
-                Controle<NumericUpDown>(ecran, "NUD_MaxConversionV1").Value = 19.5m;
+                Convertir(ecran, 4.5m, 19.5m, 15, 17);
                 Cliquer(ecran, "BTN_enregistrement");
                 // battery life in days, from the consumption constants of the shipped consommation.ini
-                Assert.Equal("3756", Controle<Label>(ecran, "LBL_capacite").Text);
+                Assert.Equal("3547", Controle<Label>(ecran, "LBL_capacite").Text);
                 Cliquer(ecran, "BTN_recapitulatif");
                 Cliquer(ecran, "BTN_suivant");
                 Assert.False(ecran.Visible);
             }
-            using (Form relu = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 5))
+            using (Form relu = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 7))
             {
                 Assert.Equal("ESSAI", Controle<TextBox>(relu, "TXB_nomCampagne").Text);
                 Assert.Equal(1, Controle<ComboBox>(relu, "CMB_typeDepart").SelectedIndex);
-                Assert.Equal(new[] { 4.5m, 19.5m }, new[] { Controle<NumericUpDown>(relu, "NUD_MinConversionV1").Value, Controle<NumericUpDown>(relu, "NUD_MaxConversionV1").Value });
+                Assert.Equal(new[] { "4.5", "19.5", "15.0", "17.0" }, new[] { "NUD_MinConversionV1", "NUD_MaxConversionV1", "NUD_seuilBasV1", "NUD_seuilHautV1" }.Select(n => Controle<NumericUpDown>(relu, n).Text));
             }
         }
 
         /// <summary>
-        /// The configuration saved under a name (FRM_saisieNom) is listed by FRM_configKistock and loaded back into the screen,
-        /// its thresholds, and its recording interval in the unit it was shown in (10 min).
+        /// Channel 1 of the 4-20 mA logger converted as a user does it: the Convertir box shows on the channel's tab, then
+        /// the conversion's decimals (1), its bounds and the thresholds on its scale.
+        /// </summary>
+        private static void Convertir(Form ecran, decimal min, decimal max, decimal bas, decimal haut)
+        {
+            CheckBox convertir = Controle<CheckBox>(ecran, "CHB_convertirV1");
+            Assert.True(convertir.Visible && convertir.Enabled);
+            convertir.Checked = true;
+            Controle<ComboBox>(ecran, "CMB_DecimalesConvV1").SelectedIndex = 1;
+            Controle<NumericUpDown>(ecran, "NUD_MaxConversionV1").Value = max;
+            Controle<NumericUpDown>(ecran, "NUD_MinConversionV1").Value = min;
+            Controle<NumericUpDown>(ecran, "NUD_seuilHautV1").Value = haut;
+            Controle<NumericUpDown>(ecran, "NUD_seuilBasV1").Value = bas;
+        }
+
+        /// <summary>
+        /// The configuration saved under a name (FRM_saisieNom) is listed by FRM_configKistock and loaded back into the screen
+        /// over changed bounds and thresholds: its converted thresholds and bounds, and its recording interval in the unit it
+        /// was shown in (10 min).
         /// </summary>
         [Fact]
         public void configuration_enregistree_puis_chargee()
         {
             string nom = "essai" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 5))
+            using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 7))
             {
                 TextBox campagne = Controle<TextBox>(ecran, "TXB_nomCampagne");
                 CheckBox voyant = Controle<CheckBox>(ecran, "CB_on");
@@ -129,16 +142,14 @@ namespace Tests.HOTE_KISTOCK
                 campagne.Text = "SAUVEE";
                 voyant.Checked = true;
                 ecran.Show();
-                bas.Value = 2;
-                haut.Value = 8;
-                borne.Value = 19.5m;
+                Convertir(ecran, 4.5m, 19.5m, 15.5m, 17.3m);
                 Piloter("FRM_saisieNom", f => { Controle<TextBox>(f, "TXB_saisie").Text = nom; Cliquer(f, "BTN_valider"); });
                 Cliquer(ecran, "Button_SaveConfig");
                 campagne.Text = "AUTRE";
                 voyant.Checked = false;
-                bas.Value = 3;
-                haut.Value = 7;
-                borne.Value = 7;
+                borne.Value = 18;
+                bas.Value = 10;
+                haut.Value = 12;
                 Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value = 25;
                 Piloter("FRM_configKistock", f =>
                 {
@@ -152,8 +163,7 @@ namespace Tests.HOTE_KISTOCK
                 Assert.Empty(messages);
                 Assert.Equal("SAUVEE", campagne.Text);
                 Assert.True(voyant.Checked);
-                // the thresholds, in the probe's unit (the file holds no conversion for the channel), and a conversion bound
-                Assert.Equal(new object[] { 2m, 8m, false, 19.5m }, new object[] { bas.Value, haut.Value, Controle<CheckBox>(ecran, "CHB_convertirV1").Checked, borne.Value });
+                Assert.Equal(new object[] { 15.5m, 17.3m, true, 19.5m }, new object[] { bas.Value, haut.Value, Controle<CheckBox>(ecran, "CHB_convertirV1").Checked, borne.Value });
                 Assert.Equal(new object[] { 10m, "min" }, new object[] { Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value, Controle<ComboBox>(ecran, "CMB_intervalleEnreg").Text });
             }
             File.Delete(Path.Combine(global::Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF", nom + ".config"));
