@@ -493,7 +493,7 @@ namespace InterfaceConfigurateur
                                                     (Convert.ToDecimal(option.valeur) <= bar.Maximum))
                                                 {
                                                     if (option.valeur.ToString().Contains(",") || option.valeur.ToString().Contains("."))
-                                                        bar.Value = Convert.ToDecimal(option.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
+                                                        bar.Value = Configurations.Global.ValeurDecimale(option.valeur);
                                                     else
                                                         bar.Value = Convert.ToInt32(option.valeur);
                                                 }

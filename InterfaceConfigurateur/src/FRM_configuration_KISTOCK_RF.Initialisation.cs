@@ -592,7 +592,7 @@ namespace InterfaceConfigurateur
                                                 // current culture's separator. Anything else goes
                                                 // through Convert.ToInt32.
                                                 if (champs.valeur.ToString().Contains(",") || champs.valeur.ToString().Contains("."))
-                                                    nud.Value = Convert.ToDecimal(champs.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
+                                                    nud.Value = Configurations.Global.ValeurDecimale(champs.valeur);
                                                 else
                                                     nud.Value = Convert.ToInt32(champs.valeur);
                                             }

@@ -336,14 +336,14 @@ namespace InterfaceConfigurateur
                                         // Assigning a Value outside Minimum..Maximum throws
                                         // ArgumentOutOfRangeException, so the range is checked
                                         // first and an out-of-range value falls back to Minimum.
-                                        decimal valeurNormalisee = Convert.ToDecimal(val.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
+                                        decimal valeurNormalisee = Configurations.Global.ValeurDecimale(val.valeur);
                                         if (valeurNormalisee >= numeric.Minimum && valeurNormalisee <= numeric.Maximum)
                                         {
                                             // Both ',' and '.' become SEPARATEUR_DECIMALES before
                                             // parsing, so "12.5" and "12,5" give 12.5 when that
                                             // separator matches the current culture.
                                             if (val.valeur.ToString().Contains(",") || val.valeur.ToString().Contains("."))
-                                                numeric.Value = Convert.ToDecimal(val.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
+                                                numeric.Value = valeurNormalisee;
                                             else
                                                 numeric.Value = Convert.ToInt32(val.valeur);
                                         }

@@ -300,7 +300,7 @@ namespace InterfaceConfigurateur
                                             // read with the current culture's separator. Otherwise it
                                             // is read as an integer.
                                             if (opt.valeur.ToString().Contains(",") || opt.valeur.ToString().Contains("."))
-                                                numUpDown.Value = Convert.ToDecimal(opt.valeur.ToString().Replace(",", Configurations.Global.SEPARATEUR_DECIMALES).Replace(".", Configurations.Global.SEPARATEUR_DECIMALES));
+                                                numUpDown.Value = Configurations.Global.ValeurDecimale(opt.valeur);
                                             else
                                                 numUpDown.Value = Convert.ToInt32(opt.valeur);
                                         }

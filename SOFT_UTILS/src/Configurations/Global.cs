@@ -30,6 +30,15 @@ namespace Configurations
         }
 
         /// <summary>
+        /// Valeur décimale d'un texte où ',' ou '.' marque les décimales ("12,5", "12.5"), lue avec le séparateur de la
+        /// culture en cours
+        /// </summary>
+        public static decimal ValeurDecimale(object valeur)
+        {
+            return System.Convert.ToDecimal(valeur.ToString().Replace(",", SEPARATEUR_DECIMALES).Replace(".", SEPARATEUR_DECIMALES));
+        }
+
+        /// <summary>
         /// Elément de liste déroulante : texte affiché et valeur. Une valeur (struct) : un même
         /// élément modifié puis ajouté plusieurs fois donne des éléments distincts.
         /// </summary>
