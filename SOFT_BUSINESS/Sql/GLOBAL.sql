@@ -561,6 +561,18 @@ INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tem
 INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme2', 'tempo1Alarme2', 'tempo1Alarme2', '4140', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme2', 'ConditionsAlarme2', 'ConditionsAlarme2', '415', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
 INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme2', 'ConditionsAlarme2', 'ConditionsAlarme2', '4150', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'voieAlarme3', 'voieAlarme3', 'voieAlarme3', '420', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'voieAlarme3', 'voieAlarme3', 'voieAlarme3', '4200', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'modeAlarme3', 'modeAlarme3', 'modeAlarme3', '421', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'modeAlarme3', 'modeAlarme3', 'modeAlarme3', '4210', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'seuil1Alarme3', 'seuil1Alarme3', 'seuil1Alarme3', '422', '', 'System.Single', 'P2', 'Norneren', '', '0.0', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'seuil1Alarme3', 'seuil1Alarme3', 'seuil1Alarme3', '4220', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme3', 'seuil2Alarme3', 'seuil2Alarme3', '423', '', 'System.Single', 'P2', 'Norneren', '', '0.0', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'seuil2Alarme3', 'seuil2Alarme3', 'seuil2Alarme3', '4230', '', 'System.Single', 'P0', 'Norneren', '', '0.0', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme3', 'tempo1Alarme3', 'tempo1Alarme3', '424', '', 'System.Int16', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'tempo1Alarme3', 'tempo1Alarme3', 'tempo1Alarme3', '4240', '', 'System.Int16', 'P0', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme3', 'ConditionsAlarme3', 'ConditionsAlarme3', '425', '', 'System.Byte', 'P2', 'Norneren', '', '', '', '');
+INSERT INTO OPTIONS VALUES ('1093895776', 'ConditionsAlarme3', 'ConditionsAlarme3', 'ConditionsAlarme3', '4250', '', 'System.Byte', 'P0', 'Norneren', '', '', '', '');
 -- communication des PF2013 (IdentifierInit en Modbus : NumSerie, vSoft, vitesseCom, NumEsclave ; IdentifierInitTCP en natif :
 -- NumEsclave) : numéro de série et version près du code produit (1020) ; esclave et vitesse (indice de la liste 2400..115200) :
 -- registres choisis, libres dans Poste_fixe_2013 (163 et 164)

@@ -37,7 +37,7 @@ namespace Tests.LCCS
                 FRM_configuration_PF2013 ecran = banc.Demarrer();
                 Assert.Equal("CA310", Champ<Label>(ecran, "LBL_designation").Text);
                 Assert.Equal(2, Contraste(ecran).Value);
-                Assert.Equal(36.5m, Champ<NumericUpDown>(ecran, "NUD_seuil1Alarme1").Value);
+                Assert.Equal(new[] { 36.5m, 40m }, new[] { "NUD_seuil1Alarme1", "NUD_seuil1Alarme3" }.Select(n => Champ<NumericUpDown>(ecran, n).Value));
                 // Options of the other tabs: communication (IP address) and channels: on the Voies tab, the unit list of
                 // channel 2 is the control shown at its place, usable, with the unit of its probe
                 Assert.Equal("127.0.0.2", Champ<Control>(ecran, "TXB_adresseIP").Text);
@@ -68,6 +68,7 @@ namespace Tests.LCCS
                 Contraste(ecran).Value = 3;
                 Champ<Control>(ecran, "TXB_adresseIP").Text = "127.0.0.3";
                 Champ<ComboBox>(ecran, "CMB_unitV2").SelectedIndex = 0;
+                Champ<NumericUpDown>(ecran, "NUD_seuil2Alarme3").Value = 12;
                 Champ<Button>(ecran, "BTN_ecrire").PerformClick();
                 Assert.Single(banc.Messages);
 
@@ -76,7 +77,7 @@ namespace Tests.LCCS
                 Assert.Equal((byte)3, relu.Configurations.First(o => o.nom == "Contraste").valeur);
                 Assert.Equal("127.0.0.3", relu.Configurations.First(o => o.nom == "AdresseIP").valeur.ToString());
                 Assert.Equal((byte)0x10, relu.Configurations.First(o => o.nom == "uniteV2").valeur);
-                Assert.Equal(36.5f, relu.Configurations.First(o => o.nom == "seuil1Alarme1").valeur);
+                Assert.Equal(new object[] { 36.5f, 12f }, new[] { "seuil1Alarme1", "seuil2Alarme3" }.Select(n => relu.Configurations.First(o => o.nom == n).valeur));
             }
         }
 
