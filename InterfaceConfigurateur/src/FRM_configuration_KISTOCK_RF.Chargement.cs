@@ -267,12 +267,11 @@ namespace InterfaceConfigurateur
             // the same rule in RB_reseau_ON_CheckedChanged.
             if (NUD_nbEnregistrement.Value == 0 || RB_reseau_ON.Checked)
                 CMB_typeArret.SelectedIndex = CMB_typeArret.Items.Count - 1;
-            // Thresholds are treated as active only when at least one of them is non-zero, so a
-            // pair of 0/0 thresholds reads as disabled. This check runs after the thresholds have
-            // been recomputed above.
-            CHB_activationSeuilV1.Checked = (NUD_seuilBasV1.Value != 0 || NUD_seuilHautV1.Value != 0);
-            CHB_activationSeuilV2.Checked = (NUD_seuilBasV2.Value != 0 || NUD_seuilHautV2.Value != 0);
-            CHB_activationSeuilV3.Checked = (NUD_seuilBasV3.Value != 0 || NUD_seuilHautV3.Value != 0);
+            // Activer takes each channel's state: read from the device's thresholds by DetecterAppareil, or
+            // saved in the file.
+            CHB_activationSeuilV1.Checked = apparConnecte.Voies[0].activerSeuil;
+            CHB_activationSeuilV2.Checked = apparConnecte.Voies[1].activerSeuil;
+            CHB_activationSeuilV3.Checked = apparConnecte.Voies[2].activerSeuil;
             #endregion
             // The per-channel flags from the device, when present, override the enable state
             // derived from the unit selection earlier. The list may hold fewer than three entries.

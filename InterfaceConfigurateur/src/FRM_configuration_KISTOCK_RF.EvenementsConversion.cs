@@ -118,6 +118,7 @@ namespace InterfaceConfigurateur
             TB_seuilBasV1.Enabled = CHB_activationSeuilV1.Checked;
             TB_seuilHautV1.Enabled = CHB_activationSeuilV1.Checked;
             NUD_tempoEnrV1.Enabled = CHB_activationSeuilV1.Checked;
+            apparConnecte.Voies[0].activerSeuil = CHB_activationSeuilV1.Checked;
 
             if (CHB_activationSeuilV1.Checked)
             {
@@ -141,6 +142,7 @@ namespace InterfaceConfigurateur
             TB_seuilBasV2.Enabled = CHB_activationSeuilV2.Checked;
             TB_seuilHautV2.Enabled = CHB_activationSeuilV2.Checked;
             NUD_tempoEnrV2.Enabled = CHB_activationSeuilV2.Checked;
+            apparConnecte.Voies[1].activerSeuil = CHB_activationSeuilV2.Checked;
 
             if (CHB_activationSeuilV2.Checked)
             {
@@ -163,6 +165,7 @@ namespace InterfaceConfigurateur
             TB_seuilBasV3.Enabled = CHB_activationSeuilV3.Checked;
             TB_seuilHautV3.Enabled = CHB_activationSeuilV3.Checked;
             NUD_tempoEnrV3.Enabled = CHB_activationSeuilV3.Checked;
+            apparConnecte.Voies[2].activerSeuil = CHB_activationSeuilV3.Checked;
 
             if (CHB_activationSeuilV3.Checked)
             {

@@ -428,10 +428,14 @@ namespace InterfaceConfigurateur
             this.CMB_sondeV2.Items.Clear();
             this.CMB_sondeV3.Items.Clear();
             // The unit lists go with their probe (a probe chosen rebuilds its list), so that a conversion still ticked
-            // finds no unit and reads no probe until the probe is chosen again.
+            // finds no unit and reads no probe until the probe is chosen again; the conversion units are added again
+            // below, with none chosen.
             this.CMB_uniteV1.Items.Clear();
             this.CMB_uniteV2.Items.Clear();
             this.CMB_uniteV3.Items.Clear();
+            this.CMB_UniteConvV1.Items.Clear();
+            this.CMB_UniteConvV2.Items.Clear();
+            this.CMB_UniteConvV3.Items.Clear();
 
             // The recording mode handler is run once with null arguments before the lists are
             // filled, so its dependent controls start in a consistent state.
@@ -678,6 +682,10 @@ namespace InterfaceConfigurateur
                     // The version label is shown with a dot as decimal separator, so "1,25" is
                     // displayed as "1.25".
                     this.LBL_vSoft.Text = this.LBL_vSoft.Text.Replace(",", ".");
+                    // A channel's thresholds are active only when at least one of those read is non-zero, so a
+                    // pair of 0/0 thresholds (a logger without alarm) reads as disabled.
+                    for (int n = 1; n <= 3; n++)
+                        apparConnecte.Voies[n - 1].activerSeuil = apparConnecte.Configurations.Exists(o => (o.nom == "SeuilBasV" + n || o.nom == "SeuilHautV" + n) && Convert.ToDouble(o.valeur) != 0);
                     Finalisation();
                 }
                 catch

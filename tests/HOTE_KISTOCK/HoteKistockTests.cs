@@ -93,6 +93,8 @@ namespace Tests.HOTE_KISTOCK
                 Controle<TextBox>(ecran, "TXB_nomCampagne").Text = "ESSAI";
                 Controle<ComboBox>(ecran, "CMB_typeDepart").SelectedIndex = 1;
                 ecran.Show();
+                // the logger has no thresholds: Activer is not ticked
+                Assert.False(Controle<CheckBox>(ecran, "CHB_activationSeuilV1").Checked);
                 Convertir(ecran, 4.5m, 19.5m, 15, 17);
                 Cliquer(ecran, "BTN_enregistrement");
                 // battery life in days, from the consumption constants of the shipped consommation.ini
@@ -106,12 +108,13 @@ namespace Tests.HOTE_KISTOCK
                 Assert.Equal("ESSAI", Controle<TextBox>(relu, "TXB_nomCampagne").Text);
                 Assert.Equal(1, Controle<ComboBox>(relu, "CMB_typeDepart").SelectedIndex);
                 Assert.Equal(new[] { "4.5", "19.5", "15.0", "17.0" }, new[] { "NUD_MinConversionV1", "NUD_MaxConversionV1", "NUD_seuilBasV1", "NUD_seuilHautV1" }.Select(n => Controle<NumericUpDown>(relu, n).Text));
+                Assert.True(Controle<CheckBox>(relu, "CHB_activationSeuilV1").Checked);
             }
         }
 
         /// <summary>
         /// Channel 1 of the 4-20 mA logger converted as a user does it: the Convertir box shows on the channel's tab, then
-        /// the conversion's decimals (1), its bounds and the thresholds on its scale.
+        /// the conversion's decimals (1), its bounds and the thresholds on its scale, made active.
         /// </summary>
         private static void Convertir(Form ecran, decimal min, decimal max, decimal bas, decimal haut)
         {
@@ -123,50 +126,69 @@ namespace Tests.HOTE_KISTOCK
             Controle<NumericUpDown>(ecran, "NUD_MinConversionV1").Value = min;
             Controle<NumericUpDown>(ecran, "NUD_seuilHautV1").Value = haut;
             Controle<NumericUpDown>(ecran, "NUD_seuilBasV1").Value = bas;
+            Controle<CheckBox>(ecran, "CHB_activationSeuilV1").Checked = true;
         }
 
         /// <summary>
-        /// The configuration saved under a name (FRM_saisieNom) is listed by FRM_configKistock and loaded back into the screen
-        /// over changed bounds and thresholds: its converted thresholds and bounds, and its recording interval in the unit it
-        /// was shown in (10 min).
+        /// The configurations saved under a name (FRM_saisieNom) are listed by FRM_configKistock and loaded back into the screen
+        /// over changed bounds and thresholds: the converted one gives its thresholds, bounds and Activer state, and its
+        /// recording interval in the unit it was shown in (10 min); the one saved before without conversion gives a channel
+        /// without conversion, with its own thresholds.
         /// </summary>
         [Fact]
         public void configuration_enregistree_puis_chargee()
         {
-            string nom = "essai" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string nom = "essai" + Guid.NewGuid().ToString("N").Substring(0, 6), sansConversion = nom + "mA";
             using (Form ecran = Exemple.Program.Ecran(s.Business, bdd, "kistock", 0, 7))
             {
                 TextBox campagne = Controle<TextBox>(ecran, "TXB_nomCampagne");
-                CheckBox voyant = Controle<CheckBox>(ecran, "CB_on");
+                CheckBox voyant = Controle<CheckBox>(ecran, "CB_on"), activer = Controle<CheckBox>(ecran, "CHB_activationSeuilV1"), convertir = Controle<CheckBox>(ecran, "CHB_convertirV1");
                 NumericUpDown bas = Controle<NumericUpDown>(ecran, "NUD_seuilBasV1"), haut = Controle<NumericUpDown>(ecran, "NUD_seuilHautV1"), borne = Controle<NumericUpDown>(ecran, "NUD_MaxConversionV1");
+                List<string> messages = new List<string>();
+                Action<string> enregistrer = n =>
+                {
+                    Piloter("FRM_saisieNom", f => { Controle<TextBox>(f, "TXB_saisie").Text = n; Cliquer(f, "BTN_valider"); });
+                    Cliquer(ecran, "Button_SaveConfig");
+                };
+                Action<string> charger = n =>
+                {
+                    Piloter("FRM_configKistock", f =>
+                    {
+                        ListView liste = Controle<ListView>(f, "LV_config");
+                        liste.Items.Cast<ListViewItem>().Single(i => i.Text == n).Selected = true;
+                        Cliquer(f, "BTN_valider");
+                    });
+                    using (HoteParamComTests.Fermer(messages))
+                        Cliquer(ecran, "BTN_charger");
+                };
+                ecran.Show();
+                haut.Value = 12;
+                bas.Value = 8;
+                activer.Checked = true;
+                enregistrer(sansConversion);
                 campagne.Text = "SAUVEE";
                 voyant.Checked = true;
-                ecran.Show();
                 Convertir(ecran, 4.5m, 19.5m, 15.5m, 17.3m);
-                Piloter("FRM_saisieNom", f => { Controle<TextBox>(f, "TXB_saisie").Text = nom; Cliquer(f, "BTN_valider"); });
-                Cliquer(ecran, "Button_SaveConfig");
+                enregistrer(nom);
                 campagne.Text = "AUTRE";
                 voyant.Checked = false;
                 borne.Value = 18;
                 bas.Value = 10;
                 haut.Value = 12;
+                activer.Checked = false;
                 Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value = 25;
-                Piloter("FRM_configKistock", f =>
-                {
-                    ListView liste = Controle<ListView>(f, "LV_config");
-                    liste.Items.Cast<ListViewItem>().Single(i => i.Text == nom).Selected = true;
-                    Cliquer(f, "BTN_valider");
-                });
-                List<string> messages = new List<string>();
-                using (HoteParamComTests.Fermer(messages))
-                    Cliquer(ecran, "BTN_charger");
+                charger(nom);
                 Assert.Empty(messages);
                 Assert.Equal("SAUVEE", campagne.Text);
                 Assert.True(voyant.Checked);
-                Assert.Equal(new object[] { 15.5m, 17.3m, true, 19.5m }, new object[] { bas.Value, haut.Value, Controle<CheckBox>(ecran, "CHB_convertirV1").Checked, borne.Value });
+                Assert.Equal(new object[] { 15.5m, 17.3m, true, 19.5m, true }, new object[] { bas.Value, haut.Value, convertir.Checked, borne.Value, activer.Checked });
                 Assert.Equal(new object[] { 10m, "min" }, new object[] { Controle<NumericUpDown>(ecran, "NUD_intervalleEnreg").Value, Controle<ComboBox>(ecran, "CMB_intervalleEnreg").Text });
+                charger(sansConversion);
+                Assert.Empty(messages);
+                Assert.Equal(new object[] { 8m, 12m, false }, new object[] { bas.Value, haut.Value, convertir.Checked });
             }
-            File.Delete(Path.Combine(global::Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF", nom + ".config"));
+            foreach (string n in new[] { nom, sansConversion })
+                File.Delete(Path.Combine(global::Configuration.GetSharedFolder(), "NORNEREN INSTRUMENTS", "OBLEVO2", "ConfigRF", n + ".config"));
         }
 
         /// <summary>
