@@ -809,6 +809,16 @@ namespace Appareils
                                                             valeur = 0;
                                                         }
                                                         break;
+                                                    case "UniteConvV1":
+                                                    case "UniteConvV2":
+                                                    case "UniteConvV3":
+                                                        // A conversion unit whose channel is not converted is saved
+                                                        // as 0, the unit the logger holds for "no conversion".
+                                                        if ( !kis.Voies[Convert.ToInt32( optionDonnees.nom.Substring( 10 ) ) - 1].convertir )
+                                                        {
+                                                            valeur = 0;
+                                                        }
+                                                        break;
                                                 }
                                             }
                                         }

@@ -132,8 +132,8 @@ namespace Tests.HOTE_KISTOCK
         /// <summary>
         /// The configurations saved under a name (FRM_saisieNom) are listed by FRM_configKistock and loaded back into the screen
         /// over changed bounds and thresholds: the converted one gives its thresholds, bounds and Activer state, and its
-        /// recording interval in the unit it was shown in (10 min); the one saved before without conversion gives a channel
-        /// without conversion, with its own thresholds.
+        /// recording interval in the unit it was shown in (10 min); the one saved before with Convertir ticked then unticked
+        /// gives a channel without conversion, with its own thresholds.
         /// </summary>
         [Fact]
         public void configuration_enregistree_puis_chargee()
@@ -162,6 +162,8 @@ namespace Tests.HOTE_KISTOCK
                         Cliquer(ecran, "BTN_charger");
                 };
                 ecran.Show();
+                convertir.Checked = true;
+                convertir.Checked = false;
                 haut.Value = 12;
                 bas.Value = 8;
                 activer.Checked = true;
