@@ -771,6 +771,7 @@ namespace Appareils
 
                             progression(_deviceOptions.Count, progressState.maximum);
 
+                            ret = true;
                             foreach (DeviceOption o in _deviceOptions)
                             {
                                 Option opt = new Option();
@@ -863,8 +864,6 @@ namespace Appareils
                             // temperature. It matches the °C label the timer gives converter
                             // readings.
                             UniteRef[0] = 7;
-
-                            ret = true;
                         }
                         catch (Exception)
                         {
@@ -1128,6 +1127,7 @@ namespace Appareils
             }
             catch (Exception)
             {
+                identificationOK = false;
                 progression(-1, progressState.erreur_chargement);
             }
 

@@ -268,12 +268,12 @@ namespace ElvaLia {
                     } // if pointsenregistres
                 } // for i
             } else {
-                // The copy leaves out MKT, so pValMKT_t keeps whatever value it held before.
                 for (i = 0; i <= pChartSeries.Count - 1; i++) {
                     pChartSeries[i].pValMin_t = pChartSeries[i].pValMin;
                     pChartSeries[i].pValMax_t = pChartSeries[i].pValMax;
                     pChartSeries[i].pValMoy_t = pChartSeries[i].pValMoy;
                     pChartSeries[i].pEcartType_t = pChartSeries[i].pEcartType;
+                    pChartSeries[i].pValMKT_t = pChartSeries[i].pValMKT;
                 }
             }
 

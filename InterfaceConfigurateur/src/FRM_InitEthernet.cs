@@ -147,11 +147,13 @@ namespace InterfaceConfigurateur
 
 		private void BTN_precedent_Click(object sender, EventArgs e)
 		{
-			// Only step 1 has a panel to go back from. The decrement always runs.
+			// Only step 1 has a panel to go back from, and step 0 disables the button again. The
+			// decrement always runs.
 			if (this.etapeEncours == 1)
 			{
 				this.PNL_etape1.BringToFront();
 				this.BTN_suivant.Text = "Suivant >";
+				this.BTN_precedent.Enabled = false;
 			}
 			this.etapeEncours--;
 		}

@@ -299,8 +299,8 @@ namespace InterfaceConfigurateur
             this.BackColor = System.Drawing.Color.AliceBlue;
             this.ClientSize = new System.Drawing.Size(380, 107);
             this.Controls.Add(this.LBL_chargement);
-            this.Controls.Add(this.PB_chargement);
             this.Controls.Add(this.CM_chargement);
+            this.Controls.Add(this.PB_chargement);
             this.DoubleBuffered = true;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

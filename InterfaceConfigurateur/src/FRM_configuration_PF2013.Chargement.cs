@@ -77,10 +77,10 @@ namespace InterfaceConfigurateur
                                 NUD_maxV1.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 0);
                                 NUD_maxV1.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 30);
 
-                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
-                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
+                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
+                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
                                 break;
 
                             case Poste_fixe_2013.Type_Domaine.Temperature_et_Courant:
@@ -91,10 +91,10 @@ namespace InterfaceConfigurateur
                                 NUD_maxV1.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, -100);
                                 NUD_maxV1.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 400);
 
-                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
-                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
+                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
+                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
                                 break;
 
                             case Poste_fixe_2013.Type_Domaine.taux:
@@ -104,10 +104,10 @@ namespace InterfaceConfigurateur
                                 NUD_minV1.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 100);
                                 NUD_maxV1.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 0);
                                 NUD_maxV1.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 100);
-                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 0);
-                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 100);
-                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 0);
-                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 100);
+                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 0);
+                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 100);
+                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 0);
+                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 100);
                                 break;
 
                             case Poste_fixe_2013.Type_Domaine.taux_et_Temperature:
@@ -117,10 +117,10 @@ namespace InterfaceConfigurateur
                                 NUD_maxV1.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 0);
                                 NUD_maxV1.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, 100);
 
-                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
-                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
+                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
+                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
                                 break;
 
                             case Poste_fixe_2013.Type_Domaine.taux_et_Tension:
@@ -131,10 +131,10 @@ namespace InterfaceConfigurateur
                                 NUD_maxV1.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, apparConnecte.GammeRef[0].min);
                                 NUD_maxV1.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[0], (byte)unitV1.Constant, apparConnecte.GammeRef[0].max);
 
-                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
-                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, -100);
-                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV1.Constant, 400);
+                                NUD_minV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_minV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
+                                NUD_maxV2.Minimum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, -100);
+                                NUD_maxV2.Maximum = (decimal)apparConnecte.ConvertirValeur(apparConnecte.UniteRef[1], (byte)unitV2.Constant, 400);
 
                                 break;
                             // Any other domain leaves every bound unchanged.

@@ -21,8 +21,9 @@ namespace InterfaceConfigurateur
         /// </summary>
         private void Finalisation()
         {
-            // The sf001 class only loses two tabs and may show the SQR option; every other class
-            // goes through the detailed model-dependent setup below.
+            // Every class but sf001 (class 300, the stations with probes and a module) only loses
+            // two tabs and may show the SQR option; sf001 goes through the detailed model-dependent
+            // setup below.
             if (apparConnecte.Type != Poste_fixe_2013.Classe.sf001)
             {
                 if (ctrL_ExtendedTabControl1.TabCount == 3)

@@ -670,11 +670,11 @@ namespace SOFT_DAL
 						if (retVal != null)
 						{
 							ReturnValue = 1;
-							if (MsgInfo != "")
+							if (msgInfo != null)
 							{
 								MsgInfo = msgInfo.Value.ToString();
 							}
-							if (MsgErreur != "")
+							if (msgErreur != null)
 							{
 								MsgErreur = msgErreur.Value.ToString();
 							}
@@ -828,11 +828,11 @@ namespace SOFT_DAL
 							// the reader is closed. At this point RcCode.Value is usually still
 							// null, so ReturnValue becomes 0.
 							ReturnValue = RcCode.Value == null ? 0 : (int)RcCode.Value;
-							if (MsgInfo != "")
+							if (msgInfo != null)
 							{
 								MsgInfo = msgInfo.Value.ToString();
 							}
-							if (MsgErreur != "")
+							if (msgErreur != null)
 							{
 								MsgErreur = msgErreur.Value.ToString();
 							}
@@ -845,12 +845,12 @@ namespace SOFT_DAL
 						retVal = MySqlCmd.ExecuteNonQuery();
 						ret = retVal;
 						ReturnValue = (int)RcCode.Value;
-						if (MsgInfo != "")
+						if (msgInfo != null)
 						{
 							MsgInfo = msgInfo.Value == DBNull.Value ? "" : msgInfo.Value.ToString();
 						}
-						// MsgErreur is also filled whenever the procedure returns a nonzero code.
-						if (MsgErreur != "" || ReturnValue != 0)
+						// The output parameters exist, and are read back, only when the caller asked for them.
+						if (msgErreur != null)
 						{
 							MsgErreur = msgErreur.Value == DBNull.Value ? "" : msgErreur.Value.ToString();
 						}
@@ -865,11 +865,11 @@ namespace SOFT_DAL
 						if (retVal != null)
 						{
 							ReturnValue = RcCode.Value == null ? 0 : (int)RcCode.Value;
-							if (MsgInfo != "")
+							if (msgInfo != null)
 							{
 								MsgInfo = msgInfo.Value.ToString();
 							}
-							if (MsgErreur != "")
+							if (msgErreur != null)
 							{
 								MsgErreur = msgErreur.Value.ToString();
 							}

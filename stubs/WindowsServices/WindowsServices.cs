@@ -55,7 +55,22 @@ namespace System.ServiceProcess
             for (Refresh(); Status != desiredStatus; Refresh()) Thread.Sleep(250);
         }
 
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            DateTime fin = DateTime.Now + timeout;
+            for (Refresh(); Status != desiredStatus; Refresh())
+            {
+                if (DateTime.Now >= fin) throw new TimeoutException("Time out has expired and the operation has not been completed.");
+                Thread.Sleep(250);
+            }
+        }
+
         public void Dispose() { }
+    }
+
+    public class TimeoutException : SystemException
+    {
+        public TimeoutException(string message) : base(message) { }
     }
 }
 

@@ -164,6 +164,10 @@ namespace Tests.ELVALIA
             // ΔH/R = 10000 K
             double attendu = 10000 / -Math.Log((Math.Exp(-10000 / 293.15) + Math.Exp(-10000 / 303.15)) / 2) - 273.15;
             Assert.Equal(attendu, s.ValMKT, 1);
+            // without the windowed statistics, the shown MKT is the global one
+            graphique.UseStatsAffichage = false;
+            graphique.CalculStatsAffichage();
+            Assert.Equal(attendu, s.ValMKT_t, 1);
         }
 
         [Fact]

@@ -200,6 +200,10 @@ namespace Tests.HOTE_KISTOCK
                         Controle<Control>(f, "TXB_adresseIP").Controls[0].Focus();
                         Taper(f, "127.0.0.1");
                         Cliquer(f, "BTN_suivant");
+                        // back to step 0, where Précédent is disabled again, then on to step 1
+                        Cliquer(f, "BTN_precedent");
+                        Cliquer(f, "BTN_precedent");
+                        Cliquer(f, "BTN_suivant");
                         nom = Controle<Label>(f, "LBL_nom").Text;
                         masque = Controle<Control>(f, "TXB_newMasque").Text;
                         esclave = Controle<NumericUpDown>(f, "NUD_modbus").Value;

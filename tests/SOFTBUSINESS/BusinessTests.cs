@@ -85,7 +85,8 @@ namespace Tests.SOFTBUSINESS
             // a measure of an earlier week gets its week made, and the acquisitions keep the current one
             Assert.True(business.AddMesure("NORNEREN_300", 1, 7, debut.AddDays(-35), 20f, 20f, false, "", 0, "°C", "U1", "DEGC", 0, 1, false, id2, ref id));
             Assert.True(business.UpdateAcquisitionsState(Acquisition.eState.ok, "ACQ_ID = " + id2));
-            lue = business.SearchAcquistion(debut, DateTime.Now, "ACQ_ID = " + id2).Single();
+            // searched over both weeks: the earlier one has no such acquisition
+            lue = business.SearchAcquistion(debut.AddDays(-35), DateTime.Now, "ACQ_ID = " + id2).Single();
             Assert.Equal(Acquisition.ePeriodType.Heure, lue.PeriodType);
             Assert.Equal(Acquisition.eState.ok, lue.State);
 

@@ -64,6 +64,8 @@ namespace Tests.SOFTDAL
                 DataAccess.eTypeExecute.SCALAIRE, out nb, out erreur, out info);
             Assert.Equal(9, (int)semaine);
 
+            // a message other than "" asks for no message output
+            info = "sans message";
             NpgsqlDataReader dr = (NpgsqlDataReader)dao.SqlExecutePs("public.fc_softdal_ListOfWeek", new NpgsqlParameter[] {
                 new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Timestamp, Value = new DateTime(2024, 1, 1) },
                 new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Timestamp, Value = new DateTime(2024, 1, 15) } },

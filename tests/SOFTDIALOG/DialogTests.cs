@@ -50,6 +50,13 @@ namespace Tests.SOFTDIALOG
                 lu = dialog.Read(new Dialog.DialogReadInStruct { numslave = 9, length = 1, timeout = 300, mode = Dialog.eDialogMode.MBus_Read_HoldingRegistersTrame });
                 Assert.False((bool)lu.retObject);
             }
+            // the same link closed, then opened again
+            using (MBusDialog.Modbus liaison = new MBusDialog.Modbus(MBusDialog.type_Communication.Serie, banc.NumCom, 19200))
+            {
+                Assert.True(liaison.OuvrirComm());
+                liaison.FermerComm();
+                Assert.True(liaison.OuvrirComm());
+            }
         }
 
         [Fact]

@@ -670,8 +670,8 @@ namespace Protocoles.Norneren
 			trame[3] = (Byte)Module.FonctionsEcriture.DateHeure;
 			trame[4] = adresseAppareil;
 
-			// Both date and time are requested. The memory-write sizing counts this combination as
-			// 8 bytes, so it spans indices 5 to 12.
+			// Both date and time are requested. Convertion.DateTimeToBytes gives this combination
+			// 9 bytes, so it spans indices 5 to 13.
 			Convertion.InsertDateTimeInTrame(dateHeure, true, true, ref trame, 5);
 
 			Module.CalculCKSUM(ref trame);

@@ -1005,11 +1005,11 @@ namespace SOFT_BUSINESS.Classes
                             {
                                 status = true;
                             }
-                            if (reader != null)
-                            {
-                                reader.Close();
-                                reader.Dispose();
-                            }
+                        }
+                        if (reader != null)
+                        {
+                            reader.Close();
+                            reader.Dispose();
                         }
                     }
                 }
@@ -1145,11 +1145,11 @@ namespace SOFT_BUSINESS.Classes
                                 }
                                 acquisitionList.Add(acquisition);
                              }
-                            if (reader != null)
-                            {
-                                reader.Close();
-                                reader.Dispose();
-                            }
+                        }
+                        if (reader != null)
+                        {
+                            reader.Close();
+                            reader.Dispose();
                         }
                     }
 

@@ -804,6 +804,8 @@ namespace SOFT_BUSINESS.Classes
 				    process.StartInfo = (start);
 
 				    process.Start();
+				    // The replay's output is read (and dropped) as it comes, so that its pipe never fills.
+				    process.BeginOutputReadLine();
 
 				    string sERR = process.StandardError.ReadToEnd();
 
@@ -1980,7 +1982,7 @@ namespace SOFT_BUSINESS.Classes
 
             string basename = BaseLocation;
             string pwd = TextEncryption.Decrypt2(cstENCRYPTPWD);
-            dataaccess = new DataAccess(basename, pwd);
+            DataAccess dataaccess = new DataAccess(basename, pwd);
             dataaccess.SqlCeConnection();
             List<string> list = new List<string>();
 

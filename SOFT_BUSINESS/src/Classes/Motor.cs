@@ -154,9 +154,10 @@ namespace SOFT_BUSINESS.Classes
                 if (moteur.Status != ServiceControllerStatus.Running)
                 {
                     moteur.Start();
-                    // WaitForStatus has no timeout here, so this blocks until the service reaches
-                    // Running. LastAction changes only if a start was actually issued.
-                    moteur.WaitForStatus(ServiceControllerStatus.Running);
+                    // A service that does not reach Running within 30 s (one that fails and falls
+                    // back to Stopped) ends the wait with the TimeoutException, which is rethrown.
+                    // LastAction changes only if a start was actually issued.
+                    moteur.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
                     LastAction = eMotorAction.Start;
                 }
             }

@@ -774,6 +774,7 @@ namespace SOFT_BUSINESS.Protocoles
                 buffer[k] = parametresIp2.ipGateway[i];
                 k += 1;
             }
+            buffer[k] = Convert.ToByte(reinitRoutage);
             checksum = Module_ProtocolesUSbRf.CalculCheckSum(buffer);
             buffer[buffer.Length - 2] = Convert.ToByte(checksum / 256);
             buffer[buffer.Length - 1] = Convert.ToByte(checksum % 256);
@@ -1208,6 +1209,9 @@ namespace SOFT_BUSINESS.Protocoles
 
                 Dialog.DialogOutStruct retObj = new Dialog.DialogOutStruct();
 
+                // The header's result does not stand for the block: a block that is not read ends the step
+                // with false.
+                retTrame = Module_ProtocolesUSbRf.ResultatComm.COMM_ERR_UNKNOWN;
                 retObj = dialog.Read(inRead);
                 vidageObject.bytes = retObj.bytes;
 

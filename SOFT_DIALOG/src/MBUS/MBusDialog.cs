@@ -157,6 +157,12 @@ namespace SOFT_DIALOG.MBUS
                     int t;
                     if (this.type_Comm == type_Communication.Serie)
                     {
+                        // FermerComm releases the port: a reopen makes it again, as the constructor does.
+                        if (this.supportRS232 == null)
+                        {
+                            this.supportRS232 = new Rs232Dialog(this._numPortCOM, TIMEOUT_LECTURE_FAST);
+                            this.supportRS232.BaudRate = this._vitesseComm;
+                        }
                         t = supportRS232.ReadTimeOut;
                         // Read timeout goes by speed: 19200 bps and up gets 2000 ms, 9600 up to
                         // 19199 gets 2000 ms, anything slower gets 5000 ms. This overrides the
