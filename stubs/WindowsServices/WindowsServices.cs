@@ -52,15 +52,15 @@ namespace System.ServiceProcess
 
         public void WaitForStatus(ServiceControllerStatus desiredStatus)
         {
-            for (Refresh(); Status != desiredStatus; Refresh()) Thread.Sleep(250);
+            WaitForStatus(desiredStatus, TimeSpan.MaxValue);
         }
 
         public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
-            DateTime fin = DateTime.Now + timeout;
+            Diagnostics.Stopwatch attente = Diagnostics.Stopwatch.StartNew();
             for (Refresh(); Status != desiredStatus; Refresh())
             {
-                if (DateTime.Now >= fin) throw new TimeoutException("Time out has expired and the operation has not been completed.");
+                if (attente.Elapsed >= timeout) throw new TimeoutException("Time out has expired and the operation has not been completed.");
                 Thread.Sleep(250);
             }
         }
