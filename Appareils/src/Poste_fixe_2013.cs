@@ -330,9 +330,9 @@ namespace Appareils
                                         string index = lecteurR["PR_COMMENTAIRE"].ToString();
                                         if (value.Split('/').Length > 0)
                                         {
+                                            int indexGamme = 0;
                                             try
                                             {
-                                                int indexGamme = 0;
                                                 if (!string.IsNullOrEmpty(index) && int.TryParse(index, out indexGamme))
                                                 {
                                                     _gamme[indexGamme - 1].min = Convert.ToSingle(value.Split('/')[0]);
@@ -348,10 +348,10 @@ namespace Appareils
                                             {
                                                 // Retried with decimal commas for a current culture
                                                 // that uses them, so "0.5/2.5" is parsed as "0,5"
-                                                // and "2,5". A second failure goes to the outer
-                                                // catch and identification returns false.
-                                                _gamme[i].min = Convert.ToSingle(value.Split('/')[0].Replace(".", ","));
-                                                _gamme[i].max = Convert.ToSingle(value.Split('/')[1].Replace(".", ","));
+                                                // and "2,5", into the same slot. A second failure goes
+                                                // to the outer catch and identification returns false.
+                                                _gamme[indexGamme > 0 ? indexGamme - 1 : i].min = Convert.ToSingle(value.Split('/')[0].Replace(".", ","));
+                                                _gamme[indexGamme > 0 ? indexGamme - 1 : i].max = Convert.ToSingle(value.Split('/')[1].Replace(".", ","));
                                             }
                                         }
                                         ++i;

@@ -437,10 +437,9 @@ namespace SOFT_DAL
 								}
 								catch (Exception ex)
 								{
-									// A PostgreSQL commit failure is swallowed and the call still
-									// reports success.
+									// A failed commit goes to the outer catch: the call returns false.
 									e = ex;
-
+									throw;
 								}
 							}
 							break;
@@ -601,13 +600,12 @@ namespace SOFT_DAL
 			{
 				case eConnectionType.SqlServer:
 
-					// 'as' checks the array's runtime type. A plain object[] gives null even if
-					// every item is a SqlParameter, and the procedure then runs without
-					// parameters. SqlCompact falls through and returns null.
-					return SqlExecutePs(NomPs, Parameters as SqlParameter[], TypeExec, ref ReturnValue, ref MsgInfo, ref MsgErreur);
+					// Each item is cast, so a plain object[] of SqlParameter passes its parameters
+					// too. SqlCompact falls through and returns null.
+					return SqlExecutePs(NomPs, Parameters == null ? null : Array.ConvertAll(Parameters, p => (SqlParameter)p), TypeExec, ref ReturnValue, ref MsgInfo, ref MsgErreur);
 
 				case eConnectionType.PostGrSql:
-					return SqlExecuteNpgPs(NomPs, Parameters as NpgsqlParameter[], TypeExec, ref ReturnValue, ref MsgInfo, ref MsgErreur);
+					return SqlExecuteNpgPs(NomPs, Parameters == null ? null : Array.ConvertAll(Parameters, p => (NpgsqlParameter)p), TypeExec, ref ReturnValue, ref MsgInfo, ref MsgErreur);
 
 			}
 			return null;
@@ -655,12 +653,12 @@ namespace SOFT_DAL
 						MyNpgCmd.Parameters.Clear();
 						MyNpgCmd.Parameters.AddRange(Parameters);
 					}
-					// Only Read, ReadNoTrans and CallPostgresFunction execute. Write and ReadAsync
-					// return null without running the procedure. Read begins a transaction;
-					// ReadNoTrans does not.
+					// Read, ReadNoTrans, Write and CallPostgresFunction execute; ReadAsync returns
+					// null without running the procedure. Read begins a transaction unless the
+					// caller's is in progress; ReadNoTrans does not.
 					if ((typeExec == eTypeExecute.Read) || (typeExec == eTypeExecute.ReadNoTrans))
 					{
-						if (typeExec == eTypeExecute.Read)
+						if (typeExec == eTypeExecute.Read && !(transInProgress && transOpen))
 						{
 							BeginTrans();
 						}
@@ -680,6 +678,10 @@ namespace SOFT_DAL
 							}
 						}
 
+					}
+					if (typeExec == eTypeExecute.Write)
+					{
+						retVal = MyNpgCmd.ExecuteNonQuery();
 					}
 					if (typeExec == eTypeExecute.CallPostgresFunction)
 					{

@@ -138,6 +138,9 @@ namespace Tests.SOFTBUSINESS
             Assert.Equal(journal.LevelsTraduc[1], infos.Rows[0]["Niveau"]);
             Assert.Equal(s.Ressources.GetString("Txt_LogGroup2_Name"), infos.Rows[0]["Groupe"]);
             Assert.Equal("panne B6", journal.SqlSearchLogs("OBLEVO", debut, DateTime.Now, "operateur B6", "", journal.LevelsTraduc[2]).Rows.Cast<DataRow>().Single()["Message"]);
+            // an information after an event is in no event's group
+            journal.Info("suite B6");
+            Assert.Equal("", journal.SqlSearchLogs("", debut, DateTime.Now, "", "", "").Rows.Cast<DataRow>().Single(r => (string)r["Message"] == "suite B6")["Groupe"]);
 
             ElvaliaNote note = new ElvaliaNote { TexteComm = "note B6", NoteType = ElvaliaNote.eNoteType.Global, DateComm = DateTime.Now };
             Assert.True(business.AddNote(s.Configuration, note, business.Database.Week, s.Ressources, "operateur B6"));

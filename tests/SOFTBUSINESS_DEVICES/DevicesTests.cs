@@ -210,6 +210,12 @@ namespace Tests.SOFTBUSINESS_DEVICES
                     ref b, ref b, ref b, ref b, ref b, ref b, ref b, ref b, ref version, ref domaine, ref gamme, ref code));
                 Assert.Equal("1.25", version);
 
+                // an identification reply to the broadcast (0xC6): code at 5, version at 17, build at 21
+                byte[] trame = { 0, 26, 0, 0xC6, 0, 0x41, 0x33, 0x86, 0x60, 0, 0, 0, 1, 0, 0, 0, 0, 0x40, 0x20, 0, 0, 0, 5, 0, 2, 0xA0 };
+                InfosIdentificationByBroadcast infos = null;
+                Assert.Equal(Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK, protocole.DecodeLectureIdentificationByBroadcast(trame, ref infos));
+                Assert.Equal(new object[] { 0x41338660, 2.5f, 5 }, new object[] { infos.codeProduit, infos.versionSoft, infos.build });
+
                 Assert.Equal(Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK, protocole.WriteCapteur_NumericCA310Values(2, 7100, new byte[] { 0, 7 }));
                 int valeur = 0;
                 Assert.Equal(Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK, protocole.ReadCapteurU8(2, 7100, ref valeur));

@@ -19,6 +19,8 @@ namespace Tests.SOFTDAL
                 "DROP SCHEMA IF EXISTS w202401 CASCADE; CREATE SCHEMA w202401;" +
                 "CREATE TABLE w202401.MESURES (MES_ID serial, MES_ACQUIRE timestamp, MES_PERSIST bit(1), MES_VALUE real);" +
                 "INSERT INTO w202401.MESURES (MES_ACQUIRE, MES_PERSIST, MES_VALUE) VALUES ('2024-01-02', BIT'0', 1.5), ('2024-01-03', BIT'1', 2.5), ('2024-01-09', BIT'0', 3.5);" +
+                "CREATE TABLE w202401.CODES (CODE integer UNIQUE DEFERRABLE INITIALLY DEFERRED);" +
+                "CREATE OR REPLACE FUNCTION public.fc_softdal_Purge() RETURNS void AS 'DELETE FROM w202401.MESURES WHERE MES_PERSIST = BIT''1''' LANGUAGE sql;" +
                 "CREATE OR REPLACE FUNCTION public.fc_softdal_WeekNumber(d date) RETURNS integer AS 'SELECT extract(week FROM d)::integer' LANGUAGE sql;" +
                 "CREATE OR REPLACE FUNCTION public.fc_softdal_ListOfWeek(d1 timestamp, d2 timestamp) RETURNS TABLE(dbname text) AS " +
                 "'SELECT ''w'' || to_char(g, ''IYYYIW'') FROM generate_series(d1, d2, interval ''7 days'') g' LANGUAGE sql;", new NpgsqlParameter[] { });
@@ -57,7 +59,7 @@ namespace Tests.SOFTDAL
         {
             int nb = 0;
             string info = "", erreur = "";
-            object semaine = dao.SqlExecutePs("public.fc_softdal_WeekNumber", new NpgsqlParameter[] { new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Date, Value = new DateTime(2024, 1, 10) } },
+            object semaine = dao.SqlExecutePs("public.fc_softdal_WeekNumber", new object[] { new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Date, Value = new DateTime(2024, 1, 10) } },
                 DataAccess.eTypeExecute.eExecuteScallar, ref nb, ref info, ref erreur);
             Assert.Equal(2, (int)semaine);
             semaine = dao.SqlExecutePs("public.fc_softdal_WeekNumber", new NpgsqlParameter[] { new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Date, Value = new DateTime(2024, 3, 1) } },
@@ -78,6 +80,10 @@ namespace Tests.SOFTDAL
             Assert.NotNull(dao.GetTrans() as NpgsqlTransaction);
             Assert.True(dao.CommitTrans());
             Assert.True(dao.CloseTrans());
+
+            // a procedure run for its effect (Write)
+            dao.SqlExecutePs("public.fc_softdal_Purge", new NpgsqlParameter[0], DataAccess.eTypeExecute.NON_SCALAIRE, ref nb, ref info, ref erreur);
+            Assert.Equal(2, Compter());
         }
 
         [Fact]
@@ -86,6 +92,11 @@ namespace Tests.SOFTDAL
             Assert.True(dao.BeginTrans());
             dao.SqlCommandNpg(DataAccess.eTypeExecute.TYP_CMD, "DELETE FROM w202401.MESURES", null);
             Assert.Equal(0, Compter());
+            // a procedure read in the caller's transaction stays in it
+            int nb = 0;
+            string info = "", erreur = "";
+            ((NpgsqlDataReader)dao.SqlExecutePs("public.fc_softdal_ListOfWeek", new object[] { new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Timestamp, Value = DateTime.Today },
+                new NpgsqlParameter { NpgsqlDbType = NpgsqlDbType.Timestamp, Value = DateTime.Today } }, DataAccess.eTypeExecute.Read, ref nb, ref info, ref erreur)).Close();
             dao.RollbackTrans();
             dao.CloseTrans();
             Assert.Equal(3, Compter());
@@ -95,6 +106,12 @@ namespace Tests.SOFTDAL
             dao.CommitTrans();
             dao.CloseTrans();
             Assert.Equal(2, Compter());
+
+            // a commit that fails (a deferred unique code given twice) reports it
+            dao.BeginTrans();
+            dao.SqlCommandNpg(DataAccess.eTypeExecute.NonQuery, "INSERT INTO w202401.CODES VALUES (1), (1)", null);
+            Assert.False(dao.CommitTrans());
+            dao.CloseTrans();
         }
     }
 }

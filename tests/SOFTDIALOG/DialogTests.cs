@@ -56,6 +56,10 @@ namespace Tests.SOFTDIALOG
                 Assert.True(liaison.OuvrirComm());
                 liaison.FermerComm();
                 Assert.True(liaison.OuvrirComm());
+                // a slave that does not answer: the write fails and the read is empty
+                liaison.ReadTimeout = 300;
+                Assert.False(liaison.EcrireUnRegistre(9, 0, new byte[] { 0, 1 }));
+                Assert.Equal("", liaison.ReadInputRegisters(9, 0, 1));
             }
         }
 

@@ -1057,7 +1057,7 @@ namespace SOFT_BUSINESS.Classes
                             if (filter != "")
                                 _xwhere = _xwhere + " AND " + filter;
                         }
-                        else
+                        else if (filter != "")
                         {
                             _xwhere = _xwhere + " WHERE " + filter;
                         }

@@ -515,6 +515,7 @@ namespace SOFT_BUSINESS.Classes
 					this.message = message;
 					exception = "";
 					user = System.Environment.UserName;
+					custom = "";
 
 					// mise en base
 					SqlAddLog();
@@ -533,6 +534,7 @@ namespace SOFT_BUSINESS.Classes
 				this.message = message;
 				exception = "";
 				user = System.Environment.UserName;
+				custom = "";
 
 				// mise en base
 				SqlAddLog();

@@ -1905,7 +1905,7 @@ namespace SOFT_BUSINESS.Protocoles
             checksum = Module_ProtocolesUSbRf.CalculCheckSum(buffer);
             buffer[buffer.Length - 2] = Convert.ToByte(checksum / 256);
             buffer[buffer.Length - 1] = Convert.ToByte(checksum % 256);
-            if (Convert.ToInt64(Commande(buffer).retObject) == CODE_ERREUR_ECRITURE)
+            if (Convert.ToInt64(Commande(buffer).retObject) != Convert.ToInt64(ErrorCode.None))
             {
                 retour = Module_ProtocolesUSbRf.ResultatComm.COMM_ERR_WRITE;
                 return retour;

@@ -399,10 +399,10 @@ namespace SOFT_BUSINESS.Protocoles
             if (retour == Module_ProtocolesNornerenMBus.ResultatComm.COMM_OK)
             {
                 infosIdentification.codeProduit = trame.CalculEntierDeTrame(5);
-                // This conversion is given no offset, unlike the integer fields read at offsets 5
-                // and 21.
-                infosIdentification.versionSoft = trame.CalculSingleFromBytes();
-                infosIdentification.build = trame.CalculEntierDeTrame(21);
+                // The version is the float at 17 and the build the 16-bit field at 21, before the
+                // length of the software text at 23.
+                infosIdentification.versionSoft = ConvUtils.CalculFloatDeTrame(trame, 17);
+                infosIdentification.build = trame.CalculShortDeTrame(21);
             }
 
             return retour;

@@ -307,10 +307,10 @@ namespace SOFT_DIALOG.MBUS
                 else
                 {
                 }
-                // A reply shorter than 2 characters, including an empty one after a timeout or in
-                // USB mode, throws IndexOutOfRangeException here. An exception reply has the
-                // function code with its 0x80 bit set, so it fails this equality.
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x10)
+                // A reply shorter than 2 characters, such as an empty one after a timeout or in USB
+                // mode, is a failure. An exception reply has the function code with its 0x80 bit
+                // set, so it fails this equality.
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x10)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
@@ -384,7 +384,7 @@ namespace SOFT_DIALOG.MBUS
                 else
                 {
                 }
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x6)
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x6)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
@@ -454,7 +454,7 @@ namespace SOFT_DIALOG.MBUS
                 else
                 {
                 }
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x5)
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x5)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
@@ -534,7 +534,7 @@ namespace SOFT_DIALOG.MBUS
                 else
                 {
                 }
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0xf)
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0xf)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
@@ -722,9 +722,8 @@ namespace SOFT_DIALOG.MBUS
                 }
                 else
                 { }
-                // Unlike ReadHoldingRegisters, there is no empty check here, so a timeout with no
-                // reply throws before validation.
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) < 128)
+                // A reply shorter than 2 characters, such as none after a timeout, gives "".
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) < 128)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
@@ -794,7 +793,7 @@ namespace SOFT_DIALOG.MBUS
                 }
                 else
                 { }
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x1)
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) == 0x1)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
@@ -856,7 +855,7 @@ namespace SOFT_DIALOG.MBUS
                 }
                 else
                 { }
-                if (Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) < 128)
+                if (trameRecue.Length > 1 && Convert.ToChar(trameRecue[0]) == num_slave & Convert.ToChar(trameRecue[1]) < 128)
                 {
                     if (!this.CheckCRC16(trameRecue))
                     {
